@@ -1,0 +1,689 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using Fentavio.DataEntry.SocietyApplication.Class;
+using Fentavio.DataEntry.SocietyApplication.Reports;
+using SocietyApplication.Society;
+using SocietyApplication;
+using SocietyApplication.Lib;
+
+namespace SocietyModule
+{
+    public partial class NewIssueToSKSubVariety : Form
+    {
+        private void ControlEnableFalse()
+        {
+            cmbDONumber.Enabled = false;
+            DateOfIssue.Enabled = false;
+            txtMotaBags.Enabled = false;
+            txtPatlaBags.Enabled = false;
+            txtSarnaBags.Enabled = false;
+            txtMotaWt.Enabled = false;
+            txtPatlaWt.Enabled = false;
+            txtSarnaWt.Enabled = false;
+            txtNewBags.Enabled = false;
+            txtOldBags.Enabled = false;
+            txtDriverName.Enabled = false;
+            txtTransporterName.Enabled = false;
+            txtTruckNo.Enabled = false;
+            txtTruck1.Enabled = false;
+            txtTruck2.Enabled = false;
+            txtTruck3.Enabled = false;
+            txtTruck4.Enabled = false;
+            txtTruckOwnerName.Enabled = false;
+            txtHDPEBags.Enabled = false;
+            txtJUTEBags.Enabled = false;
+            txtJUTEOLDBags.Enabled = false;
+            txtPDSBags.Enabled = false;
+            txtHDPENew.Enabled = false;
+            txtJute1213.Enabled = false;
+            txtJute1314.Enabled = false;
+            txtJute1415.Enabled = false;
+            txtJute1516.Enabled = false;
+            txtJute1617.Enabled = false;
+            txtJuteMillBags.Enabled = false;
+            txtJutePrev2.Enabled = false;
+            txtjutePrev3.Enabled = false;
+        }
+
+        private void ControlEnableTrue()
+        {
+            cmbDONumber.Enabled = true;
+            DateOfIssue.Enabled = true;
+            txtMotaBags.Enabled = true;
+            txtPatlaBags.Enabled = true;
+            txtSarnaBags.Enabled = true;
+            txtMotaWt.Enabled = true;
+            txtPatlaWt.Enabled = true;
+            txtSarnaWt.Enabled = true;
+            txtOldBags.Enabled = true;
+            txtDriverName.Enabled = true;
+            txtTransporterName.Enabled = true;
+            txtTruckNo.Enabled = true;
+            txtTruck1.Enabled = true;
+            txtTruck2.Enabled = true;
+            txtTruck3.Enabled = true;
+            txtTruck4.Enabled = true;
+            txtTruckOwnerName.Enabled = true;
+            txtHDPEBags.Enabled = true;
+            txtJUTEBags.Enabled = true;
+            txtJUTEOLDBags.Enabled = true;
+            txtPDSBags.Enabled = true;
+            txtHDPENew.Enabled = true;
+            txtJute1213.Enabled = true;
+            txtJute1314.Enabled = true;
+            txtJute1415.Enabled = true;
+            txtJute1516.Enabled = true;
+            txtJute1617.Enabled = true;
+            txtJuteMillBags.Enabled = true;
+            txtJutePrev2.Enabled = true;
+            txtjutePrev3.Enabled = true;
+        }
+        
+        private void btnClose_Click(object sender, EventArgs e)
+        {         
+            this.Dispose();
+        }
+
+        /// <summary>
+        /// Checks that the new and old bag grid totals (column 3) cover the split of txtNewBags by
+        /// the SKRNEW/SKROLD ratios. It returns false when either ratio is "OPEN", even if the
+        /// grids would cover the split.
+        /// </summary>
+        private bool calculatedoddevenbagsNew()
+        {
+            bool status = false;
+
+            // Convert.ToInt16 throws on a blank or non-numeric entry and on counts above 32767.
+            int newbags = System.Convert.ToInt16(txtNewBags.Text);
+
+            string paddyNewPercentage = CommonTasks.replaceIfEmptyStringWithZero(dtPCStatus.Rows[0]["SKRNEW"].ToString());
+            string paddyOldPercentage = CommonTasks.replaceIfEmptyStringWithZero(dtPCStatus.Rows[0]["SKROLD"].ToString());
+            int numofNewbagsmul = 0;
+            int numofOldbagsmul = 0;
+            numofNewbagsmul = 0;
+            numofOldbagsmul = 0;
+            // A ratio of exactly "0.100", or "OPEN", means the whole bag count goes to this side,
+            // with no multiplying.
+            if (paddyNewPercentage.Equals("0.100") || paddyNewPercentage.Equals("OPEN"))
+            {
+                numofNewbagsmul = newbags;
+            }
+            else
+            {
+                // Example: 50 bags at ratio "0.60" gives Math.Round(30.0) = 30 new bags.
+                // Math.Round uses banker's rounding, so 12.5 becomes 12.
+                numofNewbagsmul = System.Convert.ToInt16(Math.Round(System.Convert.ToDouble(txtNewBags.Text) * System.Convert.ToDouble(paddyNewPercentage)));
+            }
+
+            if (paddyOldPercentage.Equals("0.100") || paddyOldPercentage.Equals("OPEN"))
+            {
+                // When the old ratio is "0.100" or "OPEN", the old share is also the full bag
+                // count, so old plus new can be larger than newbags.
+                numofOldbagsmul = newbags;
+            }
+            else
+            {
+                numofOldbagsmul = System.Convert.ToInt16(Math.Round(System.Convert.ToDouble(txtNewBags.Text) * System.Convert.ToDouble(paddyOldPercentage)));
+            }
+
+            // A negative leftover here means the two shares add up to more than the total.
+            int tempnumofoldbags = newbags - (numofNewbagsmul + numofOldbagsmul);
+            int tempnumofnewbags = numofNewbagsmul - numofOldbagsmul;
+
+            // A one-bag shortfall from rounding goes to the old share. Example: 51 bags at
+            // 0.60/0.40 gives 31 + 20 = 51, leftover 0. At 0.50/0.50, 25.5 rounds to 26, and 26 +
+            // 26 = 52 leaves a leftover of -1.
+            if (tempnumofoldbags == 1)
+            {
+                numofOldbagsmul = numofOldbagsmul + 1;
+            }
+            else if (tempnumofnewbags == 0)
+            {
+                if ((numofNewbagsmul + numofOldbagsmul) != newbags)
+                {
+                    numofNewbagsmul = numofNewbagsmul - 1;
+                }
+            }
+            
+            string txtnewbag = System.Convert.ToString(numofNewbagsmul);
+            string txtoldbag = System.Convert.ToString(numofOldbagsmul);
+            
+            int doctorbags = 0;
+            int x;
+            for (x = 0; x < dataGridViewNewBags.Rows.Count; x++)
+            {
+                // Column 3 of each bag grid holds the per-row count that is summed against the
+                // split. Blank or null cells count as zero.
+                doctorbags += System.Convert.ToInt32(dataGridViewNewBags.Rows[x].Cells[3].Value);
+            }
+
+            int seepagebags = 0;
+            for (x = 0; x < dataGridViewoldBags.Rows.Count; x++)
+            {
+                seepagebags += System.Convert.ToInt32(dataGridViewoldBags.Rows[x].Cells[3].Value);
+            }
+            // The status only becomes true when the old grid covers the old share and the new grid
+            // covers the new share. Otherwise it stays false.
+            if (System.Convert.ToDecimal(seepagebags) >= System.Convert.ToDecimal(txtoldbag))
+            {
+                status = true;
+                if (System.Convert.ToDecimal(doctorbags) >= System.Convert.ToDecimal(txtnewbag))
+                {
+                    status = true;
+                }
+                else
+                {
+                    status = false;
+                }
+            }
+            // An "OPEN" ratio on either side always makes the result false.
+            if (paddyNewPercentage.Equals("OPEN") || paddyOldPercentage.Equals("OPEN"))
+            {
+                status = false;
+            }
+            return status;
+        }
+
+
+        /// <summary>
+        /// Save runs the checks in a fixed order: date, hamali, DO, sub-variety stock, bag and
+        /// weight pairs, the 50-bag minimum, gunny stock, grid totals, the ratio cap, truck and
+        /// personnel fields, DO validity, DO quantity, and truck capacity. After that it asks for
+        /// two confirmations and posts online. Any failed check returns before any data is sent.
+        /// </summary>
+        private void btnSave_Click(object sender, EventArgs e)
+        {
+            decimal availableQuantity_Final;
+            string str_paddyType;
+            // Only the date part is compared, so an issue dated today is allowed.
+            if (DateOfIssue.Value.Date > DateTime.Today)
+            {
+                MessageBox.Show("आज के दिनाँक से आगे के दिनाँक पर धान जारी नही किया जा सकता । ", "सोसायटी सॉफ्टवेयर");
+                DateOfIssue.Focus();
+                return;
+            }
+            else if (cmbHamali.SelectedItem.ToString() == "" || cmbHamali.SelectedItem.ToString() == "--चुनिये--")
+            {
+                MessageBox.Show("ट्रक मे धान लोडिंग की हमली व्यस्था किसके द्वारा की गयी है | हमाली की व्यवस्था  चुनिये । ", "सोसायटी सॉफ्टवेयर");
+                return;
+            }
+            else if (cmbDONumber.Text == "" || cmbDONumber.Text == "--चुनिये--")
+            {
+                MessageBox.Show("डी ओ क्रमांक चुनिए  | ", "सोसायटी सॉफ्टवेयर ");
+                return;
+            }
+            else if (!GetSelectedStock(out availableQuantity_Final, out str_paddyType))
+            {
+                MessageBox.Show("कृपया धान के उप किस्म का प्रकार चुनिये!", "सोसायटी साफ्टवेयर", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            else if ((Convert.ToSingle(txtMotaWt.Text) > 0) && (Convert.ToInt16(txtMotaBags.Text) == 0))
+            {
+                MessageBox.Show("जारी किए जा रहे मोटा धान के बोरे की मात्रा टाईप करें |", " सोसायटी साफ्टवेयर");
+                return;
+            }
+            else if ((Convert.ToSingle(txtPatlaWt.Text) > 0) && (Convert.ToInt16(txtPatlaBags.Text) == 0))
+            {
+                MessageBox.Show("जारी किए जा रहे पतला  धान के बोरे की मात्रा टाईप करें |", " सोसायटी साफ्टवेयर");
+                return;
+            }
+            else if ((Convert.ToSingle(txtSarnaWt.Text) > 0) && (Convert.ToInt16(txtSarnaBags.Text) == 0))
+            {
+                MessageBox.Show("जारी किए जा रहे सरना धान के बोरे की मात्रा टाईप करें |", " सोसायटी साफ्टवेयर");
+                return;
+            }
+            else if ((Convert.ToSingle(txtMotaWt.Text) + Convert.ToSingle(txtPatlaWt.Text) + Convert.ToSingle(txtSarnaWt.Text)) == 0)
+            {
+                MessageBox.Show("धान का वजन भरिये |", " सोसायटी साफ्टवेयर");
+                return;
+            }
+
+            // Only the first variety with a positive weight is checked against the available
+            // stock, taken in the order mota, patla, sarna. Later varieties in the same issue are
+            // not compared.
+            if (Convert.ToSingle(txtMotaWt.Text) > 0)
+            {
+                if (Convert.ToDecimal(Convert.ToSingle(txtMotaWt.Text)) > availableQuantity_Final)
+                {
+                    MessageBox.Show("दर्ज की गई मात्रा " + str_paddyType + " के उपलब्ध स्टॉक से अधिक है!", "सोसायटी साफ्टवेयर", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    // Resetting the weight to 0.00 makes the user re-enter it before saving again.
+                    txtMotaWt.Text = "0.00";
+                    txtMotaWt.SelectionStart = txtMotaWt.Text.Length;
+                    return;
+                }
+            }
+            else if (Convert.ToSingle(txtPatlaWt.Text) > 0)
+            {
+                if (Convert.ToDecimal(Convert.ToSingle(txtPatlaWt.Text)) > availableQuantity_Final)
+                {
+                    MessageBox.Show("दर्ज की गई मात्रा " + str_paddyType + " के उपलब्ध स्टॉक से अधिक है!", "सोसायटी साफ्टवेयर", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    txtPatlaWt.Text = "0.00";
+                    txtPatlaWt.SelectionStart = txtPatlaWt.Text.Length;
+                    return;
+                }
+            }
+            else if (Convert.ToSingle(txtSarnaWt.Text) > 0)
+            {
+                if (Convert.ToDecimal(Convert.ToSingle(txtSarnaWt.Text)) > availableQuantity_Final)
+                {
+                    MessageBox.Show("दर्ज की गई मात्रा " + str_paddyType + " के उपलब्ध स्टॉक से अधिक है!", "सोसायटी साफ्टवेयर", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    txtSarnaWt.Text = "0.00";
+                    txtSarnaWt.SelectionStart = txtSarnaWt.Text.Length;
+                    return;
+                }
+            }
+
+            double total_avl_paddyQty = 0;
+            // The total available stock is the sum of the three sub-variety columns in the first
+            // stock row. It decides whether the 50-bag minimum applies.
+            total_avl_paddyQty = Convert.ToDouble(dtStockAvbl.Rows[0]["Paddy_Mota_Mota"].ToString()) + Convert.ToDouble(dtStockAvbl.Rows[0]["Paddy_Patla_Patla"].ToString()) + Convert.ToDouble(dtStockAvbl.Rows[0]["Paddy_Sarna_Sarna"].ToString());
+
+            // When the ISSUETOSKFIFTYBAGSLESS flag is YES, the minimum is skipped. Otherwise the
+            // minimum applies only when total stock is above 250.
+            if (dtPCStatus.Rows[0]["ISSUETOSKFIFTYBAGSLESS"].ToString().Equals("YES"))
+            {
+            }
+            else if (total_avl_paddyQty > 250)
+            {
+                if (Convert.ToInt32(txtNewBags.Text) < 50)
+                {
+                    MessageBox.Show(" जारी किए जा रहे कुल बारदानों की संख्या 50 बारदानें से कम हैं । कृपया संग्रहण केन्द्र को जारी करते समय न्यूनतम संख्या 50 बारदाना जारी करें । ", "सोसायटी सॉफ्टवेयर");
+                    return;
+                }
+            }
+
+            // When the gunny stock check fails, the message is shown and the rest of the save is
+            // skipped, because all later steps sit inside the else branch.
+            if (!checkStockOfGunnyBags(System.Convert.ToDecimal(txtNewBags.Text)))
+            {
+                MessageBox.Show(" जारी किए जा रहे कुल बारदानों की संख्या उपयोग हुए बारदानों की संख्या खरीदी में उपयोग हुए बारदानों की संख्या से अधिक है । कृपया बारदानों की सही संख्या टाईप करें । ", "सोसायटी सॉफ्टवेयर");
+            }
+            else
+            {
+                validateGunnyBagsCount();
+                int calnoofnewBags = 0;
+                int x;
+                // Column 1 of each bag grid holds the per-row count. Together, the two grids must
+                // equal the total bag count exactly.
+                for (x = 0; x < dataGridViewNewBags.Rows.Count; x++)
+                {
+                    calnoofnewBags += System.Convert.ToInt32(dataGridViewNewBags.Rows[x].Cells[1].Value);
+                }
+
+                int calnoofoldBags = 0;
+                for (x = 0; x < dataGridViewoldBags.Rows.Count; x++)
+                {
+                    calnoofoldBags += System.Convert.ToInt32(dataGridViewoldBags.Rows[x].Cells[1].Value);
+                }
+                
+                if ((calnoofnewBags + calnoofoldBags) > System.Convert.ToInt16(txtNewBags.Text))
+                {
+                    MessageBox.Show("दिये जा रहे बारदानों का विवरण उपयोग हुए कुल बारदानों की संख्या से अधिक है । कृपया बारदानों का विवरण की सही मात्रा टाईप करें । ", "सोसायटी सॉफ्टवेयर");
+                    return;
+                }
+                else if ((calnoofnewBags + calnoofoldBags) < System.Convert.ToInt16(txtNewBags.Text))
+                {
+                    MessageBox.Show("दिये जा रहे बारदानों का विवरण उपयोग हुए कुल बारदानों की संख्या से कम हैं । कृपया बारदानों का विवरण की सही मात्रा टाईप करें । ", "सोसायटी सॉफ्टवेयर");
+                    return;
+                }
+
+                // When the ISSUETOSK flag is YES, the per-DO new/old bag caps below are not
+                // applied.
+                if (dtPCStatus.Rows[0]["ISSUETOSK"].ToString().Equals("YES"))
+                {
+
+                }
+                else
+                {
+                    double paddyQuantityTot = System.Convert.ToDouble(txtAcceptedPaddyMota.Text) +
+                        System.Convert.ToDouble(txtAcceptedPaddyPatla.Text) +
+                        System.Convert.ToDouble(txtAcceptedPaddySarna.Text);
+
+                    // Bags allowed for the DO are 2.5 per unit of accepted quantity. Example: 40
+                    // accepted gives 100 bags. The conversion to Int16 rounds to even.
+                    int numofbagscheck = System.Convert.ToInt16(paddyQuantityTot * 2.5);
+                    string paddynewbagpercentage = "0";
+                    string paddyoldbagpercentage = "0";
+                    paddynewbagpercentage = CommonTasks.replaceIfEmptyStringWithZero(dtPCStatus.Rows[0]["SKRNEW"].ToString());
+                    paddyoldbagpercentage = CommonTasks.replaceIfEmptyStringWithZero(dtPCStatus.Rows[0]["SKROLD"].ToString());
+
+                    int numofnewbags = 0;
+                    int numofoldbags = 0;
+                    if (paddynewbagpercentage.Equals("0.100"))
+                    {
+                        numofnewbags = numofbagscheck;
+                    }
+                    else
+                    {
+                        numofnewbags = System.Convert.ToInt16(Math.Round(System.Convert.ToDouble(numofbagscheck) * System.Convert.ToDouble(paddynewbagpercentage)));
+                    }
+                    if (paddyoldbagpercentage.Equals("0.100"))
+                    {
+                        numofoldbags = numofbagscheck;
+                    }
+                    else
+                    {
+                        numofoldbags = System.Convert.ToInt16(Math.Round(System.Convert.ToDouble(numofbagscheck) * System.Convert.ToDouble(paddyoldbagpercentage)));
+                    }
+                    int issuedBagsNewHis = 0;
+                    int issuedBagsOldHis = 0;
+                    // Earlier issued counts are used only when the bag history row reports
+                    // SUCCESS. Otherwise they count as zero.
+                    if (dtIssueBags.Rows[0]["FStatus"].ToString().Equals("SUCCESS"))
+                    {
+                        issuedBagsNewHis = System.Convert.ToInt32(CommonTasks.replaceIfEmptyStringWithZero(dtIssueBags.Rows[0]["NewBags"].ToString().Trim()));
+                        issuedBagsOldHis = System.Convert.ToInt32(CommonTasks.replaceIfEmptyStringWithZero(dtIssueBags.Rows[0]["oldBags"].ToString().Trim()));
+                    }
+                    // The new-bag check runs first. Only one cap failure is reported per save.
+                    if ((issuedBagsNewHis + System.Convert.ToInt16(calnoofnewBags)) > numofnewbags) 
+                    {
+                        // Substring(2, 2) takes the two digits after "0." as the percentage, so
+                        // the ratio string must be at least four characters long.
+                        MessageBox.Show("जारी किए जा रहे संग्रहण केंद्र को नये बारदाने,आपके द्वारा जारी नये बारदाने पुर्व में : " + issuedBagsNewHis.ToString() + " एवं  वर्तमान में : " + System.Convert.ToString(System.Convert.ToInt16(calnoofnewBags)) + " का कुल चयनित ट्रांसपोर्टर डिलिवरी आर्डर की मात्रा का  " + paddynewbagpercentage.Substring(2, 2) + " प्रतिशत नये बारदाने :  " + numofnewbags.ToString() + "  से अधिक हैं ,अत : जारी किए जा रहे संग्रहण केंद्र को नये बारदाने की सही संख्या प्रविष्ट करे |", "सोसायटी सॉफ्टवेयर");
+                        return;
+                    }
+                    else if ((issuedBagsOldHis + System.Convert.ToInt16(calnoofoldBags)) > numofoldbags)
+                    {
+                        MessageBox.Show("जारी किए जा रहे संग्रहण केंद्र को पुराने बारदाने,आपके द्वारा जारी पुराने बारदाने पुर्व में : " + issuedBagsOldHis.ToString() + " एवं  वर्तमान में : " + System.Convert.ToString(System.Convert.ToInt16(calnoofoldBags)) + " का कुल चयनित ट्रांसपोर्टर डिलिवरी आर्डर की मात्रा का  " + paddyoldbagpercentage.Substring(2, 2) + " प्रतिशत पुराने बारदाने :  " + numofoldbags.ToString() + "  से अधिक हैं ,अत : जारी किए जा रहे संग्रहण केंद्र को पुराने बारदाने की सही संख्या प्रविष्ट करे |", "सोसायटी सॉफ्टवेयर");
+                        return;
+                    }
+                }
+
+                if (!(rdFourTyreTruck.Checked || rdSixTyreTruck.Checked || rdTenTruckTyre.Checked || rdTweleveTruckTyre.Checked || rdFourteenTruckTyre.Checked || rdSixteenTruckTyre.Checked))
+                {
+                    MessageBox.Show("ट्रक का प्रकार चुने | ", "सोसायटी सॉफ्टवेयर ");
+                    return;
+                }
+                else if (txtTransporterName.Text.Trim() == "" || txtTransporterName.Text == null)
+                {
+                    MessageBox.Show("ट्रांसपोर्टर का नाम टाईप करें   | ", "सोसायटी सॉफ्टवेयर ");
+                    return;
+                }
+                else if (txtTruckNo.Text.Trim() == "" || txtTruckNo.Text == null)
+                {
+                    MessageBox.Show("ट्रक नम्बर टाईप करें |", "सोसायटी सॉफ्टवेयर ");
+                    return;
+                }
+                else if (txtTruckOwnerName.Text.Trim() == "" || txtTruckOwnerName.Text == null)
+                {
+                    MessageBox.Show("ट्रक मालिक का नाम टाईप करें | ", "सोसायटी सॉफ्टवेयर ");
+                    return;
+                }
+                else if (txtDriverName.Text.Trim() == "" || txtDriverName.Text == null)
+                {
+                    MessageBox.Show("ट्रक चालक का नाम टाईप करें |", "सोसायटी सॉफ्टवेयर ");
+                    return;
+                }
+                else if (toCheckDOValidity && ((System.Convert.ToDateTime(txtDODate.Text)).AddDays(validityOfDO)) < System.DateTime.Today)
+                {
+                    MessageBox.Show("डिलिवरी ऑर्डर की वैधता समाप्त हो चुकी है । अब इस डिलिवरी ऑर्डर के विरुद्ध धान जारी नहीं किया जा सकता । ", "सोसायटी सॉफ्टवेयर ");
+                    clearText();
+                    btnSave.Enabled = false;
+                    btnNew.Enabled = true;
+                    return;
+                }
+                else if (System.Convert.ToDateTime(txtDODate.Text) > DateOfIssue.Value.Date)
+                {
+                    MessageBox.Show("डिलिवरी ऑर्डर जारी करने की तिथि धान जारी करने की तिथि के बाद आती है । ", "सोसायटी सॉफ्टवेयर ");
+                    DateOfIssue.Focus();
+                    return;
+                }
+                Decimal checkaccpEdMota = System.Convert.ToDecimal(txtAcceptedPaddyMota.Text);
+                Decimal checkaccpEdPatla = System.Convert.ToDecimal(txtAcceptedPaddyPatla.Text);
+                Decimal checkaccpEdSarna = System.Convert.ToDecimal(txtAcceptedPaddySarna.Text);
+                // The cumulative issued weight per variety, earlier plus current, must not exceed
+                // that variety's accepted DO quantity.
+                decimal uptonowmota = System.Convert.ToDecimal(txtHasGivenMotaWt.Text) + System.Convert.ToDecimal(txtMotaWt.Text);
+                decimal uptonowpatla = System.Convert.ToDecimal(txtHasGivenPatlaWt.Text) + System.Convert.ToDecimal(txtPatlaWt.Text);
+                decimal uptonowsarna = System.Convert.ToDecimal(txtHasGivenSarnaWt.Text) + System.Convert.ToDecimal(txtSarnaWt.Text);
+                if ((uptonowmota > checkaccpEdMota) || (uptonowpatla > checkaccpEdPatla) || (uptonowsarna > checkaccpEdSarna))
+                {
+                    MessageBox.Show(" दिए जाने वाले धान की मात्रा डिलिवरी ऑर्डर की मात्रा से ज्यादा है | कृपया धान की सही मात्रा टाइप करें । ", "सोसायटी सॉफ्टवेयर ");
+                    return;
+                }
+
+                // This is called a second time after the DO checks. Its result is not used here,
+                // so only its effects matter.
+                validateGunnyBagsCount();
+
+                string checktruck = string.Empty;
+                // The truck type sets the allowed total weight range. Four-tyre is above 0 and up
+                // to 30, six-tyre above 0 and up to 60, ten-tyre 60 to 180, twelve-tyre 180 to
+                // 280, fourteen-tyre 280 to 350, and sixteen-tyre 350 to 450. The boundary values
+                // 60, 180, 280 and 350 each pass for two adjacent types.
+                double paddyQty = System.Convert.ToDouble(txtMotaWt.Text) + System.Convert.ToDouble(txtPatlaWt.Text) + System.Convert.ToDouble(txtSarnaWt.Text);
+                if (rdFourTyreTruck.Checked)
+                {
+                    if (paddyQty > 0 && paddyQty <= 30)
+                    {
+                    }
+                    else
+                    {
+                        MessageBox.Show(" दिए जाने वाले धान की मात्रा 4 टायर ट्रक मे 30 Qtl की मात्रा से ज्यादा है | कृपया धान की सही मात्रा टाइप करें । ", "सोसायटी सॉफ्टवेयर ");
+                        return;
+                    }
+                }
+                else if (rdSixTyreTruck.Checked)
+                {
+                    if (paddyQty > 0 && paddyQty <= 60)
+                    {
+
+                    }
+                    else
+                    {
+                        MessageBox.Show(" दिए जाने वाले धान की मात्रा 6 टायर ट्रक (ट्रेक्टर) मे 30 Qtl की मात्रा से कम या 60 Qtl की मात्रा से ज्यादा है | कृपया धान की सही मात्रा टाइप करें । ", "सोसायटी सॉफ्टवेयर ");
+                        return;
+                    }
+                }
+                else if (rdTenTruckTyre.Checked)
+                {
+                    if (paddyQty >= 60 && paddyQty <= 180)
+                    {
+                    }
+                    else
+                    {
+                        MessageBox.Show(" दिए जाने वाले धान की मात्रा 10 टायर ट्रक मे 60 Qtl की मात्रा से कम या 180 Qtl की मात्रा से ज्यादा है | कृपया धान की सही मात्रा टाइप करें । ", "सोसायटी सॉफ्टवेयर ");
+                        return;
+                    }
+                }
+                else if (rdTweleveTruckTyre.Checked)
+                {
+                    if (paddyQty >= 180 && paddyQty <= 280)
+                    {
+                    }
+                    else
+                    {
+                        MessageBox.Show(" दिए जाने वाले धान की मात्रा 12 टायर ट्रक मे 180 Qtl की मात्रा से कम या 280 Qtl की मात्रा से ज्यादा है | कृपया धान की सही मात्रा टाइप करें । ", "सोसायटी सॉफ्टवेयर ");
+                        return;
+                    }
+                }
+                else if (rdFourteenTruckTyre.Checked)
+                {
+                    if (paddyQty >= 280 && paddyQty <= 350)
+                    {
+                    }
+                    else
+                    {
+                        MessageBox.Show(" दिए जाने वाले धान की मात्रा 14 टायर ट्रक मे 280 Qtl की मात्रा से कम या 350 Qtl की मात्रा से ज्यादा है | कृपया धान की सही मात्रा टाइप करें । ", "सोसायटी सॉफ्टवेयर ");
+                        return;
+                    }
+                }
+                else if (rdSixteenTruckTyre.Checked)
+                {
+                    if (paddyQty >= 350 && paddyQty <= 450)
+                    {
+                    }
+                    else
+                    {
+                        MessageBox.Show(" दिए जाने वाले धान की मात्रा 16 टायर ट्रक मे 350 Qtl की मात्रा से कम या 450 Qtl की मात्रा से ज्यादा है | कृपया धान की सही मात्रा टाइप करें । ", "सोसायटी सॉफ्टवेयर ");
+                        return;
+                    }
+                }
+
+                // The label repeats the chosen truck type so the user can confirm it before the
+                // final check.
+                if (rdFourTyreTruck.Checked)
+                {
+                    checktruck = "4 टायर ट्रक है";
+                }
+                else if (rdSixTyreTruck.Checked)
+                {
+                    checktruck = "6 टायर ट्रक (ट्रेक्टर) है";
+                }
+                else if (rdTenTruckTyre.Checked)
+                {
+                    checktruck = "10 टायर ट्रक है";
+                }
+                else if (rdTweleveTruckTyre.Checked)
+                {
+                    checktruck = "12 टायर ट्रक है";
+                }
+                else if (rdFourteenTruckTyre.Checked)
+                {
+                    checktruck = "14 टायर ट्रक है";
+                }
+                else if (rdSixteenTruckTyre.Checked)
+                {
+                    checktruck = "16 टायर ट्रक है";
+                }
+                if (MessageBox.Show("क्या संग्रहण केंद्र को जारी किया जा रहा ट्रक का प्रकार " + checktruck + " | सही के लिये Yes और गलत के लिये No पर क्लिक करें |", "सोसायटी सॉफ्टवेयर ", MessageBoxButtons.YesNo) == DialogResult.Yes)
+                {
+                    if (MessageBox.Show("कृपया सुरक्षित करने से पहले प्रदाय सम्बन्धित जानकारियों की जॉंच कर सुनिश्चित कर लें | सही के लिये Yes और गलत के लिये No पर क्लिक करें |", "सोसायटी सॉफ्टवेयर ", MessageBoxButtons.YesNo) == DialogResult.Yes)
+                    {
+                        // doObj collects the cumulative DO totals and completion flag. The online
+                        // export is built from the form state afterwards.
+                        doObj.DONumber = cmbDONumber.SelectedValue.ToString();
+
+                        double Accept_Mota_Paddy = System.Convert.ToDouble(txtAcceptedPaddyMota.Text);
+                        double Accept_Sarna_Paddy = System.Convert.ToDouble(txtAcceptedPaddySarna.Text);
+                        double hasGvnPadyMotaW = System.Convert.ToDouble(txtHasGivenMotaWt.Text);
+                        double hasGvnPadySarnaW = System.Convert.ToDouble(txtHasGivenSarnaWt.Text);
+                        double paddyMW = System.Convert.ToDouble(txtMotaWt.Text);
+                        double paddySW = System.Convert.ToDouble(txtSarnaWt.Text);
+
+                        // Normally the cumulative bags and weights are recorded per variety as
+                        // earlier plus current.
+                        if (!issuedMotaAgainstSarna)
+                        {
+                            doObj.HasGvnPadySarnaB = System.Convert.ToString(Convert.ToDecimal(txtHasGivenSarnaBags.Text) + Convert.ToDecimal(txtSarnaBags.Text));
+                            doObj.HasGvnPadyMotaB = System.Convert.ToString(Convert.ToDecimal(txtHasGivenMotaBags.Text) + Convert.ToDecimal(txtMotaBags.Text));
+                            doObj.HasGvnPadyPatlaB = System.Convert.ToString(Convert.ToDecimal(txtHasGivenPatlaBags.Text) + Convert.ToDecimal(txtPatlaBags.Text));
+                            doObj.HasGvnPadyMotaW = uptonowmota.ToString();
+                            doObj.HasGvnPadyPatlaW = uptonowpatla.ToString();
+                            doObj.HasGvnPadySarnaW = uptonowsarna.ToString();
+                        }
+                        else
+                        {
+                            // When mota is issued against sarna, mota is capped at its accepted
+                            // quantity and the excess goes into sarna. Example: accepted mota 100,
+                            // earlier mota 90, current mota 20, earlier sarna 5, current sarna 0
+                            // gives sarna 5 + 0 + 20 - 100 + 90 = 15 and mota 100.
+                            doObj.HasGvnPadySarnaW = System.Convert.ToString(hasGvnPadySarnaW + paddySW + paddyMW - Accept_Mota_Paddy + hasGvnPadyMotaW);
+                            doObj.HasGvnPadyPatlaW = uptonowpatla.ToString();
+                            doObj.HasGvnPadyMotaW = System.Convert.ToString(Accept_Mota_Paddy);
+                            doObj.HasGvnPadyMotaB = System.Convert.ToString(CommonTasks.numOfGunnyBagsUsed(System.Convert.ToDouble(doObj.HasGvnPadyMotaW)));
+                            doObj.HasGvnPadyPatlaB = System.Convert.ToString(Convert.ToDecimal(txtHasGivenPatlaBags.Text) + Convert.ToDecimal(txtPatlaBags.Text));
+                            int calculateMotaBags = CommonTasks.numOfGunnyBagsUsed(System.Convert.ToDouble(Accept_Mota_Paddy));
+                            // The excess mota bags move to sarna in the same way: all mota bags
+                            // minus the bags that numOfGunnyBagsUsed gives for the accepted mota
+                            // quantity.
+                            doObj.HasGvnPadySarnaB = System.Convert.ToString(System.Convert.ToDouble(txtHasGivenSarnaBags.Text) + System.Convert.ToDouble(txtSarnaBags.Text) + System.Convert.ToDouble(txtMotaBags.Text) + System.Convert.ToDouble(txtHasGivenMotaBags.Text) - calculateMotaBags);
+                        }
+
+                        // The DO is marked completed only when every variety's cumulative weight
+                        // has reached its accepted quantity. A variety with 0 accepted is always
+                        // treated as reached.
+                        if (System.Convert.ToDouble(txtHasGivenMotaWt.Text) + System.Convert.ToDouble(txtMotaWt.Text) >= System.Convert.ToDouble(txtAcceptedPaddyMota.Text) && System.Convert.ToDouble(txtHasGivenPatlaWt.Text) + System.Convert.ToDouble(txtPatlaWt.Text) >= System.Convert.ToDouble(txtAcceptedPaddyPatla.Text) && System.Convert.ToDouble(txtHasGivenSarnaWt.Text) + System.Convert.ToDouble(txtSarnaWt.Text) >= System.Convert.ToDouble(txtAcceptedPaddySarna.Text))
+                        {
+                            doObj.Completed = "1";
+                        }
+                        else
+                        {
+                            doObj.Completed = "0";
+                        }                        
+                        // Without an internet connection, nothing is sent and the form keeps its
+                        // entries so the save can be retried.
+                        if (chkCommon.fnChkInternetConn())
+                        {
+                            DataTable dtIssueBankDetails = getValuesForIssueToSKOnline();
+                            DataTable dtIssuedBags_Grid = getValuesOForIssueBag_Grid();
+                            if (dtIssueBankDetails != null && dtIssueBankDetails.Rows.Count > 0)                   
+                            {
+                                string dmNumber = string.Empty;
+                                // Export exceptions are swallowed, so dmNumber stays empty and the
+                                // user sees the generic failure message.
+                                try
+                                {
+                                    dmNumber = chkCommon.SelectedwebdbExport("ISK_NEW_SubVariety", dtIssueBankDetails, dtIssuedBags_Grid);
+                                }
+                                catch (Exception)
+                                {
+                                }
+                                // The service replies with either a failure code (WSFAIL, NOGPS,
+                                // TRUCKWRONG), a memo number prefixed with "DMISSUE-", or a bare
+                                // memo number.
+                                if (dmNumber.Equals("WSFAIL") || string.IsNullOrEmpty(dmNumber))
+                                {
+                                    MessageBox.Show("संग्रहण केन्द्र को जारी सफलतापूर्वक सुरक्षित नहीं हो पाया है । ", "सोसायटी सॉफ्टवेयर");
+                                }
+                                else if (dmNumber.StartsWith("DMISSUE-"))
+                                {
+                                    string dmnumber = dmNumber.Substring("DMISSUE-".Length).Trim();
+                                    MessageBox.Show(dmnumber, "सूचना", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                                }
+                                else if (dmNumber.Equals("NOGPS"))
+                                {
+                                    MessageBox.Show("प्रविष्ट ट्रक क्रमांक " + txtTruckNo.Text + " में जीपीएस नहीं लगा हुआ है ,अत : ट्रांसपोर्टर/परिवहनकर्ता को धान परिवहन नहीं किया जा सकता |", "सोसायटी सॉफ्टवेयर");
+                                }
+                                else if (dmNumber.Equals("TRUCKWRONG"))
+                                {
+                                    MessageBox.Show("प्रविष्ट ट्रक क्रमांक " + txtTruckNo.Text + " चयनित ट्रांसपोर्टर डिलीवरी ऑर्डर के लिये ट्रांसपोर्टर/परिवहनकर्ता द्वारा गेटपास जारी नहीं किया गया है ,अत : ट्रांसपोर्टर/परिवहनकर्ता को धान परिवहन नहीं किया जा सकता |", "सोसायटी सॉफ्टवेयर");
+                                }
+                                else
+                                {
+                                    MessageBox.Show(" संग्रहण केन्द्र को जारी डी एम क्रमांक : " + dmNumber + "  सफलतापूर्वक सुरक्षित हो चुका है ।  ", "सोसायटी सॉफ्टवेयर");
+                                }
+                            }
+                            // The form is reset after every online attempt, including WSFAIL,
+                            // NOGPS or TRUCKWRONG replies and exceptions. The issue has to be
+                            // entered again from the start.
+                            RegistryAccess regObj = new RegistryAccess();
+                            regObj.setDTKey(DateTime.Now);
+                            btnSave.Enabled = false;
+                            ControlEnableFalse();
+                            // This throws when no receipt number is selected.
+                            getActiveTokenNumbers(cmbReceiptNo.SelectedValue.ToString());
+                            clearText();
+                            txtDOSearch.Text = "";
+                            cmbDONumber.DataSource = null;
+                            cmbDONumber.Enabled = false;
+                            issuedMotaAgainstSarna = false;
+                        }
+                        else
+                        {
+                            chkCommon.MsgInternetConnectivity();
+                        }
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Returns true only when the gunny row reports SUCCESS and its totBags value is above
+        /// zero. It throws when dtGunny has no rows or totBags is not numeric.
+        /// </summary>
+        public bool checkSeepageBagsEntry()
+        {
+            bool status = false;
+            if (dtGunny.Rows[0]["FStatus"].ToString().Equals("SUCCESS"))
+            {
+                if ((System.Convert.ToInt32(dtGunny.Rows[0]["totBags"].ToString().Trim())) > 0)
+                {
+                    status = true;
+                }
+            }
+            return status;
+        }
+    }
+}
