@@ -608,5 +608,12 @@ namespace SocietyModule.SocietyWebReference {
                         pcid,
                         paddyType}, this.GetPriorityPaddyWSOperationCompleted, userState);
         }
+        
+        private void OnGetPriorityPaddyWSOperationCompleted(object arg) {
+            if ((this.GetPriorityPaddyWSCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.GetPriorityPaddyWSCompleted(this, new GetPriorityPaddyWSCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
     }
 }

@@ -489,6 +489,240 @@ namespace SocietyModule.SocietyWebReference {
                         IPAddress,
                         TokenKey}, this.getPCLoginNewOperationCompleted, userState);
         }
+        
+        private void OngetPCLoginNewOperationCompleted(object arg) {
+            if ((this.getPCLoginNewCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.getPCLoginNewCompleted(this, new getPCLoginNewCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("https://procurement-portal.example/societyws2627/getStockPCWsie", RequestNamespace="https://procurement-portal.example/societyws2627", ResponseNamespace="https://procurement-portal.example/societyws2627", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Data.DataTable getStockPCWsie(string PC_ID) {
+            object[] results = this.Invoke("getStockPCWsie", new object[] {
+                        PC_ID});
+            return ((System.Data.DataTable)(results[0]));
+        }
+        
+        public void getStockPCWsieAsync(string PC_ID) {
+            this.getStockPCWsieAsync(PC_ID, null);
+        }
+        
+        public void getStockPCWsieAsync(string PC_ID, object userState) {
+            if ((this.getStockPCWsieOperationCompleted == null)) {
+                this.getStockPCWsieOperationCompleted = new System.Threading.SendOrPostCallback(this.OngetStockPCWsieOperationCompleted);
+            }
+            this.InvokeAsync("getStockPCWsie", new object[] {
+                        PC_ID}, this.getStockPCWsieOperationCompleted, userState);
+        }
+        
+        private void OngetStockPCWsieOperationCompleted(object arg) {
+            if ((this.getStockPCWsieCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.getStockPCWsieCompleted(this, new getStockPCWsieCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("https://procurement-portal.example/societyws2627/getDMOGodownMaster", RequestNamespace="https://procurement-portal.example/societyws2627", ResponseNamespace="https://procurement-portal.example/societyws2627", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Data.DataTable getDMOGodownMaster(string DistID) {
+            object[] results = this.Invoke("getDMOGodownMaster", new object[] {
+                        DistID});
+            return ((System.Data.DataTable)(results[0]));
+        }
+        
+        public void getDMOGodownMasterAsync(string DistID) {
+            this.getDMOGodownMasterAsync(DistID, null);
+        }
+        
+        public void getDMOGodownMasterAsync(string DistID, object userState) {
+            if ((this.getDMOGodownMasterOperationCompleted == null)) {
+                this.getDMOGodownMasterOperationCompleted = new System.Threading.SendOrPostCallback(this.OngetDMOGodownMasterOperationCompleted);
+            }
+            this.InvokeAsync("getDMOGodownMaster", new object[] {
+                        DistID}, this.getDMOGodownMasterOperationCompleted, userState);
+        }
+        
+        private void OngetDMOGodownMasterOperationCompleted(object arg) {
+            if ((this.getDMOGodownMasterCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.getDMOGodownMasterCompleted(this, new getDMOGodownMasterCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("https://procurement-portal.example/societyws2627/getPCMaster", RequestNamespace="https://procurement-portal.example/societyws2627", ResponseNamespace="https://procurement-portal.example/societyws2627", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Data.DataTable getPCMaster(string DistID, string PC_ID) {
+            object[] results = this.Invoke("getPCMaster", new object[] {
+                        DistID,
+                        PC_ID});
+            return ((System.Data.DataTable)(results[0]));
+        }
+        
+        public void getPCMasterAsync(string DistID, string PC_ID) {
+            this.getPCMasterAsync(DistID, PC_ID, null);
+        }
+        
+        public void getPCMasterAsync(string DistID, string PC_ID, object userState) {
+            if ((this.getPCMasterOperationCompleted == null)) {
+                this.getPCMasterOperationCompleted = new System.Threading.SendOrPostCallback(this.OngetPCMasterOperationCompleted);
+            }
+            this.InvokeAsync("getPCMaster", new object[] {
+                        DistID,
+                        PC_ID}, this.getPCMasterOperationCompleted, userState);
+        }
+        
+        private void OngetPCMasterOperationCompleted(object arg) {
+            if ((this.getPCMasterCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.getPCMasterCompleted(this, new getPCMasterCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("https://procurement-portal.example/societyws2627/getSelectedMillForPC", RequestNamespace="https://procurement-portal.example/societyws2627", ResponseNamespace="https://procurement-portal.example/societyws2627", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Data.DataTable getSelectedMillForPC(string PC_ID) {
+            object[] results = this.Invoke("getSelectedMillForPC", new object[] {
+                        PC_ID});
+            return ((System.Data.DataTable)(results[0]));
+        }
+        
+        public void getSelectedMillForPCAsync(string PC_ID) {
+            this.getSelectedMillForPCAsync(PC_ID, null);
+        }
+        
+        public void getSelectedMillForPCAsync(string PC_ID, object userState) {
+            if ((this.getSelectedMillForPCOperationCompleted == null)) {
+                this.getSelectedMillForPCOperationCompleted = new System.Threading.SendOrPostCallback(this.OngetSelectedMillForPCOperationCompleted);
+            }
+            this.InvokeAsync("getSelectedMillForPC", new object[] {
+                        PC_ID}, this.getSelectedMillForPCOperationCompleted, userState);
+        }
+        
+        private void OngetSelectedMillForPCOperationCompleted(object arg) {
+            if ((this.getSelectedMillForPCCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.getSelectedMillForPCCompleted(this, new getSelectedMillForPCCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("https://procurement-portal.example/societyws2627/getSelectedMillForPCIssueBags", RequestNamespace="https://procurement-portal.example/societyws2627", ResponseNamespace="https://procurement-portal.example/societyws2627", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Data.DataTable getSelectedMillForPCIssueBags(string PC_ID) {
+            object[] results = this.Invoke("getSelectedMillForPCIssueBags", new object[] {
+                        PC_ID});
+            return ((System.Data.DataTable)(results[0]));
+        }
+        
+        public void getSelectedMillForPCIssueBagsAsync(string PC_ID) {
+            this.getSelectedMillForPCIssueBagsAsync(PC_ID, null);
+        }
+        
+        public void getSelectedMillForPCIssueBagsAsync(string PC_ID, object userState) {
+            if ((this.getSelectedMillForPCIssueBagsOperationCompleted == null)) {
+                this.getSelectedMillForPCIssueBagsOperationCompleted = new System.Threading.SendOrPostCallback(this.OngetSelectedMillForPCIssueBagsOperationCompleted);
+            }
+            this.InvokeAsync("getSelectedMillForPCIssueBags", new object[] {
+                        PC_ID}, this.getSelectedMillForPCIssueBagsOperationCompleted, userState);
+        }
+        
+        private void OngetSelectedMillForPCIssueBagsOperationCompleted(object arg) {
+            if ((this.getSelectedMillForPCIssueBagsCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.getSelectedMillForPCIssueBagsCompleted(this, new getSelectedMillForPCIssueBagsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("https://procurement-portal.example/societyws2627/getPCWiseLockOpen", RequestNamespace="https://procurement-portal.example/societyws2627", ResponseNamespace="https://procurement-portal.example/societyws2627", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Data.DataTable getPCWiseLockOpen(string PC_ID) {
+            object[] results = this.Invoke("getPCWiseLockOpen", new object[] {
+                        PC_ID});
+            return ((System.Data.DataTable)(results[0]));
+        }
+        
+        public void getPCWiseLockOpenAsync(string PC_ID) {
+            this.getPCWiseLockOpenAsync(PC_ID, null);
+        }
+        
+        public void getPCWiseLockOpenAsync(string PC_ID, object userState) {
+            if ((this.getPCWiseLockOpenOperationCompleted == null)) {
+                this.getPCWiseLockOpenOperationCompleted = new System.Threading.SendOrPostCallback(this.OngetPCWiseLockOpenOperationCompleted);
+            }
+            this.InvokeAsync("getPCWiseLockOpen", new object[] {
+                        PC_ID}, this.getPCWiseLockOpenOperationCompleted, userState);
+        }
+        
+        private void OngetPCWiseLockOpenOperationCompleted(object arg) {
+            if ((this.getPCWiseLockOpenCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.getPCWiseLockOpenCompleted(this, new getPCWiseLockOpenCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("https://procurement-portal.example/societyws2627/getSocietyBagsTypeEmpty_ToIssued", RequestNamespace="https://procurement-portal.example/societyws2627", ResponseNamespace="https://procurement-portal.example/societyws2627", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Data.DataTable getSocietyBagsTypeEmpty_ToIssued(string PC_ID) {
+            object[] results = this.Invoke("getSocietyBagsTypeEmpty_ToIssued", new object[] {
+                        PC_ID});
+            return ((System.Data.DataTable)(results[0]));
+        }
+        
+        public void getSocietyBagsTypeEmpty_ToIssuedAsync(string PC_ID) {
+            this.getSocietyBagsTypeEmpty_ToIssuedAsync(PC_ID, null);
+        }
+        
+        public void getSocietyBagsTypeEmpty_ToIssuedAsync(string PC_ID, object userState) {
+            if ((this.getSocietyBagsTypeEmpty_ToIssuedOperationCompleted == null)) {
+                this.getSocietyBagsTypeEmpty_ToIssuedOperationCompleted = new System.Threading.SendOrPostCallback(this.OngetSocietyBagsTypeEmpty_ToIssuedOperationCompleted);
+            }
+            this.InvokeAsync("getSocietyBagsTypeEmpty_ToIssued", new object[] {
+                        PC_ID}, this.getSocietyBagsTypeEmpty_ToIssuedOperationCompleted, userState);
+        }
+        
+        private void OngetSocietyBagsTypeEmpty_ToIssuedOperationCompleted(object arg) {
+            if ((this.getSocietyBagsTypeEmpty_ToIssuedCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.getSocietyBagsTypeEmpty_ToIssuedCompleted(this, new getSocietyBagsTypeEmpty_ToIssuedCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("https://procurement-portal.example/societyws2627/setGunnyBagsIssueTable_Soc_Dynamic", RequestNamespace="https://procurement-portal.example/societyws2627", ResponseNamespace="https://procurement-portal.example/societyws2627", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public string setGunnyBagsIssueTable_Soc_Dynamic(System.Data.DataTable dt, string PC_ID, System.Data.DataTable dtBg) {
+            object[] results = this.Invoke("setGunnyBagsIssueTable_Soc_Dynamic", new object[] {
+                        dt,
+                        PC_ID,
+                        dtBg});
+            return ((string)(results[0]));
+        }
+        
+        public void setGunnyBagsIssueTable_Soc_DynamicAsync(System.Data.DataTable dt, string PC_ID, System.Data.DataTable dtBg) {
+            this.setGunnyBagsIssueTable_Soc_DynamicAsync(dt, PC_ID, dtBg, null);
+        }
+        
+        public void setGunnyBagsIssueTable_Soc_DynamicAsync(System.Data.DataTable dt, string PC_ID, System.Data.DataTable dtBg, object userState) {
+            if ((this.setGunnyBagsIssueTable_Soc_DynamicOperationCompleted == null)) {
+                this.setGunnyBagsIssueTable_Soc_DynamicOperationCompleted = new System.Threading.SendOrPostCallback(this.OnsetGunnyBagsIssueTable_Soc_DynamicOperationCompleted);
+            }
+            this.InvokeAsync("setGunnyBagsIssueTable_Soc_Dynamic", new object[] {
+                        dt,
+                        PC_ID,
+                        dtBg}, this.setGunnyBagsIssueTable_Soc_DynamicOperationCompleted, userState);
+        }
+        
+        private void OnsetGunnyBagsIssueTable_Soc_DynamicOperationCompleted(object arg) {
+            if ((this.setGunnyBagsIssueTable_Soc_DynamicCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.setGunnyBagsIssueTable_Soc_DynamicCompleted(this, new setGunnyBagsIssueTable_Soc_DynamicCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        private bool IsLocalFileSystemWebService(string url) {
+            if (((url == null) 
+                        || (url == string.Empty))) {
+                return false;
+            }
+            System.Uri wsUri = new System.Uri(url);
+            if (((wsUri.Port >= 1024) 
+                        && (string.Compare(wsUri.Host, "localHost", System.StringComparison.OrdinalIgnoreCase) == 0))) {
+                return true;
+            }
+            return false;
+        }
     }
 }
 
