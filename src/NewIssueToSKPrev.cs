@@ -6,6 +6,66 @@ namespace SocietyModule
 {
     public partial class NewIssueToSKPrev : Form
     {
+        DataAccess.Common cCommon;
+        Data.DeliveryOrder doObj;
+        /// <summary>
+        /// chkCommon does the internet check and the export on save; socService supplies the
+        /// tables below, fetched by btnDOSearch_Click and cmbDONumber_SelectionChangeCommitted.
+        /// </summary>
+        Data.DOpration chkCommon = new Data.DOpration();
+        SocietyWebReference.SocietyService socService = new SocietyWebReference.SocietyService();
+        DataTable dtStockAvbl = new DataTable();
+        DataTable dtPCStatus = new DataTable();
+        DataTable dtTransportDeliveryOrder = new DataTable();
+        DataTable dtIssueBags = new DataTable();
+        DataTable dtBagsStockAvbl = new DataTable();
+        DataTable dtGunny = new DataTable();
+        bool issuedMotaAgainstSarna = false;
+        bool toCheckDOValidity = false;
+        int validityOfDO = 0;
+
+        public NewIssueToSKPrev()
+        {
+            InitializeComponent();
+            cCommon = new DataAccess.Common(DataAccess.DbType.Oledb);
+            doObj = new Data.DeliveryOrder(cCommon);
+        }
+
+        private void ControlEnableFalse()
+        {
+            cmbDONumber.Enabled = false;
+            DateOfIssue.Enabled = false;
+            txtMotaBags.Enabled = false;
+            txtPatlaBags.Enabled = false;
+            txtSarnaBags.Enabled = false;
+            txtMotaWt.Enabled = false;
+            txtPatlaWt.Enabled = false;
+            txtSarnaWt.Enabled = false;
+            txtNewBags.Enabled = false;
+            txtOldBags.Enabled = false;
+            txtDriverName.Enabled = false;
+            txtTransporterName.Enabled = false;
+            txtTruckNo.Enabled = false;
+            txtTruck1.Enabled = false;
+            txtTruck2.Enabled = false;
+            txtTruck3.Enabled = false;
+            txtTruck4.Enabled = false;
+            txtTruckOwnerName.Enabled = false;
+            txtHDPEBags.Enabled = false;
+            txtJUTEBags.Enabled = false;
+            txtJUTEOLDBags.Enabled = false;
+            txtPDSBags.Enabled = false;
+            txtHDPENew.Enabled = false;
+            txtJute1213.Enabled = false;
+            txtJute1314.Enabled = false;
+            txtJute1415.Enabled = false;
+            txtJute1516.Enabled = false;
+            txtJute1617.Enabled = false;
+            txtJuteMillBags.Enabled = false;
+            txtJutePrev2.Enabled = false;
+            txtjutePrev3.Enabled = false;
+        }
+
         private void ControlEnableTrue()
         {
             cmbDONumber.Enabled = true;
@@ -713,5 +773,862 @@ namespace SocietyModule
             txtJutePrev2.Text = "0";
             txtjutePrev3.Text = "0";
         }
+
+        /// <summary>
+        /// Entry stays locked until New is clicked, and Save stays disabled until then too.
+        /// </summary>
+        private void NewIssueToMiller_Load(object sender, EventArgs e)
+        {
+            ControlEnableFalse();
+            btnSave.Enabled = false;
+            cmbHamali.SelectedItem = "--चुनिये--";
+            btnNew.Focus();
+        }
+
+        private void NewIssueToMiller_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            cCommon.CloseConnection();
+        }
+
+        private void btnNew_Click(object sender, EventArgs e)
+        {
+            clearText();
+            ControlEnableTrue();
+            txtDOSearch.ReadOnly = false;
+            btnDOSearch.Enabled = true;
+            btnNew.Enabled = false;
+            btnSave.Enabled = true;
+            txtIssueTime.Text = DateTime.Now.ToString("HH:mm:ss");
+            txtDOSearch.Focus();
+            cmbHamali.SelectedItem = "--चुनिये--";
+        }
+
+        /// <summary>
+        /// Fetches, for the transporter delivery order typed in txtDOSearch, the stock, the
+        /// centre's status row and the order itself. The order list is bound only when the stock
+        /// lookup reports SUCCESS and the order is found.
+        /// </summary>
+        private void btnDOSearch_Click(object sender, EventArgs e)
+        {
+            if (txtDOSearch.Text.Trim() == "")
+            {
+                MessageBox.Show("ट्रांसपोर्टर डिलिवरी आर्डर नम्बर प्रविष्टि करें | ", "सोसायटी सॉफ्टवेयर ");
+                txtDOSearch.Focus();
+                return;
+            }
+            if (chkCommon.fnChkInternetConn())
+            {
+                clearWtandBagText();
+                cmbDONumber.DataSource = null;
+                dataGridViewNewBags.Rows.Clear();
+                dataGridViewoldBags.Rows.Clear();
+                dtStockAvbl.Clear();
+                dtPCStatus.Clear();
+                dtTransportDeliveryOrder.Clear();
+                try
+                {
+                    dtStockAvbl = socService.getStockPCWsie(GlobalValue.getPCID);
+                }
+                catch (Exception)
+                {
+                }
+                if (dtStockAvbl.Rows.Count > 0)
+                {
+                    if (dtStockAvbl.Rows[0]["FStatus"].ToString().Equals("SUCCESS"))
+                    {
+                        try
+                        {
+                            dtPCStatus = socService.getPCWiseLockOpen(GlobalValue.getPCID);
+                        }
+                        catch (Exception)
+                        {
+                        }
+                        try
+                        {
+                            dtTransportDeliveryOrder = socService.getSelectedTransportDeliveryOrderInsert(txtDOSearch.Text.Trim(), GlobalValue.getPCID, GlobalValue.getDISTID);
+                        }
+                        catch (Exception)
+                        {
+                        }
+                        if (dtPCStatus.Rows.Count > 0 && dtPCStatus.Rows[0]["FStatus"].ToString().Equals("Finalize"))
+                        {
+                            MessageBox.Show("आपका उपार्जन केंद्र को फाइनलाईज किया जा चुका है, अत: डाटा प्राप्त नहीं किया जा सकता है | ");
+                        }
+                        else if (dtTransportDeliveryOrder.Rows.Count > 0 && dtTransportDeliveryOrder.Rows[0]["FStatus"].ToString().Equals("SUCCESS"))
+                        {
+                            // The list is bound to a copy with the "--चुनिये--" row in front, so
+                            // row 0 of dtTransportDeliveryOrder stays the order itself.
+                            DataSet dsTO = new DataSet();
+                            dsTO.Merge(dtTransportDeliveryOrder);
+                            DataRow rDataRow = dsTO.Tables[0].NewRow();
+                            rDataRow["TO_ID"] = "--चुनिये--";
+                            dsTO.Tables[0].Rows.InsertAt(rDataRow, 0);
+                            cmbDONumber.DisplayMember = "TO_ID";
+                            cmbDONumber.ValueMember = "TO_ID";
+                            cmbDONumber.DataSource = dsTO.Tables[0];
+                            cmbDONumber.Enabled = true;
+                            MessageBox.Show("जानकारी प्राप्त हो गई है | कृपया ट्रांसपोर्टर डिलिवरी आर्डर नम्बर चुनिये | ", " सोसायटी सॉफ्टवेयर " + CommonTasks.versionNo);
+                            cmbDONumber.Focus();
+                        }
+                        else if (dtTransportDeliveryOrder.Rows.Count > 0)
+                        {
+                            MessageBox.Show(dtTransportDeliveryOrder.Rows[0]["MSG"].ToString(), "सोसायटी सॉफ्टवेयर ");
+                        }
+                    }
+                    else if (dtStockAvbl.Rows[0]["FStatus"].ToString().Equals("FAILED"))
+                    {
+                        MessageBox.Show(dtStockAvbl.Rows[0]["MSG"].ToString(), "सोसायटी सॉफ्टवेयर ");
+                    }
+                }
+            }
+            else
+            {
+                chkCommon.MsgInternetConnectivity();
+            }
+        }
+
+        /// <summary>
+        /// Fills the order's centre, transporter, quantities and what was already given against
+        /// it, then the bags already issued against it and the bag stock of its variety, which
+        /// make the rows of the two bag grids.
+        /// </summary>
+        private void cmbDONumber_SelectionChangeCommitted(object sender, EventArgs e)
+        {
+            clearWtandBagText();
+            dataGridViewNewBags.Rows.Clear();
+            dataGridViewoldBags.Rows.Clear();
+            if (cmbDONumber.Text != "--चुनिये--")
+            {
+                DataRow dr = dtTransportDeliveryOrder.Rows[0];
+                txtSKID.Text = dr["SangrahanCode"].ToString();
+                txtSKName.Text = dr["SangrahanName"].ToString();
+                txtTransporterID.Text = dr["Transporter_ID"].ToString();
+                txtTransporterName.Text = dr["TransporterName"].ToString();
+                txtDODate.Text = Convert.ToDateTime(dr["TODate"]).ToShortDateString();
+                txtAcceptedPaddyMota.Text = Convert.ToDecimal(CommonTasks.replaceIfEmptyStringWithZero(dr["QuantityMota"].ToString())).ToString("0.00");
+                txtAcceptedPaddyPatla.Text = Convert.ToDecimal(CommonTasks.replaceIfEmptyStringWithZero(dr["QuantityPatla"].ToString())).ToString("0.00");
+                txtAcceptedPaddySarna.Text = Convert.ToDecimal(CommonTasks.replaceIfEmptyStringWithZero(dr["QuantitySarna"].ToString())).ToString("0.00");
+                txtHasGivenMotaBags.Text = CommonTasks.replaceIfEmptyStringWithZero(dr["HasGvnPadyMotaB"].ToString());
+                txtHasGivenPatlaBags.Text = CommonTasks.replaceIfEmptyStringWithZero(dr["HasGvnPadyPatlaB"].ToString());
+                txtHasGivenSarnaBags.Text = CommonTasks.replaceIfEmptyStringWithZero(dr["HasGvnPadySarnaB"].ToString());
+                txtHasGivenMotaWt.Text = CommonTasks.replaceIfEmptyStringWithZero(dr["HasGvnPadyMotaW"].ToString());
+                txtHasGivenPatlaWt.Text = CommonTasks.replaceIfEmptyStringWithZero(dr["HasGvnPadyPatlaW"].ToString());
+                txtHasGivenSarnaWt.Text = CommonTasks.replaceIfEmptyStringWithZero(dr["HasGvnPadySarnaW"].ToString());
+                // The order is valid for the days between its date and its validity date.
+                validityOfDO = (Convert.ToDateTime(dr["TOValidityDate"]) - Convert.ToDateTime(dr["TODate"])).Days;
+                toCheckDOValidity = true;
+                try
+                {
+                    dtIssueBags = socService.getSelectedIssueNoBagsCalculation(GlobalValue.getPCID, cmbDONumber.SelectedValue.ToString());
+                }
+                catch (Exception)
+                {
+                }
+                try
+                {
+                    dtBagsStockAvbl = socService.getSocietyBagsTypeUsed_PaddyVariety_SK(dr["PaddyType"].ToString(), GlobalValue.getPCID);
+                }
+                catch (Exception)
+                {
+                }
+                fillBagsGrid();
+            }
+        }
+
+        /// <summary>
+        /// One grid row per bag type of the variety's bag stock: the current and previous years'
+        /// jute bags go to the new-bag grid, every other type to the old-bag grid. Column 3 holds
+        /// the stock and column 4 the stock type that chkBagsStockVarietyWise reads.
+        /// </summary>
+        private void fillBagsGrid()
+        {
+            if (dtBagsStockAvbl.Rows.Count > 0 && dtBagsStockAvbl.Rows[0]["FStatus"].ToString().Equals("SUCCESS"))
+            {
+                foreach (DataRow dr in dtBagsStockAvbl.Rows)
+                {
+                    if (dr["BagNewOld"].ToString().Equals("NEW"))
+                        dataGridViewNewBags.Rows.Add(dr["BagNameHindi"].ToString(), "0", dr["BagID"].ToString(), dr["Stock"].ToString(), dr["StockColumn"].ToString());
+                    else
+                        dataGridViewoldBags.Rows.Add(dr["BagNameHindi"].ToString(), "0", dr["BagID"].ToString(), dr["Stock"].ToString(), dr["StockColumn"].ToString());
+                }
+            }
+        }
+
+        /// <summary>
+        /// Clears the whole form for a new issue, including the order list and both bag grids.
+        /// </summary>
+        private void clearText()
+        {
+            txtIssueNo.Text = "";
+            cmbDONumber.Text = "--चुनिये--";
+            clearWtandBagText();
+            txtTruck1.Text = "";
+            txtTruck2.Text = "";
+            txtTruck3.Text = "";
+            txtTruck4.Text = "";
+            txtDODate.Text = "";
+            dataGridViewNewBags.Rows.Clear();
+            dataGridViewoldBags.Rows.Clear();
+        }
+
+        /// <summary>
+        /// Puts "0" into every empty bag count, in the boxes and in the grids, so that the sums
+        /// that follow in btnSave_Click read numbers.
+        /// </summary>
+        private void validateGunnyBagsCount()
+        {
+            foreach (TextBox txt in new TextBox[] { txtNewBags, txtOldBags, txtHDPEBags, txtJUTEBags, txtJUTEOLDBags, txtPDSBags, txtHDPENew, txtJute1213, txtJute1314, txtJute1415, txtJute1516, txtJute1617, txtJuteMillBags, txtJutePrev2, txtjutePrev3 })
+            {
+                if (txt.Text.Trim() == "") txt.Text = "0";
+            }
+            foreach (DataGridView grid in new DataGridView[] { dataGridViewNewBags, dataGridViewoldBags })
+            {
+                for (int i = 0; i < grid.Rows.Count; i++)
+                {
+                    if (grid.Rows[i].Cells[1].Value == null || grid.Rows[i].Cells[1].Value.ToString().Trim() == "")
+                        grid.Rows[i].Cells[1].Value = "0";
+                }
+            }
+        }
+
+        /// <summary>
+        /// The bags issued may not exceed the bags used in purchase (GunnyBagsUSED of the stock
+        /// row).
+        /// </summary>
+        public bool checkStockOfGunnyBags(decimal totalNumOfBags)
+        {
+            bool val = true;
+            if (Convert.ToDecimal(CommonTasks.replaceIfEmptyStringWithZero(dtStockAvbl.Rows[0]["GunnyBagsUSED"].ToString())) < totalNumOfBags) val = false;
+            return val;
+        }
+
+        /// <summary>
+        /// One row per issue, in the shape the ISK export sends. The weights and bags are this
+        /// truck's; the number is given by the server.
+        /// </summary>
+        private DataTable getValuesForIssueToSKOnline()
+        {
+            DataTable dt = new DataTable();
+            dt.TableName = "Society";
+            dt.Columns.Add("IssueNo", typeof(string));
+            dt.Columns.Add("DateOfIssue", typeof(DateTime));
+            dt.Columns.Add("DONumber", typeof(string));
+            dt.Columns.Add("SangrahanCode", typeof(string));
+            dt.Columns.Add("Transporter_ID", typeof(string));
+            dt.Columns.Add("P_MotaBags", typeof(string));
+            dt.Columns.Add("P_MotaWeight", typeof(string));
+            dt.Columns.Add("P_PatlaBags", typeof(string));
+            dt.Columns.Add("P_PatlaWeight", typeof(string));
+            dt.Columns.Add("P_SarnaBags", typeof(string));
+            dt.Columns.Add("P_SarnaWeight", typeof(string));
+            dt.Columns.Add("NewBags", typeof(string));
+            dt.Columns.Add("OldBags", typeof(string));
+            dt.Columns.Add("TransporterName", typeof(string));
+            dt.Columns.Add("TruckNumber", typeof(string));
+            dt.Columns.Add("DriverName", typeof(string));
+            dt.Columns.Add("TruckOwner", typeof(string));
+            dt.Columns.Add("TruckType", typeof(string));
+            dt.Columns.Add("HamalType", typeof(string));
+            dt.Columns.Add("PaddyType", typeof(string));
+            dt.Columns.Add("userid", typeof(string));
+            dt.Columns.Add("datetimestamp", typeof(DateTime));
+            dt.Columns.Add("opration", typeof(string));
+            dt.Columns.Add("SocietyCode", typeof(string));
+            dt.Columns.Add("District_ID", typeof(string));
+            DataRow dRow = dt.NewRow();
+            dRow["IssueNo"] = txtIssueNo.Text;
+            dRow["DateOfIssue"] = DateOfIssue.Value.Date;
+            dRow["DONumber"] = cmbDONumber.SelectedValue.ToString();
+            dRow["SangrahanCode"] = txtSKID.Text;
+            dRow["Transporter_ID"] = txtTransporterID.Text;
+            dRow["P_MotaBags"] = txtMotaBags.Text;
+            dRow["P_MotaWeight"] = txtMotaWt.Text;
+            dRow["P_PatlaBags"] = txtPatlaBags.Text;
+            dRow["P_PatlaWeight"] = txtPatlaWt.Text;
+            dRow["P_SarnaBags"] = txtSarnaBags.Text;
+            dRow["P_SarnaWeight"] = txtSarnaWt.Text;
+            dRow["NewBags"] = txtNewBags.Text;
+            dRow["OldBags"] = txtOldBags.Text;
+            dRow["TransporterName"] = txtTransporterName.Text;
+            dRow["TruckNumber"] = txtTruckNo.Text;
+            dRow["DriverName"] = txtDriverName.Text;
+            dRow["TruckOwner"] = txtTruckOwnerName.Text;
+            if (rdFourTyreTruck.Checked) dRow["TruckType"] = "4";
+            else if (rdSixTyreTruck.Checked) dRow["TruckType"] = "6";
+            else if (rdTenTruckTyre.Checked) dRow["TruckType"] = "10";
+            else if (rdTweleveTruckTyre.Checked) dRow["TruckType"] = "12";
+            else if (rdFourteenTruckTyre.Checked) dRow["TruckType"] = "14";
+            else if (rdSixteenTruckTyre.Checked) dRow["TruckType"] = "16";
+            if (cmbHamali.SelectedItem.ToString().Equals("सोसाइटी द्वारा"))
+                dRow["HamalType"] = "2";
+            else if (cmbHamali.SelectedItem.ToString().Equals("ट्रांसपोर्टर द्वारा"))
+                dRow["HamalType"] = "3";
+            dRow["PaddyType"] = dtTransportDeliveryOrder.Rows[0]["PaddyType"].ToString();
+            dRow["userid"] = GlobalValue.getPCID;
+            dRow["datetimestamp"] = DateTime.Now;
+            dRow["opration"] = "1";
+            dRow["SocietyCode"] = GlobalValue.getSocietyID;
+            dRow["District_ID"] = GlobalValue.getDISTID;
+            dt.Rows.Add(dRow);
+            return dt;
+        }
+
+        /// <summary>
+        /// One row per grid row with a bag count above zero: its bag type, its stock type, the
+        /// count, and NEW or OLD for the grid it came from.
+        /// </summary>
+        private DataTable getValuesOForIssueBag_Grid()
+        {
+            DataTable dt = new DataTable();
+            dt.TableName = "IssueBags";
+            dt.Columns.Add("DONumber", typeof(string));
+            dt.Columns.Add("BagID", typeof(string));
+            dt.Columns.Add("StockColumn", typeof(string));
+            dt.Columns.Add("NoOfBags", typeof(string));
+            dt.Columns.Add("BagNewOld", typeof(string));
+            dt.Columns.Add("SocietyCode", typeof(string));
+            foreach (DataGridView grid in new DataGridView[] { dataGridViewNewBags, dataGridViewoldBags })
+            {
+                for (int i = 0; i < grid.Rows.Count; i++)
+                {
+                    if (Convert.ToInt32(grid.Rows[i].Cells[1].Value) > 0)
+                    {
+                        DataRow dRow = dt.NewRow();
+                        dRow["DONumber"] = cmbDONumber.SelectedValue.ToString();
+                        dRow["BagID"] = grid.Rows[i].Cells[2].Value.ToString();
+                        dRow["StockColumn"] = grid.Rows[i].Cells[4].Value.ToString();
+                        dRow["NoOfBags"] = grid.Rows[i].Cells[1].Value.ToString();
+                        dRow["BagNewOld"] = grid == dataGridViewNewBags ? "NEW" : "OLD";
+                        dRow["SocietyCode"] = GlobalValue.getSocietyID;
+                        dt.Rows.Add(dRow);
+                    }
+                }
+            }
+            return dt;
+        }
+
+        private void linkRpt_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            WebFormOnlineReport frm = new WebFormOnlineReport();
+            frm.getReport("TOREPORTDETAILS");
+            frm.Show();
+        }
+
+        #region Bag grids
+        /// <summary>
+        /// A count above the stock of its bag type is refused and put back to 0.
+        /// </summary>
+        private void dataGridViewNewBags_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        {
+            checkGridBagsStock(dataGridViewNewBags, e);
+        }
+
+        private void dataGridViewoldBags_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        {
+            checkGridBagsStock(dataGridViewoldBags, e);
+        }
+
+        private void checkGridBagsStock(DataGridView grid, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex < 0 || e.ColumnIndex != 1) return;
+            DataGridViewRow row = grid.Rows[e.RowIndex];
+            string qty = CommonTasks.replaceIfEmptyStringWithZero(Convert.ToString(row.Cells[1].Value).Trim());
+            if (!chkBagsStockVarietyWise(dtTransportDeliveryOrder.Rows[0]["PaddyType"].ToString(), row.Cells[4].Value.ToString(), Convert.ToDecimal(qty)))
+            {
+                MessageBox.Show(" जारी किए जा रहे " + row.Cells[0].Value + " बारदानों की संख्या खरीदी में उपयोग हुए बारदानों की संख्या से अधिक है । कृपया बारदानों की सही संख्या टाईप करें । ", "सोसायटी सॉफ्टवेयर");
+                row.Cells[1].Value = "0";
+            }
+        }
+
+        private void dataGridViewNewBags_DataError(object sender, DataGridViewDataErrorEventArgs e)
+        {
+            e.Cancel = true;
+        }
+
+        private void dataGridViewoldBags_DataError(object sender, DataGridViewDataErrorEventArgs e)
+        {
+            e.Cancel = true;
+        }
+
+        /// <summary>
+        /// The count column's editing box takes digits only.
+        /// </summary>
+        private void dataGridViewNewBags_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+        {
+            e.Control.KeyPress -= new KeyPressEventHandler(dataGridViewNewBags_KeyPress);
+            if (dataGridViewNewBags.CurrentCell.ColumnIndex == 1)
+                e.Control.KeyPress += new KeyPressEventHandler(dataGridViewNewBags_KeyPress);
+        }
+
+        private void dataGridViewoldBags_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+        {
+            e.Control.KeyPress -= new KeyPressEventHandler(dataGridViewoldBags_KeyPress);
+            if (dataGridViewoldBags.CurrentCell.ColumnIndex == 1)
+                e.Control.KeyPress += new KeyPressEventHandler(dataGridViewoldBags_KeyPress);
+        }
+
+        private void dataGridViewNewBags_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyNumcheck(e);
+        }
+
+        private void dataGridViewoldBags_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyNumcheck(e);
+        }
+        #endregion
+
+        #region Paddy bags and weights
+        private void txtMotaBags_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyNumcheck(e);
+        }
+
+        private void txtPatlaBags_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyNumcheck(e);
+        }
+
+        private void txtSarnaBags_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyNumcheck(e);
+        }
+
+        private void txtMotaWt_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.Numcheck(e);
+        }
+
+        private void txtPatlaWt_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.Numcheck(e);
+        }
+
+        private void txtSarnaWt_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.Numcheck(e);
+        }
+
+        private void txtMotaBags_Leave(object sender, EventArgs e)
+        {
+            if (txtMotaBags.Text == "") txtMotaBags.Text = "0";
+            txtOldBags.Text = "0";
+            txtNewBags.Text = Convert.ToString(Convert.ToUInt16(txtMotaBags.Text) + Convert.ToUInt16(txtPatlaBags.Text) + Convert.ToUInt16(txtSarnaBags.Text));
+        }
+
+        private void txtPatlaBags_Leave(object sender, EventArgs e)
+        {
+            if (txtPatlaBags.Text == "") txtPatlaBags.Text = "0";
+            txtOldBags.Text = "0";
+            txtNewBags.Text = Convert.ToString(Convert.ToUInt16(txtMotaBags.Text) + Convert.ToUInt16(txtPatlaBags.Text) + Convert.ToUInt16(txtSarnaBags.Text));
+        }
+
+        private void txtSarnaBags_Leave(object sender, EventArgs e)
+        {
+            if (txtSarnaBags.Text == "") txtSarnaBags.Text = "0";
+            txtOldBags.Text = "0";
+            txtNewBags.Text = Convert.ToString(Convert.ToUInt16(txtMotaBags.Text) + Convert.ToUInt16(txtPatlaBags.Text) + Convert.ToUInt16(txtSarnaBags.Text));
+        }
+
+        private void txtMotaWt_TextChanged(object sender, EventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// As on the miller screens: the weight is put to two decimals, held to whole 40 kg bags
+        /// unless the whole stock goes, turned into the bag count, and checked against the stock
+        /// of the order's paddy type and against what the order still allows.
+        /// </summary>
+        private void txtMotaWt_Leave(object sender, EventArgs e)
+        {
+            if (txtMotaWt.Text == "")
+            {
+                txtMotaWt.Text = "0.00";
+            }
+            else
+            {
+                txtMotaWt.Text = Convert.ToSingle(txtMotaWt.Text).ToString("0.00");
+                if (Convert.ToDouble(dtStockAvbl.Rows[0]["Paddy_Mota_Mota"].ToString()) == Convert.ToDouble(txtMotaWt.Text) || Convert.ToDouble(txtMotaWt.Text) < 1)
+                {
+                    //no need to do anything
+                }
+                else if (!CommonTasks.numOfPaddyPer40Bags(Convert.ToDouble(txtMotaWt.Text)))
+                {
+                    MessageBox.Show("दिये जा रहे मोटा धान की मात्रा 40 किलो बोरे के अनुपात में नहीं है ,कृपया 40 किलो बोरे के अनुपात में ही मात्रा टाईप करें | ", "सोसायटी सॉफ्टवेयर ");
+                    txtMotaWt.Text = "0.00";
+                    txtMotaBags.Text = "0";
+                    return;
+                }
+                txtMotaBags.Text = CommonTasks.numOfGunnyBagsUsed(Convert.ToDouble(txtMotaWt.Text)).ToString();
+                txtNewBags.Text = Convert.ToString(Convert.ToUInt16(CommonTasks.replaceIfEmptyStringWithZero(txtMotaBags.Text)) + Convert.ToUInt16(CommonTasks.replaceIfEmptyStringWithZero(txtPatlaBags.Text)) + Convert.ToUInt16(CommonTasks.replaceIfEmptyStringWithZero(txtSarnaBags.Text)));
+            }
+            if (dtTransportDeliveryOrder.Rows[0]["PaddyType"].ToString().Equals("1"))
+            {
+                if (Convert.ToDouble(dtStockAvbl.Rows[0]["Paddy_Mota_Mota"].ToString()) < Convert.ToDouble(txtMotaWt.Text) && Convert.ToDouble(txtMotaWt.Text) > 0)
+                {
+                    MessageBox.Show("दिये जा रहे मोटा धान की मात्रा, स्टॉक के मोटा धान की मात्रा से अधिक है , सही मात्रा टाईप करें | ", "सोसायटी सॉफ्टवेयर ");
+                    txtMotaWt.Text = "0.00";
+                    txtMotaWt.Focus();
+                    return;
+                }
+            }
+            if (dtTransportDeliveryOrder.Rows[0]["PaddyType"].ToString().Equals("2"))
+            {
+                if (Convert.ToDouble(dtStockAvbl.Rows[0]["Paddy_Mota_Mahamaya"].ToString()) < Convert.ToDouble(txtMotaWt.Text) && Convert.ToDouble(txtMotaWt.Text) > 0)
+                {
+                    MessageBox.Show("दिये जा रहे मोटा (महामाया) धान की मात्रा, स्टॉक के मोटा (महामाया) धान की मात्रा से अधिक है , सही मात्रा टाईप करें | ", "सोसायटी सॉफ्टवेयर ");
+                    txtMotaWt.Text = "0.00";
+                    txtMotaWt.Focus();
+                    return;
+                }
+            }
+            if (Math.Round(Convert.ToDouble(txtHasGivenMotaWt.Text) + Convert.ToDouble(txtMotaWt.Text), 2) > Convert.ToDouble(txtAcceptedPaddyMota.Text))
+            {
+                MessageBox.Show("डिलीवरी आर्डर में धान मोटा की मात्रा से दिये जा चुके और दिये जा रहे धान की मात्रा का योग ज्यादा है , सही मात्रा टाईप करें | ", "सोसायटी सॉफ्टवेयर ");
+                txtMotaWt.Focus();
+            }
+            if (!calculatedoddevenbagsNew())
+            {
+                groupBox5.Text = " ";
+                groupBox1.Text = " ";
+            }
+        }
+
+        private void txtPatlaWt_Leave(object sender, EventArgs e)
+        {
+            if (txtPatlaWt.Text == "")
+            {
+                txtPatlaWt.Text = "0.00";
+            }
+            else
+            {
+                txtPatlaWt.Text = Convert.ToSingle(txtPatlaWt.Text).ToString("0.00");
+                if (Convert.ToDouble(dtStockAvbl.Rows[0]["Paddy_Patla_Patla"].ToString()) == Convert.ToDouble(txtPatlaWt.Text) || Convert.ToDouble(txtPatlaWt.Text) < 1)
+                {
+                    //no need to do anything
+                }
+                else if (!CommonTasks.numOfPaddyPer40Bags(Convert.ToDouble(txtPatlaWt.Text)))
+                {
+                    MessageBox.Show("दिये जा रहे पतला धान की मात्रा 40 किलो बोरे के अनुपात में नहीं है ,कृपया 40 किलो बोरे के अनुपात में ही मात्रा टाईप करें | ", "सोसायटी सॉफ्टवेयर ");
+                    txtPatlaWt.Text = "0.00";
+                    txtPatlaBags.Text = "0";
+                    return;
+                }
+                txtPatlaBags.Text = CommonTasks.numOfGunnyBagsUsed(Convert.ToDouble(txtPatlaWt.Text)).ToString();
+                txtNewBags.Text = Convert.ToString(Convert.ToUInt16(CommonTasks.replaceIfEmptyStringWithZero(txtMotaBags.Text)) + Convert.ToUInt16(CommonTasks.replaceIfEmptyStringWithZero(txtPatlaBags.Text)) + Convert.ToUInt16(CommonTasks.replaceIfEmptyStringWithZero(txtSarnaBags.Text)));
+            }
+            if (dtTransportDeliveryOrder.Rows[0]["PaddyType"].ToString().Equals("3"))
+            {
+                if (Convert.ToDouble(dtStockAvbl.Rows[0]["Paddy_Patla_Patla"].ToString()) < Convert.ToDouble(txtPatlaWt.Text) && Convert.ToDouble(txtPatlaWt.Text) > 0)
+                {
+                    MessageBox.Show("दिये जा रहे पतला धान की मात्रा, स्टॉक के पतला धान की मात्रा से अधिक है , सही मात्रा टाईप करें |  ", "सोसायटी सॉफ्टवेयर ");
+                    txtPatlaWt.Text = "0.00";
+                    txtPatlaWt.Focus();
+                    return;
+                }
+            }
+            if (dtTransportDeliveryOrder.Rows[0]["PaddyType"].ToString().Equals("4"))
+            {
+                if (Convert.ToDouble(dtStockAvbl.Rows[0]["Paddy_Patla_Hmt"].ToString()) < Convert.ToDouble(txtPatlaWt.Text) && Convert.ToDouble(txtPatlaWt.Text) > 0)
+                {
+                    MessageBox.Show("दिये जा रहे पतला (एच.एम.टी) धान की मात्रा, स्टॉक के पतला (एच.एम.टी) धान की मात्रा से अधिक है , सही मात्रा टाईप करें |  ", "सोसायटी सॉफ्टवेयर ");
+                    txtPatlaWt.Text = "0.00";
+                    txtPatlaWt.Focus();
+                    return;
+                }
+            }
+            if (dtTransportDeliveryOrder.Rows[0]["PaddyType"].ToString().Equals("5"))
+            {
+                if (Convert.ToDouble(dtStockAvbl.Rows[0]["Paddy_Patla_IR36"].ToString()) < Convert.ToDouble(txtPatlaWt.Text) && Convert.ToDouble(txtPatlaWt.Text) > 0)
+                {
+                    MessageBox.Show("दिये जा रहे पतला (आई.आर.36) धान की मात्रा, स्टॉक के पतला (आई.आर.36) धान की मात्रा से अधिक है , सही मात्रा टाईप करें |  ", "सोसायटी सॉफ्टवेयर ");
+                    txtPatlaWt.Text = "0.00";
+                    txtPatlaWt.Focus();
+                    return;
+                }
+            }
+            if (Math.Round(Convert.ToDouble(txtHasGivenPatlaWt.Text) + Convert.ToDouble(txtPatlaWt.Text), 2) > Convert.ToDouble(txtAcceptedPaddyPatla.Text))
+            {
+                MessageBox.Show("डिलीवरी आर्डर में धान पतला की मात्रा से दिये जा चुके और दिये जा रहे धान की मात्रा का योग ज्यादा है , सही मात्रा टाईप करें | ", "सोसायटी सॉफ्टवेयर ");
+                txtPatlaWt.Focus();
+            }
+            if (!calculatedoddevenbagsNew())
+            {
+                groupBox5.Text = " ";
+                groupBox1.Text = " ";
+            }
+        }
+
+        private void txtSarnaWt_Leave(object sender, EventArgs e)
+        {
+            if (txtSarnaWt.Text == "")
+            {
+                txtSarnaWt.Text = "0.00";
+            }
+            else
+            {
+                txtSarnaWt.Text = Convert.ToSingle(txtSarnaWt.Text).ToString("0.00");
+                if (Convert.ToDouble(dtStockAvbl.Rows[0]["Paddy_Sarna_Sarna"].ToString()) == Convert.ToDouble(txtSarnaWt.Text) || Convert.ToDouble(txtSarnaWt.Text) < 1)
+                {
+                    //no need to do anythinng..
+                }
+                else if (!CommonTasks.numOfPaddyPer40Bags(Convert.ToDouble(txtSarnaWt.Text)))
+                {
+                    MessageBox.Show("दिये जा रहे सरना धान की मात्रा 40 किलो बोरे के अनुपात में नहीं है ,कृपया 40 किलो बोरे के अनुपात में ही मात्रा टाईप करें | ", "सोसायटी सॉफ्टवेयर ");
+                    txtSarnaWt.Text = "0.00";
+                    txtSarnaBags.Text = "0";
+                    return;
+                }
+                txtSarnaBags.Text = CommonTasks.numOfGunnyBagsUsed(Convert.ToDouble(txtSarnaWt.Text)).ToString();
+                txtNewBags.Text = Convert.ToString(Convert.ToUInt16(CommonTasks.replaceIfEmptyStringWithZero(txtMotaBags.Text)) + Convert.ToUInt16(CommonTasks.replaceIfEmptyStringWithZero(txtPatlaBags.Text)) + Convert.ToUInt16(CommonTasks.replaceIfEmptyStringWithZero(txtSarnaBags.Text)));
+            }
+            if (dtTransportDeliveryOrder.Rows[0]["PaddyType"].ToString().Equals("6"))
+            {
+                if (Convert.ToDouble(dtStockAvbl.Rows[0]["Paddy_Sarna_Sarna"].ToString()) < Convert.ToDouble(txtSarnaWt.Text) && Convert.ToDouble(txtSarnaWt.Text) > 0)
+                {
+                    MessageBox.Show("दिये जा रहे सरना धान की मात्रा, स्टॉक के सरना धान की मात्रा से अधिक है , सही मात्रा टाईप करें |  ", "सोसायटी सॉफ्टवेयर ");
+                    txtSarnaWt.Text = "0.00";
+                    txtSarnaWt.Focus();
+                    return;
+                }
+            }
+            if (Math.Round(Convert.ToDouble(txtHasGivenSarnaWt.Text) + Convert.ToDouble(txtSarnaWt.Text), 2) > Convert.ToDouble(txtAcceptedPaddySarna.Text))
+            {
+                MessageBox.Show("डिलीवरी आर्डर में धान सरना की मात्रा से दिये जा चुके और दिये जा रहे धान की मात्रा का योग ज्यादा है , सही मात्रा टाईप करें | ", "सोसायटी सॉफ्टवेयर ");
+                txtSarnaWt.Focus();
+            }
+            if (!calculatedoddevenbagsNew())
+            {
+                groupBox5.Text = " ";
+                groupBox1.Text = " ";
+            }
+        }
+
+        private void DateOfIssue_CloseUp(object sender, EventArgs e)
+        {
+        }
+        #endregion
+
+        #region Transport details
+        private void txtTransporterName_Enter(object sender, EventArgs e)
+        {
+        }
+
+        private void txtTruckOwnerName_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyChar(e);
+        }
+
+        private void txtDriverName_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyChar(e);
+        }
+
+        private void txtTruckNo_KeyPress(object sender, KeyPressEventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// The truck number is typed in four parts, as on the gunny bags issue screen: parts one
+        /// and three take letters, parts two and four digits.
+        /// </summary>
+        private void txtTruck1_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyChar(e);
+        }
+
+        private void txtTruck2_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyNumcheck(e);
+        }
+
+        private void txtTruck3_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyChar(e);
+        }
+
+        private void txtTruck4_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyNumcheck(e);
+        }
+
+        private void txtTruck1_Leave(object sender, EventArgs e)
+        {
+            if (string.IsNullOrEmpty(txtTruck1.Text.Trim()) || txtTruck1.Text.Trim().Length < 2)
+            {
+                MessageBox.Show("जारी किए जा रहे ट्रक क्रमांक जांचे |", "सोसायटी सॉफ्टवेयर");
+                txtTruck1.Focus();
+            }
+            else
+            {
+                txtTruck1.Text = txtTruck1.Text.ToUpper();
+            }
+        }
+
+        private void txtTruck2_Leave(object sender, EventArgs e)
+        {
+            if (string.IsNullOrEmpty(txtTruck2.Text.Trim()) || txtTruck2.Text.Trim().Length < 2)
+            {
+                MessageBox.Show("जारी किए जा रहे ट्रक क्रमांक जांचे ||", "सोसायटी सॉफ्टवेयर");
+                txtTruck2.Focus();
+            }
+        }
+
+        private void txtTruck3_Leave(object sender, EventArgs e)
+        {
+            if (string.IsNullOrEmpty(txtTruck3.Text) || txtTruck3.Text.Length < 2)
+            {
+                MessageBox.Show("जारी किए जा रहे ट्रक क्रमांक जांचे |||", "सोसायटी सॉफ्टवेयर");
+                txtTruck3.Focus();
+            }
+            else
+            {
+                txtTruck3.Text = txtTruck3.Text.ToUpper();
+            }
+        }
+
+        private void txtTruck4_Leave(object sender, EventArgs e)
+        {
+            if (string.IsNullOrEmpty(txtTruck4.Text.Trim()) || txtTruck4.Text.Trim().Length < 4)
+            {
+                MessageBox.Show("जारी किए जा रहे ट्रक क्रमांक जांचे ||||", "सोसायटी सॉफ्टवेयर");
+                txtTruck4.Focus();
+            }
+        }
+        #endregion
+
+        #region Bag boxes
+        private void txtBagOld_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyNumcheck(e);
+        }
+
+        private void txtBagOld_Leave(object sender, EventArgs e)
+        {
+            if (txtOldBags.Text == "") txtOldBags.Text = "0";
+            txtNewBags.Text = Convert.ToString(Convert.ToInt16(txtNewBags.Text) - Convert.ToInt16(txtOldBags.Text));
+        }
+
+        private void txtHDPEBags_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyNumcheck(e);
+        }
+
+        private void txtPDSBags_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyNumcheck(e);
+        }
+
+        private void txtJUTEOLDBags_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyNumcheck(e);
+        }
+
+        private void txtJuteMillBags_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyNumcheck(e);
+        }
+
+        private void txtHDPENew_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyNumcheck(e);
+        }
+
+        private void txtJute1213_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyNumcheck(e);
+        }
+
+        private void txtJute1314_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyNumcheck(e);
+        }
+
+        private void txtJute1415_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyNumcheck(e);
+        }
+
+        private void txtJute1516_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyNumcheck(e);
+        }
+
+        private void txtJute1617_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyNumcheck(e);
+        }
+
+        private void txtJutePrev2_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyNumcheck(e);
+        }
+
+        private void txtjutePrev3_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyNumcheck(e);
+        }
+
+
+        private void txtHDPEBags_Leave(object sender, EventArgs e)
+        {
+            if (txtHDPEBags.Text == "") txtHDPEBags.Text = "0";
+        }
+
+        private void txtPDSBags_Leave(object sender, EventArgs e)
+        {
+            if (txtPDSBags.Text == "") txtPDSBags.Text = "0";
+        }
+
+        private void txtJUTEOLDBags_Leave(object sender, EventArgs e)
+        {
+            if (txtJUTEOLDBags.Text == "") txtJUTEOLDBags.Text = "0";
+        }
+
+        private void txtJuteMillBags_Leave(object sender, EventArgs e)
+        {
+            if (txtJuteMillBags.Text == "") txtJuteMillBags.Text = "0";
+        }
+
+        private void txtHDPENew_Leave(object sender, EventArgs e)
+        {
+            if (txtHDPENew.Text == "") txtHDPENew.Text = "0";
+        }
+
+        private void txtJute1213_Leave(object sender, EventArgs e)
+        {
+            if (txtJute1213.Text == "") txtJute1213.Text = "0";
+        }
+
+        private void txtJute1314_Leave(object sender, EventArgs e)
+        {
+            if (txtJute1314.Text == "") txtJute1314.Text = "0";
+        }
+
+        private void txtJute1415_Leave(object sender, EventArgs e)
+        {
+            if (txtJute1415.Text == "") txtJute1415.Text = "0";
+        }
+
+        private void txtJute1516_Leave(object sender, EventArgs e)
+        {
+            if (txtJute1516.Text == "") txtJute1516.Text = "0";
+        }
+
+        private void txtJute1617_Leave(object sender, EventArgs e)
+        {
+            if (txtJute1617.Text == "") txtJute1617.Text = "0";
+        }
+
+        private void txtJutePrev2_Leave(object sender, EventArgs e)
+        {
+            if (txtJutePrev2.Text == "") txtJutePrev2.Text = "0";
+        }
+
+        private void txtjutePrev3_Leave(object sender, EventArgs e)
+        {
+            if (txtjutePrev3.Text == "") txtjutePrev3.Text = "0";
+        }
+        #endregion
     }
 }
