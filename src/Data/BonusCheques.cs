@@ -1,0 +1,14 @@
+using DataAccess;
+
+namespace Data
+{
+    /// <summary>
+    /// The local table BonusCheques.
+    /// </summary>
+    public class BonusCheques : Table
+    {
+        public BonusCheques(Common cCommon) : base(cCommon, "BonusCheques")
+        {
+        }
+    }
+}

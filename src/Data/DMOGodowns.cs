@@ -1,0 +1,14 @@
+using DataAccess;
+
+namespace Data
+{
+    /// <summary>
+    /// The local table DMOGodowns.
+    /// </summary>
+    public class DMOGodowns : Table
+    {
+        public DMOGodowns(Common cCommon) : base(cCommon, "DMOGodowns")
+        {
+        }
+    }
+}

@@ -1,0 +1,14 @@
+using DataAccess;
+
+namespace Data
+{
+    /// <summary>
+    /// The local table ManualStock.
+    /// </summary>
+    public class ManualStock : Table
+    {
+        public ManualStock(Common cCommon) : base(cCommon, "ManualStock")
+        {
+        }
+    }
+}

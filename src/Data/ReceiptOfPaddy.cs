@@ -1,0 +1,14 @@
+using DataAccess;
+
+namespace Data
+{
+    /// <summary>
+    /// The local table ReceiptOfPaddy.
+    /// </summary>
+    public class ReceiptOfPaddy : Table
+    {
+        public ReceiptOfPaddy(Common cCommon) : base(cCommon, "ReceiptOfPaddy")
+        {
+        }
+    }
+}
