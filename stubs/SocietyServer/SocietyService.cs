@@ -7,8 +7,9 @@
 //   [WebMethod]
 //   [SoapDocumentMethod(NsPaddy + "/getSelectedMill", RequestNamespace = NsPaddy, ResponseNamespace = NsPaddy,
 //       Use = SoapBindingUse.Literal, ParameterStyle = SoapParameterStyle.Wrapped)]
-// Every returned DataTable needs a TableName (NewTable and Answer give one). No canned answers:
-// compute them from the store and from what the client sent.
+// Parameter names and types must be the proxy's too (a parameter is found by its element name; a
+// misnamed one arrives as null). Every returned DataTable needs a TableName (NewTable and Answer
+// give one). No canned answers: compute them from the store and from what the client sent.
 //
 // Store: an in-memory DataSet, one table per seed/<Table>.csv (header row = column names, every
 // value a string, "" for none). At start every table is written to the store folder (env
@@ -23,8 +24,9 @@
 //   Text(value)                      a sent value as the store keeps it (dates "yyyy-MM-dd HH:mm:ss")
 //   NewTable(tableName, columns...)  an empty answer table; a column "Name:int" or "Name:decimal"
 //                                    gets that type (DataTable.Compute sums need it), others string
-//   Finish(answer)                   adds FStatus and MSG (if missing): "SUCCESS" on every row, or,
-//                                    with no rows, one row FStatus "FAILED", MSG "जानकारी उपलब्ध नहीं है"
+//   Finish(answer)                   adds FStatus and MSG (if missing): FStatus "SUCCESS" on every row
+//                                    that has none, or, with no rows, one row FStatus "FAILED",
+//                                    MSG "जानकारी उपलब्ध नहीं है"
 //   Answer(tableName, rows, columns...)  NewTable + the named columns copied from rows + Finish
 //   Add(name, rows)                  appends the rows of a DataTable (columns matched by name; a new
 //                                    column is added; the table is made if new) and saves it
@@ -149,8 +151,10 @@ namespace SocietyServer
                 answer.Columns.Add("MSG", typeof(string));
             foreach (DataRow row in answer.Rows)
             {
-                row["FStatus"] = "SUCCESS";
-                row["MSG"] = "";
+                if (Text(row["FStatus"]) == "")
+                    row["FStatus"] = "SUCCESS";
+                if (row["MSG"] is DBNull)
+                    row["MSG"] = "";
             }
             if (answer.Rows.Count == 0)
             {

@@ -2,6 +2,7 @@
 # Stand-in for the central procurement server: builds it if needed and starts it in the background
 # on 127.0.0.1 (port 8091 or $SOCIETY_SERVER_PORT) unless something answers there already; waits
 # until it answers. Its PID goes to server.pid, its output to server.log (both beside this file).
+# start.sh --check only tells (exit 0 or 1) whether something answers on the port.
 DIR=$(cd "$(dirname "$0")" && pwd)
 PORT=${SOCIETY_SERVER_PORT:-8091}
 URL="http://127.0.0.1:$PORT/SocietyService.asmx"
@@ -10,6 +11,10 @@ answers() {
     [ "$(curl -s -o /dev/null -m 5 -w '%{http_code}' "$URL")" != "000" ]
 }
 
+if [ "${1:-}" = "--check" ]; then
+    answers
+    exit
+fi
 if answers; then
     echo "SocietyServer: something answers on $URL already"
     exit 0
