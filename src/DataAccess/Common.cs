@@ -6,8 +6,9 @@ using System.Data.OleDb;
 namespace DataAccess
 {
     /// <summary>
-    /// The open connection to the local database named "SocietyDB" in the config file. Every Data
-    /// object of a form shares one Common and so one connection.
+    /// The open connection to the local database named "SocietyDB" in the program's config file
+    /// (SocietyModule.exe.config, also when another program such as the test runner hosts it).
+    /// Every Data object of a form shares one Common and so one connection.
     /// </summary>
     public class Common
     {
@@ -15,7 +16,8 @@ namespace DataAccess
 
         public Common(DbType type)
         {
-            connection = new OleDbConnection(ConfigurationManager.ConnectionStrings["SocietyDB"].ConnectionString);
+            Configuration config = ConfigurationManager.OpenExeConfiguration(typeof(Common).Assembly.Location);
+            connection = new OleDbConnection(config.ConnectionStrings.ConnectionStrings["SocietyDB"].ConnectionString);
             connection.Open();
         }
 
