@@ -112,7 +112,7 @@ namespace Data
         /// <summary>
         /// Writes the export (.EnU) file of the season: the identity, stock and version of the
         /// centre and the records between the dates, as XML with its schema, named
-        /// "&lt;PC id&gt;_&lt;version&gt;.EnU" beside the database.
+        /// "export\&lt;PC id&gt;_&lt;version&gt;.EnU" beside the database.
         /// </summary>
         public void dbExport(string fromDate, string toDate)
         {
@@ -128,7 +128,9 @@ namespace Data
                 }
                 for (int i = 0; i < exportTables.GetLength(0); i++)
                     export.Tables.Add(seasonRecords(cCommon, exportTables[i, 0], exportTables[i, 1], fromDate, toDate, false));
-                string file = Path.Combine(databaseFolder(cCommon), GlobalValue.getPCID + "_" + VersionNo + ".EnU");
+                string folder = Path.Combine(databaseFolder(cCommon), "export");
+                Directory.CreateDirectory(folder);
+                string file = Path.Combine(folder, GlobalValue.getPCID + "_" + VersionNo + ".EnU");
                 export.WriteXml(file, XmlWriteMode.WriteSchema);
             }
             finally
@@ -138,14 +140,14 @@ namespace Data
         }
 
         /// <summary>
-        /// Copies the local database to "Backup\Society_yyyyMMdd_HHmmss.mdb" beside it.
+        /// Copies the local database to "backup\Society_yyyyMMdd_HHmmss.mdb" beside it.
         /// </summary>
         public void backup()
         {
             Common cCommon = new Common(DataAccess.DbType.Oledb);
             string source = Path.GetFullPath(cCommon.Connection.DataSource);
             cCommon.CloseConnection();
-            string folder = Path.Combine(Path.GetDirectoryName(source), "Backup");
+            string folder = Path.Combine(Path.GetDirectoryName(source), "backup");
             Directory.CreateDirectory(folder);
             File.Copy(source, Path.Combine(folder, Path.GetFileNameWithoutExtension(source) + "_" + DateTime.Now.ToString("yyyyMMdd_HHmmss") + Path.GetExtension(source)), true);
         }

@@ -139,12 +139,12 @@ namespace SocietyModule.Tests
             doperation.backup();
 
             var export = new DataSet();
-            export.ReadXml(Path.Combine(Path.GetDirectoryName(db), "1001_1920.8F.EnU"));
+            export.ReadXml(Path.Combine(Path.GetDirectoryName(db), "export", "1001_1920.8F.EnU"));
             DataTable issues = export.Tables["IssueToMiller"];
             Assert.Single(issues.Rows);
             Assert.Equal("IM-IN", issues.Rows[0]["IssueNo"]);
             Assert.Equal("45", export.Tables["IniDistSociety"].Rows[0]["District_ID"]);
-            string[] backups = Directory.GetFiles(Path.Combine(Path.GetDirectoryName(db), "Backup"), "Society_*.mdb");
+            string[] backups = Directory.GetFiles(Path.Combine(Path.GetDirectoryName(db), "backup"), "Society_*.mdb");
             Assert.Single(backups);
             Assert.Equal(new FileInfo(db).Length, new FileInfo(backups[0]).Length);
         }
