@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace SocietyModule
 {
-    static class Program
+    public static class Program
     {
         /// <summary>
         /// The start: runs the screen whose class name is args[0]. With no name or an unknown one
@@ -22,10 +22,23 @@ namespace SocietyModule
                 Console.WriteLine("Screens: " + string.Join(" ", screens.Select(t => t.Name)));
                 return 1;
             }
+            LoadGlobalValue();
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             Application.Run((Form)Activator.CreateInstance(screen));
             return 0;
+        }
+
+        /// <summary>
+        /// The identity of this purchase centre, from the local database's IniDistSociety row.
+        /// </summary>
+        public static void LoadGlobalValue()
+        {
+            Data.IniDistSociety ini = new Data.IniDistSociety();
+            GlobalValue.getDISTID = ini.District_ID;
+            GlobalValue.getPCID = ini.pur_centercode;
+            GlobalValue.getSocietyID = ini.SocietyCode;
+            GlobalValue.getTokenKey = ini.pur_centercode;
         }
     }
 }

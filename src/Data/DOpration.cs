@@ -62,6 +62,11 @@ namespace Data
         /// </summary>
         public string SelectedwebdbExport(string kind, DataTable dt, DataTable dtBg)
         {
+            // The proxy serializes only named tables.
+            if (dt != null && dt.TableName == "")
+                dt.TableName = kind;
+            if (dtBg != null && dtBg.TableName == "")
+                dtBg.TableName = kind + "_Bags";
             using (SocietyService socService = new SocietyService())
             {
                 switch (kind)

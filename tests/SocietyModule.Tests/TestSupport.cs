@@ -29,7 +29,8 @@ namespace SocietyModule.Tests
 
         /// <summary>
         /// Makes Society.mdb from src/Database in a new folder and makes that folder current, as the
-        /// start command does in the checkout. Returns the database file.
+        /// start command does in the checkout, and loads GlobalValue from it as the start does.
+        /// Returns the database file.
         /// </summary>
         public static string NewDatabase()
         {
@@ -39,6 +40,7 @@ namespace SocietyModule.Tests
             foreach (string sql in new[] { "schema.sql", "seed.sql" })
                 Run("sqlite3", "\"" + db + "\" \".read '" + Path.Combine(RepoRoot, "src", "Database", sql) + "'\"");
             Environment.CurrentDirectory = dir;
+            Program.LoadGlobalValue();
             return db;
         }
 
