@@ -983,6 +983,21 @@ namespace SocietyModule
                 }
                 if (dtTransportDeliveryOrder.Rows.Count > 0 && dtTransportDeliveryOrder.Rows[0]["FStatus"].ToString().Equals("SUCCESS"))
                 {
+                    // A transporter's orders are lifted one after the other: an earlier order of
+                    // the same transporter must be issued in full first.
+                    DataTable dtPrevTO = new DataTable();
+                    try
+                    {
+                        dtPrevTO = socService.ChkPrevTOCompletedStatus(txtDOSearch.Text.Trim(), GlobalValue.getPCID);
+                    }
+                    catch (Exception)
+                    {
+                    }
+                    if (dtPrevTO.Rows.Count > 0 && !dtPrevTO.Rows[0]["FStatus"].ToString().Equals("SUCCESS"))
+                    {
+                        MessageBox.Show(dtPrevTO.Rows[0]["MSG"].ToString(), "सोसायटी सॉफ्टवेयर ");
+                        return;
+                    }
                     cmbDONumber.DisplayMember = "TO_ID";
                     cmbDONumber.ValueMember = "TO_ID";
                     cmbDONumber.DataSource = dtTransportDeliveryOrder;
