@@ -798,33 +798,25 @@ namespace SocietyModule
             btnDOSearch.Enabled = true;
             btnNew.Enabled = false;
             btnSave.Enabled = true;
-            txtIssueTime.Text = DateTime.Now.ToString("HH:mm:ss");
+            txtIssueTime.Text = DateTime.Now.ToString("HH:mm");
             txtDOSearch.Focus();
             cmbHamali.SelectedItem = "--चुनिये--";
         }
 
         /// <summary>
-        /// Fetches, for the transporter delivery order typed in txtDOSearch, the stock, the
-        /// centre's status row and the order itself. The order list is bound only when the stock
-        /// lookup reports SUCCESS and the order is found.
+        /// Fetches the stock, the centre's status row and the transporter delivery order typed in
+        /// txtDOSearch, and lists the order in cmbDONumber to be chosen. The order is listed only
+        /// when the stock lookup reports SUCCESS, the centre is not finalized, the order is found
+        /// and the transporter's earlier orders are issued in full.
         /// </summary>
         private void btnDOSearch_Click(object sender, EventArgs e)
         {
-            if (txtDOSearch.Text.Trim() == "")
-            {
-                MessageBox.Show("ट्रांसपोर्टर डिलिवरी आर्डर नम्बर प्रविष्टि करें | ", "सोसायटी सॉफ्टवेयर ");
-                txtDOSearch.Focus();
-                return;
-            }
             if (chkCommon.fnChkInternetConn())
             {
-                clearWtandBagText();
+                clearText();
                 cmbDONumber.DataSource = null;
-                dataGridViewNewBags.Rows.Clear();
-                dataGridViewoldBags.Rows.Clear();
                 dtStockAvbl.Clear();
                 dtPCStatus.Clear();
-                dtTransportDeliveryOrder.Clear();
                 try
                 {
                     dtStockAvbl = socService.getStockPCWsie(GlobalValue.getPCID);
@@ -839,16 +831,11 @@ namespace SocietyModule
                         try
                         {
                             dtPCStatus = socService.getPCWiseLockOpen(GlobalValue.getPCID);
-                        }
-                        catch (Exception)
-                        {
-                        }
-                        try
-                        {
                             dtTransportDeliveryOrder = socService.getSelectedTransportDeliveryOrderInsert(txtDOSearch.Text.Trim(), GlobalValue.getPCID, GlobalValue.getDISTID);
                         }
                         catch (Exception)
                         {
+                            dtTransportDeliveryOrder = new DataTable();
                         }
                         if (dtPCStatus.Rows.Count > 0 && dtPCStatus.Rows[0]["FStatus"].ToString().Equals("Finalize"))
                         {
@@ -856,18 +843,31 @@ namespace SocietyModule
                         }
                         else if (dtTransportDeliveryOrder.Rows.Count > 0 && dtTransportDeliveryOrder.Rows[0]["FStatus"].ToString().Equals("SUCCESS"))
                         {
-                            // The list is bound to a copy with the "--चुनिये--" row in front, so
-                            // row 0 of dtTransportDeliveryOrder stays the order itself.
-                            DataSet dsTO = new DataSet();
-                            dsTO.Merge(dtTransportDeliveryOrder);
-                            DataRow rDataRow = dsTO.Tables[0].NewRow();
-                            rDataRow["TO_ID"] = "--चुनिये--";
-                            dsTO.Tables[0].Rows.InsertAt(rDataRow, 0);
+                            // A transporter's orders are lifted one after the other: an earlier
+                            // order of the same transporter must be issued in full first.
+                            DataTable dtPrevTO = new DataTable();
+                            try
+                            {
+                                dtPrevTO = socService.ChkPrevTOCompletedStatus(txtDOSearch.Text.Trim(), GlobalValue.getPCID);
+                            }
+                            catch (Exception)
+                            {
+                            }
+                            if (dtPrevTO.Rows.Count > 0 && !dtPrevTO.Rows[0]["FStatus"].ToString().Equals("SUCCESS"))
+                            {
+                                MessageBox.Show(dtPrevTO.Rows[0]["MSG"].ToString(), "सोसायटी सॉफ्टवेयर ");
+                                return;
+                            }
+                            // The list gets the "--चुनिये--" row in front; row 0 of
+                            // dtTransportDeliveryOrder stays the order itself.
+                            DataTable dtTOList = dtTransportDeliveryOrder.Copy();
+                            DataRow drSelect = dtTOList.NewRow();
+                            drSelect["TO_ID"] = "--चुनिये--";
+                            dtTOList.Rows.InsertAt(drSelect, 0);
                             cmbDONumber.DisplayMember = "TO_ID";
                             cmbDONumber.ValueMember = "TO_ID";
-                            cmbDONumber.DataSource = dsTO.Tables[0];
-                            cmbDONumber.Enabled = true;
-                            MessageBox.Show("जानकारी प्राप्त हो गई है | कृपया ट्रांसपोर्टर डिलिवरी आर्डर नम्बर चुनिये | ", " सोसायटी सॉफ्टवेयर " + CommonTasks.versionNo);
+                            cmbDONumber.DataSource = dtTOList;
+                            MessageBox.Show("जानकारी प्राप्त हो गई है |कृपया ट्रांसपोर्टर डिलिवरी आर्डर नम्बर चुनें |  ", " सोसायटी सॉफ्टवेयर " + CommonTasks.versionNo);
                             cmbDONumber.Focus();
                         }
                         else if (dtTransportDeliveryOrder.Rows.Count > 0)
@@ -888,266 +888,242 @@ namespace SocietyModule
         }
 
         /// <summary>
-        /// Fills the order's centre, transporter, quantities and what was already given against
-        /// it, then the bags already issued against it and the bag stock of its variety, which
-        /// make the rows of the two bag grids.
+        /// Fills the order's collection centre, transporter, quantities and what was given against
+        /// it so far, the bags already issued against it, and the bag grids with the bags of its
+        /// paddy (types 1-2 mota, 3-5 patla, 6 sarna) that the centre holds.
         /// </summary>
         private void cmbDONumber_SelectionChangeCommitted(object sender, EventArgs e)
         {
             clearWtandBagText();
             dataGridViewNewBags.Rows.Clear();
             dataGridViewoldBags.Rows.Clear();
-            if (cmbDONumber.Text != "--चुनिये--")
+            if (cmbDONumber.SelectedIndex < 0 || cmbDONumber.Text == "--चुनिये--")
+                return;
+            DataRow dr = dtTransportDeliveryOrder.Rows[0];
+            txtDODate.Text = Convert.ToDateTime(dr["TODate"]).ToShortDateString();
+            txtSKID.Text = dr["SangrahanCode"].ToString();
+            txtSKName.Text = dr["SangrahanName"].ToString();
+            txtTransporterID.Text = dr["Transporter_ID"].ToString();
+            txtTransporterName.Text = dr["TransporterName"].ToString();
+            lblpaddytype.Text = dr["PaddyTypeName"].ToString();
+            txtAcceptedPaddyMota.Text = Convert.ToDecimal(dr["QuantityMota"]).ToString("0.00");
+            txtAcceptedPaddyPatla.Text = Convert.ToDecimal(dr["QuantityPatla"]).ToString("0.00");
+            txtAcceptedPaddySarna.Text = Convert.ToDecimal(dr["QuantitySarna"]).ToString("0.00");
+            txtHasGivenMotaBags.Text = dr["HasGvnPadyMotaB"].ToString();
+            txtHasGivenPatlaBags.Text = dr["HasGvnPadyPatlaB"].ToString();
+            txtHasGivenSarnaBags.Text = dr["HasGvnPadySarnaB"].ToString();
+            txtHasGivenMotaWt.Text = Convert.ToDecimal(dr["HasGvnPadyMotaW"]).ToString("0.00");
+            txtHasGivenPatlaWt.Text = Convert.ToDecimal(dr["HasGvnPadyPatlaW"]).ToString("0.00");
+            txtHasGivenSarnaWt.Text = Convert.ToDecimal(dr["HasGvnPadySarnaW"]).ToString("0.00");
+            validityOfDO = (Convert.ToDateTime(dr["TOValidityDate"]) - Convert.ToDateTime(dr["TODate"])).Days;
+            toCheckDOValidity = true;
+
+            string paddyType = dr["PaddyType"].ToString();
+            string variety = (paddyType == "1" || paddyType == "2") ? "MOTA" : (paddyType == "6" ? "SARNA" : "PATLA");
+            DataTable dtBags = new DataTable();
+            try
             {
-                DataRow dr = dtTransportDeliveryOrder.Rows[0];
-                txtSKID.Text = dr["SangrahanCode"].ToString();
-                txtSKName.Text = dr["SangrahanName"].ToString();
-                txtTransporterID.Text = dr["Transporter_ID"].ToString();
-                txtTransporterName.Text = dr["TransporterName"].ToString();
-                txtDODate.Text = Convert.ToDateTime(dr["TODate"]).ToShortDateString();
-                txtAcceptedPaddyMota.Text = Convert.ToDecimal(CommonTasks.replaceIfEmptyStringWithZero(dr["QuantityMota"].ToString())).ToString("0.00");
-                txtAcceptedPaddyPatla.Text = Convert.ToDecimal(CommonTasks.replaceIfEmptyStringWithZero(dr["QuantityPatla"].ToString())).ToString("0.00");
-                txtAcceptedPaddySarna.Text = Convert.ToDecimal(CommonTasks.replaceIfEmptyStringWithZero(dr["QuantitySarna"].ToString())).ToString("0.00");
-                txtHasGivenMotaBags.Text = CommonTasks.replaceIfEmptyStringWithZero(dr["HasGvnPadyMotaB"].ToString());
-                txtHasGivenPatlaBags.Text = CommonTasks.replaceIfEmptyStringWithZero(dr["HasGvnPadyPatlaB"].ToString());
-                txtHasGivenSarnaBags.Text = CommonTasks.replaceIfEmptyStringWithZero(dr["HasGvnPadySarnaB"].ToString());
-                txtHasGivenMotaWt.Text = CommonTasks.replaceIfEmptyStringWithZero(dr["HasGvnPadyMotaW"].ToString());
-                txtHasGivenPatlaWt.Text = CommonTasks.replaceIfEmptyStringWithZero(dr["HasGvnPadyPatlaW"].ToString());
-                txtHasGivenSarnaWt.Text = CommonTasks.replaceIfEmptyStringWithZero(dr["HasGvnPadySarnaW"].ToString());
-                // The order is valid for the days between its date and its validity date.
-                validityOfDO = (Convert.ToDateTime(dr["TOValidityDate"]) - Convert.ToDateTime(dr["TODate"])).Days;
-                toCheckDOValidity = true;
-                try
-                {
-                    dtIssueBags = socService.getSelectedIssueNoBagsCalculation(GlobalValue.getPCID, cmbDONumber.SelectedValue.ToString());
-                }
-                catch (Exception)
-                {
-                }
-                try
-                {
-                    dtBagsStockAvbl = socService.getSocietyBagsTypeUsed_PaddyVariety_SK(dr["PaddyType"].ToString(), GlobalValue.getPCID);
-                }
-                catch (Exception)
-                {
-                }
-                fillBagsGrid();
+                dtIssueBags = socService.getSelectedIssueNoBagsCalculation(GlobalValue.getPCID, cmbDONumber.SelectedValue.ToString());
+                dtBags = socService.getSocietyBagsTypeUsed_PaddyVariety_SK(variety, GlobalValue.getPCID);
+            }
+            catch (Exception)
+            {
+            }
+            foreach (DataRow bag in dtBags.Select("FStatus = 'SUCCESS'"))
+            {
+                DataGridView grid = bag["NewOld"].ToString().Equals("NEW") ? dataGridViewNewBags : dataGridViewoldBags;
+                grid.Rows.Add(bag["BagType"], "0", bag["BagID"], bag["UsedBags"], bag["stkcolumnName"]);
             }
         }
 
         /// <summary>
-        /// One grid row per bag type of the variety's bag stock: the current and previous years'
-        /// jute bags go to the new-bag grid, every other type to the old-bag grid. Column 3 holds
-        /// the stock and column 4 the stock type that chkBagsStockVarietyWise reads.
-        /// </summary>
-        private void fillBagsGrid()
-        {
-            if (dtBagsStockAvbl.Rows.Count > 0 && dtBagsStockAvbl.Rows[0]["FStatus"].ToString().Equals("SUCCESS"))
-            {
-                foreach (DataRow dr in dtBagsStockAvbl.Rows)
-                {
-                    if (dr["BagNewOld"].ToString().Equals("NEW"))
-                        dataGridViewNewBags.Rows.Add(dr["BagNameHindi"].ToString(), "0", dr["BagID"].ToString(), dr["Stock"].ToString(), dr["StockColumn"].ToString());
-                    else
-                        dataGridViewoldBags.Rows.Add(dr["BagNameHindi"].ToString(), "0", dr["BagID"].ToString(), dr["Stock"].ToString(), dr["StockColumn"].ToString());
-                }
-            }
-        }
-
-        /// <summary>
-        /// Clears the whole form for a new issue, including the order list and both bag grids.
+        /// Resets everything that belongs to one issue, including the truck type and the bag
+        /// grids.
         /// </summary>
         private void clearText()
         {
             txtIssueNo.Text = "";
             cmbDONumber.Text = "--चुनिये--";
             clearWtandBagText();
+            txtDODate.Text = "";
+            lblpaddytype.Text = "";
             txtTruck1.Text = "";
             txtTruck2.Text = "";
             txtTruck3.Text = "";
             txtTruck4.Text = "";
-            txtDODate.Text = "";
+            rdFourTyreTruck.Checked = false;
+            rdSixTyreTruck.Checked = false;
+            rdTenTruckTyre.Checked = false;
+            rdTweleveTruckTyre.Checked = false;
+            rdFourteenTruckTyre.Checked = false;
+            rdSixteenTruckTyre.Checked = false;
             dataGridViewNewBags.Rows.Clear();
             dataGridViewoldBags.Rows.Clear();
         }
 
         /// <summary>
-        /// Puts "0" into every empty bag count, in the boxes and in the grids, so that the sums
-        /// that follow in btnSave_Click read numbers.
+        /// Commits a count still being typed in a grid and turns an emptied count into 0, so the
+        /// totals in the save can read every count.
         /// </summary>
         private void validateGunnyBagsCount()
         {
-            foreach (TextBox txt in new TextBox[] { txtNewBags, txtOldBags, txtHDPEBags, txtJUTEBags, txtJUTEOLDBags, txtPDSBags, txtHDPENew, txtJute1213, txtJute1314, txtJute1415, txtJute1516, txtJute1617, txtJuteMillBags, txtJutePrev2, txtjutePrev3 })
-            {
-                if (txt.Text.Trim() == "") txt.Text = "0";
-            }
             foreach (DataGridView grid in new DataGridView[] { dataGridViewNewBags, dataGridViewoldBags })
             {
-                for (int i = 0; i < grid.Rows.Count; i++)
+                grid.EndEdit();
+                foreach (DataGridViewRow row in grid.Rows)
                 {
-                    if (grid.Rows[i].Cells[1].Value == null || grid.Rows[i].Cells[1].Value.ToString().Trim() == "")
-                        grid.Rows[i].Cells[1].Value = "0";
+                    if (Convert.ToString(row.Cells[1].Value).Trim() == "")
+                        row.Cells[1].Value = "0";
                 }
             }
         }
 
         /// <summary>
-        /// The bags issued may not exceed the bags used in purchase (GunnyBagsUSED of the stock
-        /// row).
+        /// The bags issued may not be more than the bags of this paddy the centre holds, i.e. the
+        /// stock column of both grids.
         /// </summary>
         public bool checkStockOfGunnyBags(decimal totalNumOfBags)
         {
-            bool val = true;
-            if (Convert.ToDecimal(CommonTasks.replaceIfEmptyStringWithZero(dtStockAvbl.Rows[0]["GunnyBagsUSED"].ToString())) < totalNumOfBags) val = false;
-            return val;
+            decimal stock = 0;
+            foreach (DataGridView grid in new DataGridView[] { dataGridViewNewBags, dataGridViewoldBags })
+            {
+                foreach (DataGridViewRow row in grid.Rows)
+                    stock = stock + Convert.ToDecimal(row.Cells[3].Value);
+            }
+            return stock >= totalNumOfBags;
         }
 
         /// <summary>
-        /// One row per issue, in the shape the ISK export sends. The weights and bags are this
-        /// truck's; the number is given by the server.
+        /// Builds the one-row table named "Society" that goes to the server for this issue, with
+        /// the delivery order's new totals from doObj. The server gives the DM number.
         /// </summary>
         private DataTable getValuesForIssueToSKOnline()
         {
             DataTable dt = new DataTable();
             dt.TableName = "Society";
-            dt.Columns.Add("IssueNo", typeof(string));
+            foreach (string column in new string[] { "IssueNo", "DONumber", "P_MotaBags", "P_MotaWeight", "P_PatlaBags", "P_PatlaWeight", "P_SarnaBags", "P_SarnaWeight",
+                "NewBags", "OldBags", "TransporterName", "TruckNumber", "DriverName", "TruckOwner", "TruckType", "userid", "opration", "locked", "Transferred", "SocietyCode",
+                "District_ID", "KendraCode", "Transporter_ID", "InternetUpload", "PaddyType", "HamalType", "HasGvnPadyMotaB", "HasGvnPadyMotaW",
+                "HasGvnPadyPatlaB", "HasGvnPadyPatlaW", "HasGvnPadySarnaB", "HasGvnPadySarnaW", "Completed" })
+            {
+                dt.Columns.Add(column, typeof(string));
+            }
             dt.Columns.Add("DateOfIssue", typeof(DateTime));
-            dt.Columns.Add("DONumber", typeof(string));
-            dt.Columns.Add("SangrahanCode", typeof(string));
-            dt.Columns.Add("Transporter_ID", typeof(string));
-            dt.Columns.Add("P_MotaBags", typeof(string));
-            dt.Columns.Add("P_MotaWeight", typeof(string));
-            dt.Columns.Add("P_PatlaBags", typeof(string));
-            dt.Columns.Add("P_PatlaWeight", typeof(string));
-            dt.Columns.Add("P_SarnaBags", typeof(string));
-            dt.Columns.Add("P_SarnaWeight", typeof(string));
-            dt.Columns.Add("NewBags", typeof(string));
-            dt.Columns.Add("OldBags", typeof(string));
-            dt.Columns.Add("TransporterName", typeof(string));
-            dt.Columns.Add("TruckNumber", typeof(string));
-            dt.Columns.Add("DriverName", typeof(string));
-            dt.Columns.Add("TruckOwner", typeof(string));
-            dt.Columns.Add("TruckType", typeof(string));
-            dt.Columns.Add("HamalType", typeof(string));
-            dt.Columns.Add("PaddyType", typeof(string));
-            dt.Columns.Add("userid", typeof(string));
             dt.Columns.Add("datetimestamp", typeof(DateTime));
-            dt.Columns.Add("opration", typeof(string));
-            dt.Columns.Add("SocietyCode", typeof(string));
-            dt.Columns.Add("District_ID", typeof(string));
-            DataRow dRow = dt.NewRow();
-            dRow["IssueNo"] = txtIssueNo.Text;
-            dRow["DateOfIssue"] = DateOfIssue.Value.Date;
-            dRow["DONumber"] = cmbDONumber.SelectedValue.ToString();
-            dRow["SangrahanCode"] = txtSKID.Text;
-            dRow["Transporter_ID"] = txtTransporterID.Text;
-            dRow["P_MotaBags"] = txtMotaBags.Text;
-            dRow["P_MotaWeight"] = txtMotaWt.Text;
-            dRow["P_PatlaBags"] = txtPatlaBags.Text;
-            dRow["P_PatlaWeight"] = txtPatlaWt.Text;
-            dRow["P_SarnaBags"] = txtSarnaBags.Text;
-            dRow["P_SarnaWeight"] = txtSarnaWt.Text;
-            dRow["NewBags"] = txtNewBags.Text;
-            dRow["OldBags"] = txtOldBags.Text;
-            dRow["TransporterName"] = txtTransporterName.Text;
-            dRow["TruckNumber"] = txtTruckNo.Text;
-            dRow["DriverName"] = txtDriverName.Text;
-            dRow["TruckOwner"] = txtTruckOwnerName.Text;
-            if (rdFourTyreTruck.Checked) dRow["TruckType"] = "4";
-            else if (rdSixTyreTruck.Checked) dRow["TruckType"] = "6";
-            else if (rdTenTruckTyre.Checked) dRow["TruckType"] = "10";
-            else if (rdTweleveTruckTyre.Checked) dRow["TruckType"] = "12";
-            else if (rdFourteenTruckTyre.Checked) dRow["TruckType"] = "14";
-            else if (rdSixteenTruckTyre.Checked) dRow["TruckType"] = "16";
+
+            DataRow dr = dt.NewRow();
+            dr["IssueNo"] = txtIssueNo.Text;
+            dr["DateOfIssue"] = DateOfIssue.Value.Date;
+            dr["DONumber"] = cmbDONumber.SelectedValue.ToString();
+            dr["P_MotaBags"] = txtMotaBags.Text;
+            dr["P_MotaWeight"] = txtMotaWt.Text;
+            dr["P_PatlaBags"] = txtPatlaBags.Text;
+            dr["P_PatlaWeight"] = txtPatlaWt.Text;
+            dr["P_SarnaBags"] = txtSarnaBags.Text;
+            dr["P_SarnaWeight"] = txtSarnaWt.Text;
+            dr["NewBags"] = txtNewBags.Text;
+            dr["OldBags"] = txtOldBags.Text;
+            dr["TransporterName"] = txtTransporterName.Text;
+            dr["TruckNumber"] = txtTruckNo.Text;
+            dr["DriverName"] = txtDriverName.Text;
+            dr["TruckOwner"] = txtTruckOwnerName.Text;
+            foreach (RadioButton rd in new RadioButton[] { rdFourTyreTruck, rdSixTyreTruck, rdTenTruckTyre, rdTweleveTruckTyre, rdFourteenTruckTyre, rdSixteenTruckTyre })
+            {
+                if (rd.Checked)
+                    dr["TruckType"] = rd.Text;
+            }
+            dr["userid"] = "0";
+            dr["datetimestamp"] = DateTime.Now;
+            dr["opration"] = "1";
+            dr["locked"] = "0";
+            dr["Transferred"] = "0";
+            dr["SocietyCode"] = GlobalValue.getSocietyID;
+            dr["District_ID"] = GlobalValue.getDISTID;
+            dr["KendraCode"] = txtSKID.Text;
+            dr["Transporter_ID"] = txtTransporterID.Text;
+            dr["InternetUpload"] = "2";
+            dr["PaddyType"] = dtTransportDeliveryOrder.Rows[0]["PaddyType"].ToString();
             if (cmbHamali.SelectedItem.ToString().Equals("सोसाइटी द्वारा"))
-                dRow["HamalType"] = "2";
+                dr["HamalType"] = "2";
             else if (cmbHamali.SelectedItem.ToString().Equals("ट्रांसपोर्टर द्वारा"))
-                dRow["HamalType"] = "3";
-            dRow["PaddyType"] = dtTransportDeliveryOrder.Rows[0]["PaddyType"].ToString();
-            dRow["userid"] = GlobalValue.getPCID;
-            dRow["datetimestamp"] = DateTime.Now;
-            dRow["opration"] = "1";
-            dRow["SocietyCode"] = GlobalValue.getSocietyID;
-            dRow["District_ID"] = GlobalValue.getDISTID;
-            dt.Rows.Add(dRow);
+                dr["HamalType"] = "3";
+            dr["HasGvnPadyMotaB"] = doObj.HasGvnPadyMotaB;
+            dr["HasGvnPadyMotaW"] = doObj.HasGvnPadyMotaW;
+            dr["HasGvnPadyPatlaB"] = doObj.HasGvnPadyPatlaB;
+            dr["HasGvnPadyPatlaW"] = doObj.HasGvnPadyPatlaW;
+            dr["HasGvnPadySarnaB"] = doObj.HasGvnPadySarnaB;
+            dr["HasGvnPadySarnaW"] = doObj.HasGvnPadySarnaW;
+            dr["Completed"] = doObj.Completed;
+            dt.Rows.Add(dr);
             return dt;
         }
 
         /// <summary>
-        /// One row per grid row with a bag count above zero: its bag type, its stock type, the
-        /// count, and NEW or OLD for the grid it came from.
+        /// One row per bag type with a count in either grid: BagID, its name, the count, NEW or
+        /// OLD and the stock column it comes from.
         /// </summary>
         private DataTable getValuesOForIssueBag_Grid()
         {
             DataTable dt = new DataTable();
-            dt.TableName = "IssueBags";
-            dt.Columns.Add("DONumber", typeof(string));
-            dt.Columns.Add("BagID", typeof(string));
-            dt.Columns.Add("StockColumn", typeof(string));
-            dt.Columns.Add("NoOfBags", typeof(string));
-            dt.Columns.Add("BagNewOld", typeof(string));
-            dt.Columns.Add("SocietyCode", typeof(string));
+            dt.TableName = "SocietyBags";
+            foreach (string column in new string[] { "DONumber", "BagID", "BagType", "QtyBags", "NewOld", "stkcolumnName" })
+                dt.Columns.Add(column, typeof(string));
             foreach (DataGridView grid in new DataGridView[] { dataGridViewNewBags, dataGridViewoldBags })
             {
-                for (int i = 0; i < grid.Rows.Count; i++)
+                foreach (DataGridViewRow row in grid.Rows)
                 {
-                    if (Convert.ToInt32(grid.Rows[i].Cells[1].Value) > 0)
-                    {
-                        DataRow dRow = dt.NewRow();
-                        dRow["DONumber"] = cmbDONumber.SelectedValue.ToString();
-                        dRow["BagID"] = grid.Rows[i].Cells[2].Value.ToString();
-                        dRow["StockColumn"] = grid.Rows[i].Cells[4].Value.ToString();
-                        dRow["NoOfBags"] = grid.Rows[i].Cells[1].Value.ToString();
-                        dRow["BagNewOld"] = grid == dataGridViewNewBags ? "NEW" : "OLD";
-                        dRow["SocietyCode"] = GlobalValue.getSocietyID;
-                        dt.Rows.Add(dRow);
-                    }
+                    if (Convert.ToInt32(row.Cells[1].Value) > 0)
+                        dt.Rows.Add(cmbDONumber.SelectedValue.ToString(), row.Cells[2].Value, row.Cells[0].Value, row.Cells[1].Value,
+                            grid == dataGridViewNewBags ? "NEW" : "OLD", row.Cells[4].Value);
                 }
             }
             return dt;
         }
 
+        /// <summary>
+        /// Opens the portal's transporter delivery order report (the link's caption).
+        /// </summary>
         private void linkRpt_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             WebFormOnlineReport frm = new WebFormOnlineReport();
-            frm.getReport("TOREPORTDETAILS");
             frm.Show();
+            frm.getReport("TOREPORTDETAILS");
         }
 
         #region Bag grids
         /// <summary>
-        /// A count above the stock of its bag type is refused and put back to 0.
+        /// A count above the bags of that type in stock is refused and set back to 0.
         /// </summary>
         private void dataGridViewNewBags_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            checkGridBagsStock(dataGridViewNewBags, e);
+            checkBagsCount(dataGridViewNewBags, e);
         }
 
         private void dataGridViewoldBags_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            checkGridBagsStock(dataGridViewoldBags, e);
+            checkBagsCount(dataGridViewoldBags, e);
         }
 
-        private void checkGridBagsStock(DataGridView grid, DataGridViewCellEventArgs e)
+        private void checkBagsCount(DataGridView grid, DataGridViewCellEventArgs e)
         {
-            if (e.RowIndex < 0 || e.ColumnIndex != 1) return;
+            if (e.RowIndex < 0 || e.ColumnIndex != 1)
+                return;
             DataGridViewRow row = grid.Rows[e.RowIndex];
-            string qty = CommonTasks.replaceIfEmptyStringWithZero(Convert.ToString(row.Cells[1].Value).Trim());
-            if (!chkBagsStockVarietyWise(dtTransportDeliveryOrder.Rows[0]["PaddyType"].ToString(), row.Cells[4].Value.ToString(), Convert.ToDecimal(qty)))
+            if (Convert.ToDecimal(CommonTasks.replaceIfEmptyStringWithZero(Convert.ToString(row.Cells[1].Value))) > Convert.ToDecimal(row.Cells[3].Value))
             {
-                MessageBox.Show(" जारी किए जा रहे " + row.Cells[0].Value + " बारदानों की संख्या खरीदी में उपयोग हुए बारदानों की संख्या से अधिक है । कृपया बारदानों की सही संख्या टाईप करें । ", "सोसायटी सॉफ्टवेयर");
+                MessageBox.Show("जारी किए जा रहे " + row.Cells[0].Value + " बारदानों की संख्या स्कंध में उपलब्ध बारदानों की संख्या से अधिक है । कृपया बारदानों की सही संख्या टाईप करें । ", "सोसायटी सॉफ्टवेयर");
                 row.Cells[1].Value = "0";
             }
         }
 
         private void dataGridViewNewBags_DataError(object sender, DataGridViewDataErrorEventArgs e)
         {
-            e.Cancel = true;
+            e.ThrowException = false;
         }
 
         private void dataGridViewoldBags_DataError(object sender, DataGridViewDataErrorEventArgs e)
         {
-            e.Cancel = true;
+            e.ThrowException = false;
         }
 
         /// <summary>
@@ -1416,16 +1392,17 @@ namespace SocietyModule
 
         private void txtTruckOwnerName_KeyPress(object sender, KeyPressEventArgs e)
         {
-            Data.NumChkClass.OnlyChar(e);
+            e.Handled = char.IsDigit(e.KeyChar);
         }
 
         private void txtDriverName_KeyPress(object sender, KeyPressEventArgs e)
         {
-            Data.NumChkClass.OnlyChar(e);
+            e.Handled = char.IsDigit(e.KeyChar);
         }
 
         private void txtTruckNo_KeyPress(object sender, KeyPressEventArgs e)
         {
+            e.KeyChar = char.ToUpper(e.KeyChar);
         }
 
         /// <summary>
