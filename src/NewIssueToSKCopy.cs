@@ -10,6 +10,105 @@ namespace SocietyModule
 {
     public partial class NewIssueToSKCopy : System.Windows.Forms.Form
     {
+        DataAccess.Common cCommon;
+        Data.DeliveryOrder doObj;
+        /// <summary>
+        /// chkCommon does the internet check and the export on save; socService supplies the
+        /// tables below, fetched by btnDOSearch_Click and cmbDONumber_SelectionChangeCommitted
+        /// (dtBagsStockAvbl: the filled bags of the order's paddy, one row per bag type).
+        /// </summary>
+        Data.DOpration chkCommon = new Data.DOpration();
+        SocietyWebReference.SocietyService socService = new SocietyWebReference.SocietyService();
+        DataTable dtStockAvbl = new DataTable();
+        DataTable dtPCStatus = new DataTable();
+        DataTable dtTransportDeliveryOrder = new DataTable();
+        DataTable dtIssueBags = new DataTable();
+        DataTable dtBagsStockAvbl = new DataTable();
+        bool issuedMotaAgainstSarna = false;
+        bool toCheckDOValidity = false;
+        int validityOfDO = 0;
+
+        public NewIssueToSKCopy()
+        {
+            InitializeComponent();
+            cCommon = new DataAccess.Common(DataAccess.DbType.Oledb);
+            doObj = new Data.DeliveryOrder(cCommon);
+        }
+
+        private void ControlEnableFalse()
+        {
+            cmbDONumber.Enabled = false;
+            DateOfIssue.Enabled = false;
+            txtMotaBags.Enabled = false;
+            txtPatlaBags.Enabled = false;
+            txtSarnaBags.Enabled = false;
+            txtMotaWt.Enabled = false;
+            txtPatlaWt.Enabled = false;
+            txtSarnaWt.Enabled = false;
+            txtNewBags.Enabled = false;
+            txtOldBags.Enabled = false;
+            txtDriverName.Enabled = false;
+            txtTransporterName.Enabled = false;
+            txtTruckNo.Enabled = false;
+            txtTruck1.Enabled = false;
+            txtTruck2.Enabled = false;
+            txtTruck3.Enabled = false;
+            txtTruck4.Enabled = false;
+            txtTruckOwnerName.Enabled = false;
+            txtHDPEBags.Enabled = false;
+            txtJUTEBags.Enabled = false;
+            txtJUTEOLDBags.Enabled = false;
+            txtPDSBags.Enabled = false;
+            txtHDPENew.Enabled = false;
+            txtJute1213.Enabled = false;
+            txtJute1314.Enabled = false;
+            txtJute1415.Enabled = false;
+            txtJute1516.Enabled = false;
+            txtJute1617.Enabled = false;
+            txtJuteMillBags.Enabled = false;
+            txtJutePrev2.Enabled = false;
+            txtjutePrev3.Enabled = false;
+        }
+
+        private void ControlEnableTrue()
+        {
+            cmbDONumber.Enabled = true;
+            DateOfIssue.Enabled = true;
+            txtMotaBags.Enabled = true;
+            txtPatlaBags.Enabled = true;
+            txtSarnaBags.Enabled = true;
+            txtMotaWt.Enabled = true;
+            txtPatlaWt.Enabled = true;
+            txtSarnaWt.Enabled = true;
+            txtOldBags.Enabled = true;
+            txtDriverName.Enabled = true;
+            txtTransporterName.Enabled = true;
+            txtTruckNo.Enabled = true;
+            txtTruck1.Enabled = true;
+            txtTruck2.Enabled = true;
+            txtTruck3.Enabled = true;
+            txtTruck4.Enabled = true;
+            txtTruckOwnerName.Enabled = true;
+            txtHDPEBags.Enabled = true;
+            txtJUTEBags.Enabled = true;
+            txtJUTEOLDBags.Enabled = true;
+            txtPDSBags.Enabled = true;
+            txtHDPENew.Enabled = true;
+            txtJute1213.Enabled = true;
+            txtJute1314.Enabled = true;
+            txtJute1415.Enabled = true;
+            txtJute1516.Enabled = true;
+            txtJute1617.Enabled = true;
+            txtJuteMillBags.Enabled = true;
+            txtJutePrev2.Enabled = true;
+            txtjutePrev3.Enabled = true;
+        }
+
+        private void btnClose_Click(object sender, EventArgs e)
+        {
+            this.Dispose();
+        }
+
         private void btnSave_Click(object sender, System.EventArgs e)
         {
             // Only the date part is compared, so any time of day on today's date is accepted.
@@ -887,6 +986,925 @@ namespace SocietyModule
                     }
                 }
             }
+        }
+
+        /// <summary>
+        /// Entry stays locked until New is clicked, and Save stays disabled until then too.
+        /// </summary>
+        private void NewIssueToMiller_Load(object sender, EventArgs e)
+        {
+            ControlEnableFalse();
+            btnSave.Enabled = false;
+            cmbHamali.SelectedItem = "--चुनिये--";
+            btnNew.Focus();
+        }
+
+        private void NewIssueToMiller_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            cCommon.CloseConnection();
+        }
+
+        private void btnNew_Click(object sender, EventArgs e)
+        {
+            clearText();
+            ControlEnableTrue();
+            txtDOSearch.ReadOnly = false;
+            btnDOSearch.Enabled = true;
+            btnNew.Enabled = false;
+            btnSave.Enabled = true;
+            txtIssueTime.Text = DateTime.Now.ToString("HH:mm");
+            txtDOSearch.Focus();
+            cmbHamali.SelectedItem = "--चुनिये--";
+        }
+
+        /// <summary>
+        /// Fetches the stock, the centre's status row and the transporter delivery order typed in
+        /// txtDOSearch, and lists the order in cmbDONumber to be chosen. The order is listed only
+        /// when the stock lookup reports SUCCESS, the centre is not finalized, the order is found
+        /// and the transporter's earlier orders are issued in full.
+        /// </summary>
+        private void btnDOSearch_Click(object sender, EventArgs e)
+        {
+            if (chkCommon.fnChkInternetConn())
+            {
+                clearText();
+                cmbDONumber.DataSource = null;
+                dtStockAvbl.Clear();
+                dtPCStatus.Clear();
+                try
+                {
+                    dtStockAvbl = socService.getStockPCWsie(GlobalValue.getPCID);
+                }
+                catch (Exception)
+                {
+                }
+                if (dtStockAvbl.Rows.Count > 0)
+                {
+                    if (dtStockAvbl.Rows[0]["FStatus"].ToString().Equals("SUCCESS"))
+                    {
+                        try
+                        {
+                            dtPCStatus = socService.getPCWiseLockOpen(GlobalValue.getPCID);
+                            dtTransportDeliveryOrder = socService.getSelectedTransportDeliveryOrderInsert(txtDOSearch.Text.Trim(), GlobalValue.getPCID, GlobalValue.getDISTID);
+                        }
+                        catch (Exception)
+                        {
+                            dtTransportDeliveryOrder = new DataTable();
+                        }
+                        if (dtPCStatus.Rows.Count > 0 && dtPCStatus.Rows[0]["FStatus"].ToString().Equals("Finalize"))
+                        {
+                            MessageBox.Show("आपका उपार्जन केंद्र को फाइनलाईज किया जा चुका है, अत: डाटा प्राप्त नहीं किया जा सकता है | ");
+                        }
+                        else if (dtTransportDeliveryOrder.Rows.Count > 0 && dtTransportDeliveryOrder.Rows[0]["FStatus"].ToString().Equals("SUCCESS"))
+                        {
+                            // A transporter's orders are lifted one after the other: an earlier
+                            // order of the same transporter must be issued in full first.
+                            DataTable dtPrevTO = new DataTable();
+                            try
+                            {
+                                dtPrevTO = socService.ChkPrevTOCompletedStatus(txtDOSearch.Text.Trim(), GlobalValue.getPCID);
+                            }
+                            catch (Exception)
+                            {
+                            }
+                            if (dtPrevTO.Rows.Count > 0 && !dtPrevTO.Rows[0]["FStatus"].ToString().Equals("SUCCESS"))
+                            {
+                                MessageBox.Show(dtPrevTO.Rows[0]["MSG"].ToString(), "सोसायटी सॉफ्टवेयर ");
+                                return;
+                            }
+                            // The list gets the "--चुनिये--" row in front; row 0 of
+                            // dtTransportDeliveryOrder stays the order itself.
+                            DataTable dtTOList = dtTransportDeliveryOrder.Copy();
+                            DataRow drSelect = dtTOList.NewRow();
+                            drSelect["TO_ID"] = "--चुनिये--";
+                            dtTOList.Rows.InsertAt(drSelect, 0);
+                            cmbDONumber.DisplayMember = "TO_ID";
+                            cmbDONumber.ValueMember = "TO_ID";
+                            cmbDONumber.DataSource = dtTOList;
+                            MessageBox.Show("जानकारी प्राप्त हो गई है |कृपया ट्रांसपोर्टर डिलिवरी आर्डर नम्बर चुनें |  ", " सोसायटी सॉफ्टवेयर " + CommonTasks.versionNo);
+                            cmbDONumber.Focus();
+                        }
+                        else if (dtTransportDeliveryOrder.Rows.Count > 0)
+                        {
+                            MessageBox.Show(dtTransportDeliveryOrder.Rows[0]["MSG"].ToString(), "सोसायटी सॉफ्टवेयर ");
+                        }
+                    }
+                    else if (dtStockAvbl.Rows[0]["FStatus"].ToString().Equals("FAILED"))
+                    {
+                        MessageBox.Show(dtStockAvbl.Rows[0]["MSG"].ToString(), "सोसायटी सॉफ्टवेयर ");
+                    }
+                }
+            }
+            else
+            {
+                chkCommon.MsgInternetConnectivity();
+            }
+        }
+
+        /// <summary>
+        /// Fills the order's collection centre, transporter, quantities and what was given against
+        /// it so far, the bags already issued against it, and the filled bags of its paddy (types
+        /// 1-2 mota, 3-5 patla, 6 sarna) that the centre holds.
+        /// </summary>
+        private void cmbDONumber_SelectionChangeCommitted(object sender, EventArgs e)
+        {
+            clearWtandBagText();
+            if (cmbDONumber.SelectedIndex < 0 || cmbDONumber.Text == "--चुनिये--")
+                return;
+            DataRow dr = dtTransportDeliveryOrder.Rows[0];
+            txtDODate.Text = Convert.ToDateTime(dr["TODate"]).ToShortDateString();
+            txtSKID.Text = dr["SangrahanCode"].ToString();
+            txtSKName.Text = dr["SangrahanName"].ToString();
+            txtTransporterID.Text = dr["Transporter_ID"].ToString();
+            txtTransporterName.Text = dr["TransporterName"].ToString();
+            lblpaddytype.Text = dr["PaddyTypeName"].ToString();
+            txtAcceptedPaddyMota.Text = Convert.ToDecimal(dr["QuantityMota"]).ToString("0.00");
+            txtAcceptedPaddyPatla.Text = Convert.ToDecimal(dr["QuantityPatla"]).ToString("0.00");
+            txtAcceptedPaddySarna.Text = Convert.ToDecimal(dr["QuantitySarna"]).ToString("0.00");
+            txtHasGivenMotaBags.Text = dr["HasGvnPadyMotaB"].ToString();
+            txtHasGivenPatlaBags.Text = dr["HasGvnPadyPatlaB"].ToString();
+            txtHasGivenSarnaBags.Text = dr["HasGvnPadySarnaB"].ToString();
+            txtHasGivenMotaWt.Text = Convert.ToDecimal(dr["HasGvnPadyMotaW"]).ToString("0.00");
+            txtHasGivenPatlaWt.Text = Convert.ToDecimal(dr["HasGvnPadyPatlaW"]).ToString("0.00");
+            txtHasGivenSarnaWt.Text = Convert.ToDecimal(dr["HasGvnPadySarnaW"]).ToString("0.00");
+            validityOfDO = (Convert.ToDateTime(dr["TOValidityDate"]) - Convert.ToDateTime(dr["TODate"])).Days;
+            toCheckDOValidity = true;
+
+            string paddyType = dr["PaddyType"].ToString();
+            string variety = (paddyType == "1" || paddyType == "2") ? "MOTA" : (paddyType == "6" ? "SARNA" : "PATLA");
+            try
+            {
+                dtIssueBags = socService.getSelectedIssueNoBagsCalculation(GlobalValue.getPCID, cmbDONumber.SelectedValue.ToString());
+                dtBagsStockAvbl = socService.getSocietyBagsTypeUsed_PaddyVariety_SK(variety, GlobalValue.getPCID);
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        /// <summary>
+        /// Resets everything that belongs to one issue, including the truck type.
+        /// </summary>
+        private void clearText()
+        {
+            txtIssueNo.Text = "";
+            cmbDONumber.Text = "--चुनिये--";
+            clearWtandBagText();
+            txtDODate.Text = "";
+            lblpaddytype.Text = "";
+            txtTruck1.Text = "";
+            txtTruck2.Text = "";
+            txtTruck3.Text = "";
+            txtTruck4.Text = "";
+            rdFourTyreTruck.Checked = false;
+            rdSixTyreTruck.Checked = false;
+            rdTenTruckTyre.Checked = false;
+            rdTweleveTruckTyre.Checked = false;
+            rdFourteenTruckTyre.Checked = false;
+            rdSixteenTruckTyre.Checked = false;
+        }
+
+        /// <summary>
+        /// Turns an emptied bag count into 0, so the totals in the save can read every box.
+        /// </summary>
+        private void validateGunnyBagsCount()
+        {
+            foreach (TextBox txt in new TextBox[] { txtHDPEBags, txtJUTEBags, txtJUTEOLDBags, txtPDSBags, txtHDPENew, txtJute1213, txtJute1314, txtJute1415, txtJute1516, txtJute1617, txtJuteMillBags, txtJutePrev2, txtjutePrev3 })
+            {
+                if (txt.Text.Trim() == "")
+                    txt.Text = "0";
+            }
+        }
+
+        /// <summary>
+        /// The bags issued may not be more than the filled bags of this paddy the centre holds,
+        /// all bag types together.
+        /// </summary>
+        public bool checkStockOfGunnyBags(decimal totalNumOfBags)
+        {
+            decimal stock = 0;
+            foreach (DataRow bag in dtBagsStockAvbl.Select("FStatus = 'SUCCESS'"))
+                stock = stock + Convert.ToDecimal(bag["UsedBags"]);
+            return stock >= totalNumOfBags;
+        }
+
+        /// <summary>
+        /// Each bag box against the centre's stock of filled bags of its kind (the USED columns of
+        /// the stock row), as on the miller screens.
+        /// </summary>
+        public bool checkStockOfHDPEBags(decimal totalNumOfBags)
+        {
+            bool val = true;
+            if (Convert.ToDecimal(dtStockAvbl.Rows[0]["GunnyBagsHDPEUSED"].ToString()) < totalNumOfBags) val = false;
+            return val;
+        }
+
+        public bool checkStockOfJUTEBags(decimal totalNumOfBags)
+        {
+            bool val = true;
+            if (Convert.ToDecimal(dtStockAvbl.Rows[0]["GunnyBagsJUTEUSED"].ToString()) < totalNumOfBags) val = false;
+            return val;
+        }
+
+        public bool checkStockOfJUTEBags1213(decimal totalNumOfBags)
+        {
+            bool val = true;
+            if (Convert.ToDecimal(dtStockAvbl.Rows[0]["Year_1213_USED"].ToString()) < totalNumOfBags) val = false;
+            return val;
+        }
+
+        public bool checkStockOfJUTEBags1314(decimal totalNumOfBags)
+        {
+            bool val = true;
+            if (Convert.ToDecimal(dtStockAvbl.Rows[0]["Year_1314_USED"].ToString()) < totalNumOfBags) val = false;
+            return val;
+        }
+
+        public bool checkStockOfJUTEBags1415(decimal totalNumOfBags)
+        {
+            bool val = true;
+            if (Convert.ToDecimal(dtStockAvbl.Rows[0]["Year_1415_USED"].ToString()) < totalNumOfBags) val = false;
+            return val;
+        }
+
+        public bool checkStockOfJUTEBags1516(decimal totalNumOfBags)
+        {
+            bool val = true;
+            if (Convert.ToDecimal(dtStockAvbl.Rows[0]["Year_1516_USED"].ToString()) < totalNumOfBags) val = false;
+            return val;
+        }
+
+        public bool checkStockOfJUTEBags1617(decimal totalNumOfBags)
+        {
+            bool val = true;
+            if (Convert.ToDecimal(dtStockAvbl.Rows[0]["Year_1617_USED"].ToString()) < totalNumOfBags) val = false;
+            return val;
+        }
+
+        public bool checkStockOfJUTEBagsPrevLast2Yr(decimal totalNumOfBags)
+        {
+            bool val = true;
+            if (Convert.ToDecimal(dtStockAvbl.Rows[0]["JUTELAST2YRUSED"].ToString()) < totalNumOfBags) val = false;
+            return val;
+        }
+
+        public bool checkStockOfJUTEBagsPrevLast3yr(decimal totalNumOfBags)
+        {
+            bool val = true;
+            if (Convert.ToDecimal(dtStockAvbl.Rows[0]["JUTELAST3YRUSED"].ToString()) < totalNumOfBags) val = false;
+            return val;
+        }
+
+        public bool checkStockOfJUTEBagsMill(decimal totalNumOfBags)
+        {
+            bool val = true;
+            if (Convert.ToDecimal(dtStockAvbl.Rows[0]["MillerBagsUSED"].ToString()) < totalNumOfBags) val = false;
+            return val;
+        }
+
+        public bool checkStockOfJUTEOLDBags(decimal totalNumOfBags)
+        {
+            bool val = true;
+            if (Convert.ToDecimal(dtStockAvbl.Rows[0]["JuteBagsOldUSED"].ToString()) < totalNumOfBags) val = false;
+            return val;
+        }
+
+        public bool checkStockOfPDSBags(decimal totalNumOfBags)
+        {
+            bool val = true;
+            if (Convert.ToDecimal(dtStockAvbl.Rows[0]["PDSBagsUSED"].ToString()) < totalNumOfBags) val = false;
+            return val;
+        }
+
+        public bool checkStockOfHDPENEW(decimal totalNumOfBags)
+        {
+            bool val = true;
+            if (Convert.ToDecimal(dtStockAvbl.Rows[0]["HDPECurrentNewUSED"].ToString()) < totalNumOfBags) val = false;
+            return val;
+        }
+
+        /// <summary>
+        /// Returns false when bagsval exceeds the stock of the bag type for the variety. The
+        /// server does not keep the centre's filled bags by variety, so the variety's stock of a
+        /// type is the centre's: the same stock column as the type's box is checked against above.
+        /// </summary>
+        public bool chkBagsStockVarietyWise(string paddyvariety, string bagstype, decimal bagsval)
+        {
+            bool retval = true;
+            string stockColumn = string.Empty;
+            if (bagstype.Equals("JUTE1516"))
+                stockColumn = "Year_1213_USED";
+            else if (bagstype.Equals("JUTE1617"))
+                stockColumn = "Year_1314_USED";
+            else if (bagstype.Equals("JUTE1718"))
+                stockColumn = "Year_1415_USED";
+            else if (bagstype.Equals("JUTE1819"))
+                stockColumn = "Year_1516_USED";
+            else if (bagstype.Equals("JUTE1920"))
+                stockColumn = "Year_1617_USED";
+            else if (bagstype.Equals("JUTELAST2YR"))
+                stockColumn = "JUTELAST2YRUSED";
+            else if (bagstype.Equals("JUTELAST3YR"))
+                stockColumn = "JUTELAST3YRUSED";
+            else if (bagstype.Equals("MILLERBAGS"))
+                stockColumn = "MillerBagsUSED";
+            else if (bagstype.Equals("MILLERBAGSOLD"))
+                stockColumn = "JuteBagsOldUSED";
+            else if (bagstype.Equals("PDSBAGS"))
+                stockColumn = "PDSBagsUSED";
+            else if (bagstype.Equals("HDPEBAGS"))
+                stockColumn = "GunnyBagsHDPEUSED";
+            else if (bagstype.Equals("HDPECurrentNew"))
+                stockColumn = "HDPECurrentNewUSED";
+            decimal availableStock = 0;
+            if (stockColumn != string.Empty && dtStockAvbl.Rows.Count > 0)
+                availableStock = Convert.ToDecimal(dtStockAvbl.Rows[0][stockColumn].ToString());
+            if (bagsval > availableStock)
+            {
+                retval = false;
+            }
+            return retval;
+        }
+
+        /// <summary>
+        /// Builds the one-row table named "Society" that goes to the server for this issue, with
+        /// the delivery order's new totals from doObj and the bags of each kind. The server gives the
+        /// DM number.
+        /// </summary>
+        private DataTable getValuesForIssueToSKOnline()
+        {
+            DataTable dt = new DataTable();
+            dt.TableName = "Society";
+            foreach (string column in new string[] { "IssueNo", "DONumber", "P_MotaBags", "P_MotaWeight", "P_PatlaBags", "P_PatlaWeight", "P_SarnaBags", "P_SarnaWeight",
+                "NewBags", "OldBags", "TransporterName", "TruckNumber", "DriverName", "TruckOwner", "TruckType", "userid", "opration", "locked", "Transferred", "SocietyCode",
+                "District_ID", "KendraCode", "Transporter_ID", "InternetUpload", "PaddyType", "HamalType", "HasGvnPadyMotaB", "HasGvnPadyMotaW",
+                "HasGvnPadyPatlaB", "HasGvnPadyPatlaW", "HasGvnPadySarnaB", "HasGvnPadySarnaW", "Completed",
+                "HDPEBags", "JuteBags", "JuteBagsOld", "PDSBags", "HDPENew", "Jute1213", "Jute1314", "Jute1415", "Jute1516", "Jute1617", "JuteMillBags", "JutePrev2", "JutePrev3" })
+            {
+                dt.Columns.Add(column, typeof(string));
+            }
+            dt.Columns.Add("DateOfIssue", typeof(DateTime));
+            dt.Columns.Add("datetimestamp", typeof(DateTime));
+
+            DataRow dr = dt.NewRow();
+            dr["IssueNo"] = txtIssueNo.Text;
+            dr["DateOfIssue"] = DateOfIssue.Value.Date;
+            dr["DONumber"] = cmbDONumber.SelectedValue.ToString();
+            dr["P_MotaBags"] = txtMotaBags.Text;
+            dr["P_MotaWeight"] = txtMotaWt.Text;
+            dr["P_PatlaBags"] = txtPatlaBags.Text;
+            dr["P_PatlaWeight"] = txtPatlaWt.Text;
+            dr["P_SarnaBags"] = txtSarnaBags.Text;
+            dr["P_SarnaWeight"] = txtSarnaWt.Text;
+            dr["NewBags"] = txtNewBags.Text;
+            dr["OldBags"] = txtOldBags.Text;
+            dr["TransporterName"] = txtTransporterName.Text;
+            dr["TruckNumber"] = txtTruckNo.Text;
+            dr["DriverName"] = txtDriverName.Text;
+            dr["TruckOwner"] = txtTruckOwnerName.Text;
+            foreach (RadioButton rd in new RadioButton[] { rdFourTyreTruck, rdSixTyreTruck, rdTenTruckTyre, rdTweleveTruckTyre, rdFourteenTruckTyre, rdSixteenTruckTyre })
+            {
+                if (rd.Checked)
+                    dr["TruckType"] = rd.Text;
+            }
+            dr["userid"] = "0";
+            dr["datetimestamp"] = DateTime.Now;
+            dr["opration"] = "1";
+            dr["locked"] = "0";
+            dr["Transferred"] = "0";
+            dr["SocietyCode"] = GlobalValue.getSocietyID;
+            dr["District_ID"] = GlobalValue.getDISTID;
+            dr["KendraCode"] = txtSKID.Text;
+            dr["Transporter_ID"] = txtTransporterID.Text;
+            dr["InternetUpload"] = "2";
+            dr["PaddyType"] = dtTransportDeliveryOrder.Rows[0]["PaddyType"].ToString();
+            if (cmbHamali.SelectedItem.ToString().Equals("सोसाइटी द्वारा"))
+                dr["HamalType"] = "2";
+            else if (cmbHamali.SelectedItem.ToString().Equals("ट्रांसपोर्टर द्वारा"))
+                dr["HamalType"] = "3";
+            dr["HasGvnPadyMotaB"] = doObj.HasGvnPadyMotaB;
+            dr["HasGvnPadyMotaW"] = doObj.HasGvnPadyMotaW;
+            dr["HasGvnPadyPatlaB"] = doObj.HasGvnPadyPatlaB;
+            dr["HasGvnPadyPatlaW"] = doObj.HasGvnPadyPatlaW;
+            dr["HasGvnPadySarnaB"] = doObj.HasGvnPadySarnaB;
+            dr["HasGvnPadySarnaW"] = doObj.HasGvnPadySarnaW;
+            dr["Completed"] = doObj.Completed;
+            // This screen sends no bag table: the bags of each kind go in the row itself.
+            dr["HDPEBags"] = txtHDPEBags.Text;
+            dr["JuteBags"] = txtJUTEBags.Text;
+            dr["JuteBagsOld"] = txtJUTEOLDBags.Text;
+            dr["PDSBags"] = txtPDSBags.Text;
+            dr["HDPENew"] = txtHDPENew.Text;
+            dr["Jute1213"] = txtJute1213.Text;
+            dr["Jute1314"] = txtJute1314.Text;
+            dr["Jute1415"] = txtJute1415.Text;
+            dr["Jute1516"] = txtJute1516.Text;
+            dr["Jute1617"] = txtJute1617.Text;
+            dr["JuteMillBags"] = txtJuteMillBags.Text;
+            dr["JutePrev2"] = txtJutePrev2.Text;
+            dr["JutePrev3"] = txtjutePrev3.Text;
+            dt.Rows.Add(dr);
+            return dt;
+        }
+
+        /// <summary>
+        /// Opens the portal's transporter delivery order report (the link's caption).
+        /// </summary>
+        private void linkRpt_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            WebFormOnlineReport frm = new WebFormOnlineReport();
+            frm.Show();
+            frm.getReport("TOREPORTDETAILS");
+        }
+
+        #region Paddy bags and weights
+        private void txtMotaBags_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyNumcheck(e);
+        }
+
+        private void txtPatlaBags_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyNumcheck(e);
+        }
+
+        private void txtSarnaBags_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyNumcheck(e);
+        }
+
+        private void txtMotaWt_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.Numcheck(e);
+        }
+
+        private void txtPatlaWt_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.Numcheck(e);
+        }
+
+        private void txtSarnaWt_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.Numcheck(e);
+        }
+
+        private void txtMotaBags_Leave(object sender, EventArgs e)
+        {
+            if (txtMotaBags.Text == "") txtMotaBags.Text = "0";
+            txtOldBags.Text = "0";
+            txtNewBags.Text = Convert.ToString(Convert.ToUInt16(txtMotaBags.Text) + Convert.ToUInt16(txtPatlaBags.Text) + Convert.ToUInt16(txtSarnaBags.Text));
+        }
+
+        private void txtPatlaBags_Leave(object sender, EventArgs e)
+        {
+            if (txtPatlaBags.Text == "") txtPatlaBags.Text = "0";
+            txtOldBags.Text = "0";
+            txtNewBags.Text = Convert.ToString(Convert.ToUInt16(txtMotaBags.Text) + Convert.ToUInt16(txtPatlaBags.Text) + Convert.ToUInt16(txtSarnaBags.Text));
+        }
+
+        private void txtSarnaBags_Leave(object sender, EventArgs e)
+        {
+            if (txtSarnaBags.Text == "") txtSarnaBags.Text = "0";
+            txtOldBags.Text = "0";
+            txtNewBags.Text = Convert.ToString(Convert.ToUInt16(txtMotaBags.Text) + Convert.ToUInt16(txtPatlaBags.Text) + Convert.ToUInt16(txtSarnaBags.Text));
+        }
+
+        private void txtMotaWt_TextChanged(object sender, EventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// As on the miller screens: the weight is put to two decimals, held to whole 40 kg bags
+        /// unless the whole stock goes, turned into the bag count, and checked against the stock
+        /// of the order's paddy type and against what the order still allows.
+        /// </summary>
+        private void txtMotaWt_Leave(object sender, EventArgs e)
+        {
+            if (txtMotaWt.Text == "")
+            {
+                txtMotaWt.Text = "0.00";
+            }
+            else
+            {
+                txtMotaWt.Text = Convert.ToSingle(txtMotaWt.Text).ToString("0.00");
+                if (Convert.ToDouble(dtStockAvbl.Rows[0]["Paddy_Mota_Mota"].ToString()) == Convert.ToDouble(txtMotaWt.Text) || Convert.ToDouble(txtMotaWt.Text) < 1)
+                {
+                    //no need to do anything
+                }
+                else if (!CommonTasks.numOfPaddyPer40Bags(Convert.ToDouble(txtMotaWt.Text)))
+                {
+                    MessageBox.Show("दिये जा रहे मोटा धान की मात्रा 40 किलो बोरे के अनुपात में नहीं है ,कृपया 40 किलो बोरे के अनुपात में ही मात्रा टाईप करें | ", "सोसायटी सॉफ्टवेयर ");
+                    txtMotaWt.Text = "0.00";
+                    txtMotaBags.Text = "0";
+                    return;
+                }
+                txtMotaBags.Text = CommonTasks.numOfGunnyBagsUsed(Convert.ToDouble(txtMotaWt.Text)).ToString();
+                txtNewBags.Text = Convert.ToString(Convert.ToUInt16(CommonTasks.replaceIfEmptyStringWithZero(txtMotaBags.Text)) + Convert.ToUInt16(CommonTasks.replaceIfEmptyStringWithZero(txtPatlaBags.Text)) + Convert.ToUInt16(CommonTasks.replaceIfEmptyStringWithZero(txtSarnaBags.Text)));
+            }
+            if (dtTransportDeliveryOrder.Rows[0]["PaddyType"].ToString().Equals("1"))
+            {
+                if (Convert.ToDouble(dtStockAvbl.Rows[0]["Paddy_Mota_Mota"].ToString()) < Convert.ToDouble(txtMotaWt.Text) && Convert.ToDouble(txtMotaWt.Text) > 0)
+                {
+                    MessageBox.Show("दिये जा रहे मोटा धान की मात्रा, स्टॉक के मोटा धान की मात्रा से अधिक है , सही मात्रा टाईप करें | ", "सोसायटी सॉफ्टवेयर ");
+                    txtMotaWt.Text = "0.00";
+                    txtMotaWt.Focus();
+                    return;
+                }
+            }
+            if (dtTransportDeliveryOrder.Rows[0]["PaddyType"].ToString().Equals("2"))
+            {
+                if (Convert.ToDouble(dtStockAvbl.Rows[0]["Paddy_Mota_Mahamaya"].ToString()) < Convert.ToDouble(txtMotaWt.Text) && Convert.ToDouble(txtMotaWt.Text) > 0)
+                {
+                    MessageBox.Show("दिये जा रहे मोटा (महामाया) धान की मात्रा, स्टॉक के मोटा (महामाया) धान की मात्रा से अधिक है , सही मात्रा टाईप करें | ", "सोसायटी सॉफ्टवेयर ");
+                    txtMotaWt.Text = "0.00";
+                    txtMotaWt.Focus();
+                    return;
+                }
+            }
+            if (Math.Round(Convert.ToDouble(txtHasGivenMotaWt.Text) + Convert.ToDouble(txtMotaWt.Text), 2) > Convert.ToDouble(txtAcceptedPaddyMota.Text))
+            {
+                MessageBox.Show("डिलीवरी आर्डर में धान मोटा की मात्रा से दिये जा चुके और दिये जा रहे धान की मात्रा का योग ज्यादा है , सही मात्रा टाईप करें | ", "सोसायटी सॉफ्टवेयर ");
+                txtMotaWt.Focus();
+            }
+        }
+
+        private void txtPatlaWt_Leave(object sender, EventArgs e)
+        {
+            if (txtPatlaWt.Text == "")
+            {
+                txtPatlaWt.Text = "0.00";
+            }
+            else
+            {
+                txtPatlaWt.Text = Convert.ToSingle(txtPatlaWt.Text).ToString("0.00");
+                if (Convert.ToDouble(dtStockAvbl.Rows[0]["Paddy_Patla_Patla"].ToString()) == Convert.ToDouble(txtPatlaWt.Text) || Convert.ToDouble(txtPatlaWt.Text) < 1)
+                {
+                    //no need to do anything
+                }
+                else if (!CommonTasks.numOfPaddyPer40Bags(Convert.ToDouble(txtPatlaWt.Text)))
+                {
+                    MessageBox.Show("दिये जा रहे पतला धान की मात्रा 40 किलो बोरे के अनुपात में नहीं है ,कृपया 40 किलो बोरे के अनुपात में ही मात्रा टाईप करें | ", "सोसायटी सॉफ्टवेयर ");
+                    txtPatlaWt.Text = "0.00";
+                    txtPatlaBags.Text = "0";
+                    return;
+                }
+                txtPatlaBags.Text = CommonTasks.numOfGunnyBagsUsed(Convert.ToDouble(txtPatlaWt.Text)).ToString();
+                txtNewBags.Text = Convert.ToString(Convert.ToUInt16(CommonTasks.replaceIfEmptyStringWithZero(txtMotaBags.Text)) + Convert.ToUInt16(CommonTasks.replaceIfEmptyStringWithZero(txtPatlaBags.Text)) + Convert.ToUInt16(CommonTasks.replaceIfEmptyStringWithZero(txtSarnaBags.Text)));
+            }
+            if (dtTransportDeliveryOrder.Rows[0]["PaddyType"].ToString().Equals("3"))
+            {
+                if (Convert.ToDouble(dtStockAvbl.Rows[0]["Paddy_Patla_Patla"].ToString()) < Convert.ToDouble(txtPatlaWt.Text) && Convert.ToDouble(txtPatlaWt.Text) > 0)
+                {
+                    MessageBox.Show("दिये जा रहे पतला धान की मात्रा, स्टॉक के पतला धान की मात्रा से अधिक है , सही मात्रा टाईप करें |  ", "सोसायटी सॉफ्टवेयर ");
+                    txtPatlaWt.Text = "0.00";
+                    txtPatlaWt.Focus();
+                    return;
+                }
+            }
+            if (dtTransportDeliveryOrder.Rows[0]["PaddyType"].ToString().Equals("4"))
+            {
+                if (Convert.ToDouble(dtStockAvbl.Rows[0]["Paddy_Patla_Hmt"].ToString()) < Convert.ToDouble(txtPatlaWt.Text) && Convert.ToDouble(txtPatlaWt.Text) > 0)
+                {
+                    MessageBox.Show("दिये जा रहे पतला (एच.एम.टी) धान की मात्रा, स्टॉक के पतला (एच.एम.टी) धान की मात्रा से अधिक है , सही मात्रा टाईप करें |  ", "सोसायटी सॉफ्टवेयर ");
+                    txtPatlaWt.Text = "0.00";
+                    txtPatlaWt.Focus();
+                    return;
+                }
+            }
+            if (dtTransportDeliveryOrder.Rows[0]["PaddyType"].ToString().Equals("5"))
+            {
+                if (Convert.ToDouble(dtStockAvbl.Rows[0]["Paddy_Patla_IR36"].ToString()) < Convert.ToDouble(txtPatlaWt.Text) && Convert.ToDouble(txtPatlaWt.Text) > 0)
+                {
+                    MessageBox.Show("दिये जा रहे पतला (आई.आर.36) धान की मात्रा, स्टॉक के पतला (आई.आर.36) धान की मात्रा से अधिक है , सही मात्रा टाईप करें |  ", "सोसायटी सॉफ्टवेयर ");
+                    txtPatlaWt.Text = "0.00";
+                    txtPatlaWt.Focus();
+                    return;
+                }
+            }
+            if (Math.Round(Convert.ToDouble(txtHasGivenPatlaWt.Text) + Convert.ToDouble(txtPatlaWt.Text), 2) > Convert.ToDouble(txtAcceptedPaddyPatla.Text))
+            {
+                MessageBox.Show("डिलीवरी आर्डर में धान पतला की मात्रा से दिये जा चुके और दिये जा रहे धान की मात्रा का योग ज्यादा है , सही मात्रा टाईप करें | ", "सोसायटी सॉफ्टवेयर ");
+                txtPatlaWt.Focus();
+            }
+        }
+
+        private void txtSarnaWt_Leave(object sender, EventArgs e)
+        {
+            if (txtSarnaWt.Text == "")
+            {
+                txtSarnaWt.Text = "0.00";
+            }
+            else
+            {
+                txtSarnaWt.Text = Convert.ToSingle(txtSarnaWt.Text).ToString("0.00");
+                if (Convert.ToDouble(dtStockAvbl.Rows[0]["Paddy_Sarna_Sarna"].ToString()) == Convert.ToDouble(txtSarnaWt.Text) || Convert.ToDouble(txtSarnaWt.Text) < 1)
+                {
+                    //no need to do anythinng..
+                }
+                else if (!CommonTasks.numOfPaddyPer40Bags(Convert.ToDouble(txtSarnaWt.Text)))
+                {
+                    MessageBox.Show("दिये जा रहे सरना धान की मात्रा 40 किलो बोरे के अनुपात में नहीं है ,कृपया 40 किलो बोरे के अनुपात में ही मात्रा टाईप करें | ", "सोसायटी सॉफ्टवेयर ");
+                    txtSarnaWt.Text = "0.00";
+                    txtSarnaBags.Text = "0";
+                    return;
+                }
+                txtSarnaBags.Text = CommonTasks.numOfGunnyBagsUsed(Convert.ToDouble(txtSarnaWt.Text)).ToString();
+                txtNewBags.Text = Convert.ToString(Convert.ToUInt16(CommonTasks.replaceIfEmptyStringWithZero(txtMotaBags.Text)) + Convert.ToUInt16(CommonTasks.replaceIfEmptyStringWithZero(txtPatlaBags.Text)) + Convert.ToUInt16(CommonTasks.replaceIfEmptyStringWithZero(txtSarnaBags.Text)));
+            }
+            if (dtTransportDeliveryOrder.Rows[0]["PaddyType"].ToString().Equals("6"))
+            {
+                if (Convert.ToDouble(dtStockAvbl.Rows[0]["Paddy_Sarna_Sarna"].ToString()) < Convert.ToDouble(txtSarnaWt.Text) && Convert.ToDouble(txtSarnaWt.Text) > 0)
+                {
+                    MessageBox.Show("दिये जा रहे सरना धान की मात्रा, स्टॉक के सरना धान की मात्रा से अधिक है , सही मात्रा टाईप करें |  ", "सोसायटी सॉफ्टवेयर ");
+                    txtSarnaWt.Text = "0.00";
+                    txtSarnaWt.Focus();
+                    return;
+                }
+            }
+            if (Math.Round(Convert.ToDouble(txtHasGivenSarnaWt.Text) + Convert.ToDouble(txtSarnaWt.Text), 2) > Convert.ToDouble(txtAcceptedPaddySarna.Text))
+            {
+                MessageBox.Show("डिलीवरी आर्डर में धान सरना की मात्रा से दिये जा चुके और दिये जा रहे धान की मात्रा का योग ज्यादा है , सही मात्रा टाईप करें | ", "सोसायटी सॉफ्टवेयर ");
+                txtSarnaWt.Focus();
+            }
+        }
+
+        private void DateOfIssue_CloseUp(object sender, EventArgs e)
+        {
+        }
+        #endregion
+
+        #region Transport details
+        private void txtTransporterName_Enter(object sender, EventArgs e)
+        {
+        }
+
+        private void txtTruckOwnerName_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            e.Handled = char.IsDigit(e.KeyChar);
+        }
+
+        private void txtDriverName_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            e.Handled = char.IsDigit(e.KeyChar);
+        }
+
+        private void txtTruckNo_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            e.KeyChar = char.ToUpper(e.KeyChar);
+        }
+
+        /// <summary>
+        /// The truck number is typed in four parts, as on the gunny bags issue screen: parts one
+        /// and three take letters, parts two and four digits.
+        /// </summary>
+        private void txtTruck1_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyChar(e);
+        }
+
+        private void txtTruck2_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyNumcheck(e);
+        }
+
+        private void txtTruck3_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyChar(e);
+        }
+
+        private void txtTruck4_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyNumcheck(e);
+        }
+
+        private void txtTruck1_Leave(object sender, EventArgs e)
+        {
+            if (string.IsNullOrEmpty(txtTruck1.Text.Trim()) || txtTruck1.Text.Trim().Length < 2)
+            {
+                MessageBox.Show("जारी किए जा रहे ट्रक क्रमांक जांचे |", "सोसायटी सॉफ्टवेयर");
+                txtTruck1.Focus();
+            }
+            else
+            {
+                txtTruck1.Text = txtTruck1.Text.ToUpper();
+            }
+        }
+
+        private void txtTruck2_Leave(object sender, EventArgs e)
+        {
+            if (string.IsNullOrEmpty(txtTruck2.Text.Trim()) || txtTruck2.Text.Trim().Length < 2)
+            {
+                MessageBox.Show("जारी किए जा रहे ट्रक क्रमांक जांचे ||", "सोसायटी सॉफ्टवेयर");
+                txtTruck2.Focus();
+            }
+        }
+
+        private void txtTruck3_Leave(object sender, EventArgs e)
+        {
+            if (string.IsNullOrEmpty(txtTruck3.Text) || txtTruck3.Text.Length < 2)
+            {
+                MessageBox.Show("जारी किए जा रहे ट्रक क्रमांक जांचे |||", "सोसायटी सॉफ्टवेयर");
+                txtTruck3.Focus();
+            }
+            else
+            {
+                txtTruck3.Text = txtTruck3.Text.ToUpper();
+            }
+        }
+
+        private void txtTruck4_Leave(object sender, EventArgs e)
+        {
+            if (string.IsNullOrEmpty(txtTruck4.Text.Trim()) || txtTruck4.Text.Trim().Length < 4)
+            {
+                MessageBox.Show("जारी किए जा रहे ट्रक क्रमांक जांचे ||||", "सोसायटी सॉफ्टवेयर");
+                txtTruck4.Focus();
+            }
+        }
+        #endregion
+
+        #region Bag boxes
+        private void txtBagOld_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyNumcheck(e);
+        }
+
+        private void txtBagOld_Leave(object sender, EventArgs e)
+        {
+            if (txtOldBags.Text == "") txtOldBags.Text = "0";
+            txtNewBags.Text = Convert.ToString(Convert.ToInt16(txtNewBags.Text) - Convert.ToInt16(txtOldBags.Text));
+        }
+
+        private void txtHDPEBags_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyNumcheck(e);
+        }
+
+        private void txtPDSBags_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyNumcheck(e);
+        }
+
+        private void txtJUTEOLDBags_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyNumcheck(e);
+        }
+
+        private void txtJuteMillBags_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyNumcheck(e);
+        }
+
+        private void txtHDPENew_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyNumcheck(e);
+        }
+
+        private void txtJute1213_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyNumcheck(e);
+        }
+
+        private void txtJute1314_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyNumcheck(e);
+        }
+
+        private void txtJute1415_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyNumcheck(e);
+        }
+
+        private void txtJute1516_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyNumcheck(e);
+        }
+
+        private void txtJute1617_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyNumcheck(e);
+        }
+
+        private void txtJutePrev2_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyNumcheck(e);
+        }
+
+        private void txtjutePrev3_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyNumcheck(e);
+        }
+
+
+        private void txtHDPEBags_Leave(object sender, EventArgs e)
+        {
+            if (txtHDPEBags.Text == "") txtHDPEBags.Text = "0";
+        }
+
+        private void txtPDSBags_Leave(object sender, EventArgs e)
+        {
+            if (txtPDSBags.Text == "") txtPDSBags.Text = "0";
+        }
+
+        private void txtJUTEOLDBags_Leave(object sender, EventArgs e)
+        {
+            if (txtJUTEOLDBags.Text == "") txtJUTEOLDBags.Text = "0";
+        }
+
+        private void txtJuteMillBags_Leave(object sender, EventArgs e)
+        {
+            if (txtJuteMillBags.Text == "") txtJuteMillBags.Text = "0";
+        }
+
+        private void txtHDPENew_Leave(object sender, EventArgs e)
+        {
+            if (txtHDPENew.Text == "") txtHDPENew.Text = "0";
+        }
+
+        private void txtJute1213_Leave(object sender, EventArgs e)
+        {
+            if (txtJute1213.Text == "") txtJute1213.Text = "0";
+        }
+
+        private void txtJute1314_Leave(object sender, EventArgs e)
+        {
+            if (txtJute1314.Text == "") txtJute1314.Text = "0";
+        }
+
+        private void txtJute1415_Leave(object sender, EventArgs e)
+        {
+            if (txtJute1415.Text == "") txtJute1415.Text = "0";
+        }
+
+        private void txtJute1516_Leave(object sender, EventArgs e)
+        {
+            if (txtJute1516.Text == "") txtJute1516.Text = "0";
+        }
+
+        private void txtJute1617_Leave(object sender, EventArgs e)
+        {
+            if (txtJute1617.Text == "") txtJute1617.Text = "0";
+        }
+
+        private void txtJutePrev2_Leave(object sender, EventArgs e)
+        {
+            if (txtJutePrev2.Text == "") txtJutePrev2.Text = "0";
+        }
+
+        private void txtjutePrev3_Leave(object sender, EventArgs e)
+        {
+            if (txtjutePrev3.Text == "") txtjutePrev3.Text = "0";
+        }
+        #endregion
+
+        /// <summary>
+        /// Resets the amounts to "0" or "0.00" rather than empty text, because btnSave_Click
+        /// converts these boxes to numbers without checking for empty text.
+        /// </summary>
+        private void clearWtandBagText()
+        {
+            txtSKName.Text = "";
+            txtSKID.Text = "";
+            txtTransporterID.Text = "";
+            txtNewBags.Text = "0";
+            txtOldBags.Text = "0";
+            txtAcceptedPaddyMota.Text = "0.00";
+            txtAcceptedPaddyPatla.Text = "0.00";
+            txtAcceptedPaddySarna.Text = "0.00";
+            txtDriverName.Text = "";
+
+            txtHasGivenMotaBags.Text = "0";
+            txtHasGivenPatlaBags.Text = "0";
+            txtHasGivenSarnaBags.Text = "0";
+
+            txtHasGivenMotaWt.Text = "0";
+            txtHasGivenPatlaWt.Text = "0";
+            txtHasGivenSarnaWt.Text = "0";
+
+            txtMotaBags.Text = "0";
+            txtPatlaBags.Text = "0";
+            txtSarnaBags.Text = "0";
+
+            txtMotaWt.Text = "0";
+            txtPatlaWt.Text = "0";
+            txtSarnaWt.Text = "0";
+
+            txtTransporterName.Text = "";
+            txtTruckNo.Text = "";
+            txtTruckOwnerName.Text = "";
+
+            txtHDPEBags.Text = "0";
+            txtJUTEBags.Text = "0";
+            txtJUTEOLDBags.Text = "0";
+            txtPDSBags.Text = "0";
+            txtHDPENew.Text = "0";
+            txtJute1213.Text = "0";
+            txtJute1314.Text = "0";
+            txtJute1415.Text = "0";
+            txtJute1516.Text = "0";
+            txtJute1617.Text = "0";
+            txtJuteMillBags.Text = "0";
+            txtJutePrev2.Text = "0";
+            txtjutePrev3.Text = "0";
         }
     }
 }
