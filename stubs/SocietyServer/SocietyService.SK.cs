@@ -4,7 +4,8 @@
 // their gate passes for trucks at the purchase centre (SKGatePass), what was issued against the
 // orders (IssueToSangrahanKendra, its bags IssueToSangrahanKendraBags) and the centre's stock
 // (PCStock), which every issue lowers. The filled-bag types that paddy goes out in, with the PCStock
-// column holding each and NEW (the season's new jute) or OLD, are in table SKIssueBagType.
+// column holding each and NEW (the season's new jute) or OLD, are in table SKIssueBagType; the
+// centre's paddy sub-varieties and their stock in PaddySubStock.
 using System;
 using System.Data;
 using System.Globalization;
@@ -149,6 +150,17 @@ namespace SocietyServer
                 answer.Rows.Add(pass["TempGatePassID"], pass["TO_ID"], pass["TruckNo"], pass["DriverName"],
                     Text(pass["TempGatePassID"]) + " / " + Text(pass["TO_ID"]) + " / " + Text(pass["TruckNo"]));
             return Finish(answer);
+        }
+
+        /// <summary>
+        /// The centre's paddy sub-varieties (table PaddySubStock): code, name, the paddy type they
+        /// belong to and the stock left, which sub-variety issues lower.
+        /// </summary>
+        [WebMethod]
+        [SoapDocumentMethod(NsProcurement + "/getPaddySubMaster", RequestNamespace = NsProcurement, ResponseNamespace = NsProcurement, Use = SoapBindingUse.Literal, ParameterStyle = SoapParameterStyle.Wrapped)]
+        public DataTable getPaddySubMaster(string PC_ID)
+        {
+            return Answer("PaddySubMaster", Rows("PaddySubStock", "PC_ID={0}", PC_ID), "SubPaddyType", "SubPaddyName", "PaddyType", "Stock");
         }
 
         [WebMethod]
