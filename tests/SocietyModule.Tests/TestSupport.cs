@@ -19,6 +19,17 @@ namespace SocietyModule.Tests
         public static readonly string BinDir = Path.GetDirectoryName(typeof(TestSupport).Assembly.Location);
         public static readonly string RepoRoot = FindRoot();
 
+        static TestSupport()
+        {
+            // The screens' proxy goes to the server stand-in that run-tests started for this checkout.
+            string port = Environment.GetEnvironmentVariable("SOCIETY_SERVER_PORT");
+            if (!string.IsNullOrEmpty(port))
+            {
+                var settings = (System.Configuration.SettingsBase)typeof(Program).Assembly.GetType("SocietyModule.Properties.Settings").GetProperty("Default").GetValue(null);
+                settings["SOCIETY_KMS2627_PROC_SocietyWebReference_SocietyService"] = "http://127.0.0.1:" + port + "/SocietyService.asmx";
+            }
+        }
+
         static string FindRoot()
         {
             string dir = BinDir;
