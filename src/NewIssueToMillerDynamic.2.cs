@@ -915,5 +915,557 @@ namespace SocietyModule
 
             return val;
         }
+
+        /// <summary>
+        /// Every entry control stays disabled until New is clicked, and Save stays disabled until
+        /// then too.
+        /// </summary>
+        private void NewIssueToMiller_Load(object sender, EventArgs e)
+        {
+            ControlEnableFalse();
+            btnSave.Enabled = false;
+            btnNew.Focus();
+        }
+
+        /// <summary>
+        /// Fetches the centre's stock and lock state and the delivery order typed in txtDOSearch
+        /// from the server. The order is put into cmbDONumber and chosen there, so its details fill
+        /// as if the user had picked it.
+        /// </summary>
+        private void btnDOSearch_Click(object sender, EventArgs e)
+        {
+            if (chkCommon.fnChkInternetConn())
+            {
+                if (txtDOSearch.Text.Trim() == "")
+                {
+                    MessageBox.Show("डिलिवरी आर्डर नम्बर प्रविष्टि करें | ", "सोसायटी सॉफ्टवेयर ");
+                    txtDOSearch.Focus();
+                    return;
+                }
+                cmbDONumber.DataSource = null;
+                dtStockAvbl.Clear();
+                dtPCStatus.Clear();
+                dtDeliveryOrder.Clear();
+                try
+                {
+                    dtStockAvbl = socService.getStockPCWsie(GlobalValue.getPCID);
+                }
+                catch (Exception)
+                {
+                }
+                if (dtStockAvbl.Rows.Count > 0)
+                {
+                    if (dtStockAvbl.Rows[0]["FStatus"].ToString().Equals("SUCCESS"))
+                    {
+                        try
+                        {
+                            dtPCStatus = socService.getPCWiseLockOpen(GlobalValue.getPCID);
+                        }
+                        catch (Exception)
+                        {
+                        }
+                        if (dtPCStatus.Rows.Count > 0 && dtPCStatus.Rows[0]["FStatus"].ToString().Equals("Finalize"))
+                        {
+                            MessageBox.Show("आपका उपार्जन केंद्र को फाइनलाईज किया जा चुका है, अत: डाटा प्राप्त नहीं किया जा सकता है | ");
+                            return;
+                        }
+                        try
+                        {
+                            dtDeliveryOrder = socService.getSelectedDeliveryOrderInsert(txtDOSearch.Text.Trim(), GlobalValue.getPCID);
+                        }
+                        catch (Exception)
+                        {
+                        }
+                        if (dtDeliveryOrder.Rows.Count > 0 && dtDeliveryOrder.Rows[0]["FStatus"].ToString().Equals("SUCCESS"))
+                        {
+                            // Paddy goes out against a miller's orders one at a time: an earlier
+                            // order of the same miller must be lifted in full first.
+                            System.Data.DataTable dtPrevDO = new System.Data.DataTable();
+                            try
+                            {
+                                dtPrevDO = socService.ChkPrevDOCompletedStatus(txtDOSearch.Text.Trim(), GlobalValue.getPCID);
+                            }
+                            catch (Exception)
+                            {
+                            }
+                            if (dtPrevDO.Rows.Count > 0 && !dtPrevDO.Rows[0]["FStatus"].ToString().Equals("SUCCESS"))
+                            {
+                                MessageBox.Show(dtPrevDO.Rows[0]["MSG"].ToString(), "सोसायटी सॉफ्टवेयर ");
+                                return;
+                            }
+                            cmbDONumber.DisplayMember = "DONumber";
+                            cmbDONumber.ValueMember = "DONumber";
+                            cmbDONumber.DataSource = dtDeliveryOrder;
+                            cmbDONumber.SelectedIndex = 0;
+                            cmbDONumber_SelectionChangeCommitted(cmbDONumber, e);
+                        }
+                        else if (dtDeliveryOrder.Rows.Count > 0)
+                        {
+                            MessageBox.Show(dtDeliveryOrder.Rows[0]["MSG"].ToString(), "सोसायटी सॉफ्टवेयर ");
+                        }
+                        else
+                        {
+                            MessageBox.Show("डिलिवरी आर्डर की जानकारी प्राप्त नहीं हो पाई है | ", "सोसायटी सॉफ्टवेयर ");
+                        }
+                    }
+                    else if (dtStockAvbl.Rows[0]["FStatus"].ToString().Equals("FAILED"))
+                    {
+                        MessageBox.Show(dtStockAvbl.Rows[0]["MSG"].ToString(), "सोसायटी सॉफ्टवेयर ");
+                    }
+                }
+            }
+            else
+            {
+                chkCommon.MsgInternetConnectivity();
+            }
+        }
+
+        /// <summary>
+        /// Fills the chosen order's date, quantities, mill, what was given against it so far, the
+        /// miller's representatives and the bag grids. Each service call is wrapped on its own, so
+        /// one failing call leaves only its own part empty.
+        /// </summary>
+        private void fillDataOfDOnMiller()
+        {
+            string strDONumber = cmbDONumber.SelectedValue.ToString();
+            DataRow drDO = dtDeliveryOrder.Rows[0];
+            txtDODate.Text = Convert.ToDateTime(drDO["DODate"].ToString()).ToString("dd/MM/yyyy");
+            txtAcceptedPaddyMota.Text = Convert.ToDecimal(CommonTasks.replaceIfEmptyStringWithZero(drDO["AcceptedPaddyMota"].ToString())).ToString("0.00");
+            txtAcceptedPaddyPatla.Text = Convert.ToDecimal(CommonTasks.replaceIfEmptyStringWithZero(drDO["AcceptedPaddyPatla"].ToString())).ToString("0.00");
+            txtAcceptedPaddySarna.Text = Convert.ToDecimal(CommonTasks.replaceIfEmptyStringWithZero(drDO["AcceptedPaddySarna"].ToString())).ToString("0.00");
+            lblpaddytype.Text = drDO["PaddyTypeName"].ToString();
+            validityOfDO = Convert.ToInt32(CommonTasks.replaceIfEmptyStringWithZero(drDO["ValidityDays"].ToString()));
+            toCheckDOValidity = validityOfDO > 0;
+
+            System.Data.DataTable dtMill = new System.Data.DataTable();
+            try
+            {
+                dtMill = socService.getSelectedMill(GlobalValue.getPCID, strDONumber);
+            }
+            catch (Exception)
+            {
+            }
+            if (dtMill.Rows.Count > 0)
+            {
+                lblMillName.Text = dtMill.Rows[0]["MillName"].ToString();
+                txtMillerCode.Text = dtMill.Rows[0]["Mill_ID"].ToString();
+            }
+
+            System.Data.DataTable dtDOSummary = new System.Data.DataTable();
+            try
+            {
+                dtDOSummary = socService.getSelectedDOSummary(GlobalValue.getPCID, strDONumber);
+            }
+            catch (Exception)
+            {
+            }
+            if (dtDOSummary.Rows.Count > 0)
+            {
+                txtHasGivenMotaBags.Text = dtDOSummary.Rows[0]["HasGvnPadyMotaB"].ToString();
+                txtHasGivenPatlaBags.Text = dtDOSummary.Rows[0]["HasGvnPadyPatlaB"].ToString();
+                txtHasGivenSarnaBags.Text = dtDOSummary.Rows[0]["HasGvnPadySarnaB"].ToString();
+                txtHasGivenMotaWt.Text = Convert.ToDecimal(dtDOSummary.Rows[0]["HasGvnPadyMotaW"].ToString()).ToString("0.00");
+                txtHasGivenPatlaWt.Text = Convert.ToDecimal(dtDOSummary.Rows[0]["HasGvnPadyPatlaW"].ToString()).ToString("0.00");
+                txtHasGivenSarnaWt.Text = Convert.ToDecimal(dtDOSummary.Rows[0]["HasGvnPadySarnaW"].ToString()).ToString("0.00");
+            }
+
+            // The representative list is shown only when the server reports SUCCESS; the save then
+            // asks for one to be chosen.
+            dtMillerRepresentative = null;
+            try
+            {
+                dtMillerRepresentative = socService.getSelectedMillerRepresentative(GlobalValue.getPCID, strDONumber);
+            }
+            catch (Exception)
+            {
+            }
+            if (dtMillerRepresentative != null && dtMillerRepresentative.Rows.Count > 0 && dtMillerRepresentative.Rows[0]["FStatus"].ToString().Equals("SUCCESS"))
+            {
+                System.Data.DataTable dtRep = dtMillerRepresentative.Copy();
+                DataRow rDataRow = dtRep.NewRow();
+                rDataRow["RepName"] = "--चुनिये--";
+                rDataRow["Rep_ID"] = "0";
+                dtRep.Rows.InsertAt(rDataRow, 0);
+                cmbMillerRepName.DisplayMember = "RepName";
+                cmbMillerRepName.ValueMember = "Rep_ID";
+                cmbMillerRepName.DataSource = dtRep;
+                lblMillerRepName.Visible = true;
+                cmbMillerRepName.Visible = true;
+            }
+            else
+            {
+                cmbMillerRepName.DataSource = null;
+                lblMillerRepName.Visible = false;
+                cmbMillerRepName.Visible = false;
+            }
+
+            // The bag types used for this paddy go into the new-bag or the old-bag grid by their
+            // flag, each with the stock the server holds for it.
+            dataGridViewNewBags.Rows.Clear();
+            dataGridViewoldBags.Rows.Clear();
+            System.Data.DataTable dtBags = new System.Data.DataTable();
+            try
+            {
+                dtBags = socService.getSocietyBagsTypeUsed_PaddyVariety(drDO["PaddyType"].ToString(), GlobalValue.getPCID);
+            }
+            catch (Exception)
+            {
+            }
+            for (int i = 0; i < dtBags.Rows.Count; i++)
+            {
+                DataRow drBag = dtBags.Rows[i];
+                if (drBag["BagFlag"].ToString().Equals("NEW"))
+                    dataGridViewNewBags.Rows.Add(drBag["BagNameHindi"].ToString(), "0", drBag["BagID"].ToString(), drBag["Stock"].ToString(), drBag["StockColumnName"].ToString());
+                else
+                    dataGridViewoldBags.Rows.Add(drBag["BagNameHindi"].ToString(), "0", drBag["BagID"].ToString(), drBag["Stock"].ToString(), drBag["StockColumnName"].ToString());
+            }
+        }
+
+        /// <summary>
+        /// The lifting type of the order, "5" for a special order.
+        /// </summary>
+        private string chkMillerSpecialDO(string DONumber)
+        {
+            string strLifting = string.Empty;
+            foreach (DataRow drDO in dtDeliveryOrder.Rows)
+            {
+                if (drDO["DONumber"].ToString().Equals(DONumber))
+                    strLifting = drDO["LiftingType"].ToString();
+            }
+            return strLifting;
+        }
+
+        /// <summary>
+        /// True when the server holds the receipt of the bags that the miller sent with this
+        /// special order.
+        /// </summary>
+        private bool chkMillerBardanaRecvSpecialDO(string DONumber)
+        {
+            System.Data.DataTable dtSpecialDO = new System.Data.DataTable();
+            try
+            {
+                dtSpecialDO = socService.getSpecialDOBardanaRecv(DONumber);
+            }
+            catch (Exception)
+            {
+            }
+            return dtSpecialDO.Rows.Count > 0 && dtSpecialDO.Rows[0]["FStatus"].ToString().Equals("SUCCESS");
+        }
+
+        private void linkRpt_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            WebFormOnlineReport objOnlineReport = new WebFormOnlineReport();
+            objOnlineReport.Show();
+            objOnlineReport.getReport("DOREPORT");
+        }
+
+        private void txtDOSearch_TextChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void txtDOSearch_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyNumcheck(e);
+        }
+
+        private void label2_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void txtTruckOwnerName_KeyPress(object sender, KeyPressEventArgs e)
+        {
+        }
+
+        private void txtTruckNo_KeyPress(object sender, KeyPressEventArgs e)
+        {
+        }
+
+        private void txtTransporterName_KeyPress(object sender, KeyPressEventArgs e)
+        {
+        }
+
+        private void txtDriverName_KeyPress(object sender, KeyPressEventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// The truck number is entered in four parts with MaxLength 2, 2, 2 and 4. Parts one and
+        /// three take letters only; parts two and four take digits only.
+        /// </summary>
+        private void txtTruck1_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyChar(e);
+        }
+
+        private void txtTruck2_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyNumcheck(e);
+        }
+
+        private void txtTruck3_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyChar(e);
+        }
+
+        private void txtTruck4_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyNumcheck(e);
+        }
+
+        private void txtTruck1_Leave(object sender, EventArgs e)
+        {
+            if (string.IsNullOrEmpty(txtTruck1.Text.Trim()))
+            {
+                MessageBox.Show("जारी किए जा रहे ट्रक क्रमांक जांचे |", "सोसायटी सॉफ्टवेयर");
+                txtTruck1.Focus();
+            }
+            else if (Convert.ToInt16(txtTruck1.Text.Trim().Length) < 2)
+            {
+                MessageBox.Show("जारी किए जा रहे ट्रक क्रमांक जांचे |", "सोसायटी सॉफ्टवेयर");
+                txtTruck1.Focus();
+            }
+            else
+            {
+                txtTruck1.Text = txtTruck1.Text.ToUpper();
+            }
+        }
+
+        private void txtTruck2_Leave(object sender, EventArgs e)
+        {
+            if (string.IsNullOrEmpty(txtTruck2.Text.Trim()))
+            {
+                MessageBox.Show("जारी किए जा रहे ट्रक क्रमांक जांचे ||", "सोसायटी सॉफ्टवेयर");
+                txtTruck2.Focus();
+            }
+            else if (Convert.ToInt16(txtTruck2.Text.Trim().Length) < 2)
+            {
+                MessageBox.Show("जारी किए जा रहे ट्रक क्रमांक जांचे ||", "सोसायटी सॉफ्टवेयर");
+                txtTruck2.Focus();
+            }
+        }
+
+        private void txtTruck3_Leave(object sender, EventArgs e)
+        {
+            if (string.IsNullOrEmpty(txtTruck3.Text))
+            {
+                MessageBox.Show("जारी किए जा रहे ट्रक क्रमांक जांचे |||", "सोसायटी सॉफ्टवेयर");
+                txtTruck3.Focus();
+            }
+            else if (Convert.ToInt16(txtTruck3.Text.Length) < 2)
+            {
+                MessageBox.Show("जारी किए जा रहे ट्रक क्रमांक जांचे |||", "सोसायटी सॉफ्टवेयर");
+                txtTruck3.Focus();
+            }
+            else
+            {
+                txtTruck3.Text = txtTruck3.Text.ToUpper();
+            }
+        }
+
+        private void txtTruck4_Leave(object sender, EventArgs e)
+        {
+            if (string.IsNullOrEmpty(txtTruck4.Text.Trim()))
+            {
+                MessageBox.Show("जारी किए जा रहे ट्रक क्रमांक जांचे ||||", "सोसायटी सॉफ्टवेयर");
+                txtTruck4.Focus();
+            }
+            else if (Convert.ToInt16(txtTruck4.Text.Trim().Length) < 4)
+            {
+                MessageBox.Show("जारी किए जा रहे ट्रक क्रमांक जांचे ||||", "सोसायटी सॉफ्टवेयर");
+                txtTruck4.Focus();
+            }
+        }
+
+        private void txtHDPEOLDPrev2_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyNumcheck(e);
+        }
+
+        private void txtHDPEOLDPrev2_Leave(object sender, EventArgs e)
+        {
+            if (txtHDPEOLDPrev2.Text == "") txtHDPEOLDPrev2.Text = "0";
+        }
+
+        private void txtjutePrev3_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyNumcheck(e);
+        }
+
+        private void txtjutePrev3_Leave(object sender, EventArgs e)
+        {
+            if (txtjutePrev3.Text == "") txtjutePrev3.Text = "0";
+        }
+
+        private void txtHDPEPrev2_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyNumcheck(e);
+        }
+
+        private void txtHDPEPrev2_Leave(object sender, EventArgs e)
+        {
+            if (txtHDPEPrev2.Text == "") txtHDPEPrev2.Text = "0";
+        }
+
+        private void txtJutePrev2_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyNumcheck(e);
+        }
+
+        private void txtJutePrev2_Leave(object sender, EventArgs e)
+        {
+            if (txtJutePrev2.Text == "") txtJutePrev2.Text = "0";
+        }
+
+        private void txtHDPEOLD_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyNumcheck(e);
+        }
+
+        private void txtHDPEOLD_Leave(object sender, EventArgs e)
+        {
+            if (txtHDPEOLD.Text == "") txtHDPEOLD.Text = "0";
+        }
+
+        private void txtJute1516_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyNumcheck(e);
+        }
+
+        private void txtJute1516_Leave(object sender, EventArgs e)
+        {
+            if (txtJute1516.Text == "") txtJute1516.Text = "0";
+        }
+
+        private void txtHDPENew_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyNumcheck(e);
+        }
+
+        private void txtHDPENew_Leave(object sender, EventArgs e)
+        {
+            if (txtHDPENew.Text == "") txtHDPENew.Text = "0";
+        }
+
+        private void txtJute1617_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyNumcheck(e);
+        }
+
+        private void txtJute1617_Leave(object sender, EventArgs e)
+        {
+            if (txtJute1617.Text == "") txtJute1617.Text = "0";
+        }
+
+        private void txtJute1213_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyNumcheck(e);
+        }
+
+        private void txtJute1213_Leave(object sender, EventArgs e)
+        {
+            if (txtJute1213.Text == "") txtJute1213.Text = "0";
+        }
+
+        private void txtJute1415_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyNumcheck(e);
+        }
+
+        private void txtJute1415_Leave(object sender, EventArgs e)
+        {
+            if (txtJute1415.Text == "") txtJute1415.Text = "0";
+        }
+
+        private void txtJute1314_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyNumcheck(e);
+        }
+
+        private void txtJute1314_Leave(object sender, EventArgs e)
+        {
+            if (txtJute1314.Text == "") txtJute1314.Text = "0";
+        }
+
+        private void txtJuteMillBags_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyNumcheck(e);
+        }
+
+        private void txtJuteMillBags_Leave(object sender, EventArgs e)
+        {
+            if (txtJuteMillBags.Text == "") txtJuteMillBags.Text = "0";
+        }
+
+        /// <summary>
+        /// A count typed in a bag grid must be a number within the stock shown beside it; an empty
+        /// count becomes 0 and one above the stock is refused and set to 0.
+        /// </summary>
+        private void checkBagsOfGridRow(DataGridView dgvBags, int rowIndex)
+        {
+            DataGridViewRow dgvRow = dgvBags.Rows[rowIndex];
+            string strBags = CommonTasks.replaceIfEmptyStringWithZero(Convert.ToString(dgvRow.Cells[1].Value).Trim());
+            if (Convert.ToInt32(strBags) > Convert.ToInt32(CommonTasks.replaceIfEmptyStringWithZero(Convert.ToString(dgvRow.Cells[3].Value))))
+            {
+                MessageBox.Show("दिये जा रहे बारदानों की संख्या, स्कंध में उपलब्ध बारदानों से अधिक है , सही संख्या टाईप करें | ", "सोसायटी सॉफ्टवेयर ");
+                strBags = "0";
+            }
+            if (!strBags.Equals(Convert.ToString(dgvRow.Cells[1].Value)))
+                dgvRow.Cells[1].Value = strBags;
+        }
+
+        private void dataGridViewNewBags_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex >= 0 && e.ColumnIndex == 1)
+                checkBagsOfGridRow(dataGridViewNewBags, e.RowIndex);
+        }
+
+        private void dataGridViewoldBags_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex >= 0 && e.ColumnIndex == 1)
+                checkBagsOfGridRow(dataGridViewoldBags, e.RowIndex);
+        }
+
+        private void dataGridViewNewBags_DataError(object sender, DataGridViewDataErrorEventArgs e)
+        {
+            e.ThrowException = false;
+        }
+
+        private void dataGridViewoldBags_DataError(object sender, DataGridViewDataErrorEventArgs e)
+        {
+            e.ThrowException = false;
+        }
+
+        /// <summary>
+        /// The count cell's edit box gets the grid's own digit filter.
+        /// </summary>
+        private void dataGridViewNewBags_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+        {
+            TextBox txtCell = e.Control as TextBox;
+            if (txtCell != null)
+            {
+                txtCell.KeyPress -= dataGridViewNewBags_KeyPress;
+                txtCell.KeyPress += dataGridViewNewBags_KeyPress;
+            }
+        }
+
+        private void dataGridViewoldBags_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+        {
+            TextBox txtCell = e.Control as TextBox;
+            if (txtCell != null)
+            {
+                txtCell.KeyPress -= dataGridViewoldBags_KeyPress;
+                txtCell.KeyPress += dataGridViewoldBags_KeyPress;
+            }
+        }
+
+        private void dataGridViewNewBags_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyNumcheck(e);
+        }
+
+        private void dataGridViewoldBags_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyNumcheck(e);
+        }
     }
 }

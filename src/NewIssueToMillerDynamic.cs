@@ -10,6 +10,155 @@ namespace SocietyModule
     public partial class NewIssueToMillerDynamic : Form
     {
         /// <summary>
+        /// cCommon is the local database connection shared by the data objects below; it is closed
+        /// in NewIssueToMiller_FormClosing.
+        /// </summary>
+        public DataAccess.Common cCommon = null;
+        public Data.DeliveryOrder doObj = null;
+        /// <summary>
+        /// chkCommon does the internet check and the export on save. socService supplies the tables
+        /// that btnDOSearch_Click and fillDataOfDOnMiller store below.
+        /// </summary>
+        Data.DOpration chkCommon = new Data.DOpration();
+        SocietyWebReference.SocietyService socService = new SocietyModule.SocietyWebReference.SocietyService();
+        System.Data.DataTable dtStockAvbl = new System.Data.DataTable();
+        System.Data.DataTable dtBagsStockAvbl = new System.Data.DataTable();
+        System.Data.DataTable dtDeliveryOrder = new System.Data.DataTable();
+        System.Data.DataTable dtMillerRepresentative = null;
+        System.Data.DataTable dtPCStatus = new System.Data.DataTable();
+        int sixtyperbags = 0;
+        int fourtyperbags = 0;
+        bool issuedMotaAgainstSarna = false;
+        /// <summary>
+        /// Set from the chosen delivery order: its validity in days, checked on save only when the
+        /// order carries one.
+        /// </summary>
+        bool toCheckDOValidity = false;
+        int validityOfDO = 0;
+
+        public NewIssueToMillerDynamic()
+        {
+            InitializeComponent();
+            cCommon = new DataAccess.Common(DataAccess.DbType.Oledb);
+            doObj = new Data.DeliveryOrder(cCommon);
+        }
+
+        /// <summary>
+        /// Builds a single-row "Society" table for online upload from the current form values, as
+        /// the sub-variety screen does, without the sub-variety column.
+        /// </summary>
+        private DataTable getValuesForIssueToMillerOnline()
+        {
+            DataTable dtIssueToMillerForInternet = new DataTable();
+            dtIssueToMillerForInternet.TableName = "Society";
+            dtIssueToMillerForInternet.Columns.Add("IssueNo", typeof(String));
+            dtIssueToMillerForInternet.Columns.Add("DateOfIssue", typeof(DateTime));
+            dtIssueToMillerForInternet.Columns.Add("DONumber", typeof(String));
+            dtIssueToMillerForInternet.Columns.Add("P_MotaBags", typeof(String));
+            dtIssueToMillerForInternet.Columns.Add("P_MotaWeight", typeof(String));
+            dtIssueToMillerForInternet.Columns.Add("U_MotaWeight", typeof(String));
+            dtIssueToMillerForInternet.Columns.Add("P_PatlaBags", typeof(String));
+            dtIssueToMillerForInternet.Columns.Add("U_PatlaWeight", typeof(String));
+            dtIssueToMillerForInternet.Columns.Add("P_PatlaWeight", typeof(String));
+            dtIssueToMillerForInternet.Columns.Add("P_SarnaBags", typeof(String));
+            dtIssueToMillerForInternet.Columns.Add("P_SarnaWeight", typeof(String));
+            dtIssueToMillerForInternet.Columns.Add("U_SarnaWeight", typeof(String));
+            dtIssueToMillerForInternet.Columns.Add("NewBags", typeof(String));
+            dtIssueToMillerForInternet.Columns.Add("OldBags", typeof(String));
+            dtIssueToMillerForInternet.Columns.Add("TransporterName", typeof(String));
+            dtIssueToMillerForInternet.Columns.Add("TruckNumber", typeof(String));
+            dtIssueToMillerForInternet.Columns.Add("DriverName", typeof(String));
+            dtIssueToMillerForInternet.Columns.Add("TruckOwner", typeof(String));
+            dtIssueToMillerForInternet.Columns.Add("userid", typeof(String));
+            dtIssueToMillerForInternet.Columns.Add("datetimestamp", typeof(DateTime));
+            dtIssueToMillerForInternet.Columns.Add("opration", typeof(String));
+            dtIssueToMillerForInternet.Columns.Add("locked", typeof(String));
+            dtIssueToMillerForInternet.Columns.Add("SocietyCode", typeof(String));
+            dtIssueToMillerForInternet.Columns.Add("District_ID", typeof(String));
+            dtIssueToMillerForInternet.Columns.Add("Transferred", typeof(String));
+            dtIssueToMillerForInternet.Columns.Add("MillerRepresentative_Id", typeof(String));
+            dtIssueToMillerForInternet.Columns.Add("InternetUpload", typeof(String));
+            dtIssueToMillerForInternet.Columns.Add("PaddyType", typeof(String));
+            dtIssueToMillerForInternet.Columns.Add("HamalType", typeof(String));
+
+            DataRow dr = dtIssueToMillerForInternet.NewRow();
+            dr["IssueNo"] = txtIssueNo.Text.ToString();
+            dr["DateOfIssue"] = DateOfIssue.Text.ToString();
+            dr["DONumber"] = cmbDONumber.SelectedValue.ToString();
+            dr["P_MotaBags"] = txtMotaBags.Text.ToString();
+            dr["P_MotaWeight"] = txtMotaWt.Text.ToString();
+            dr["U_MotaWeight"] = txtMotaWt.Text.ToString();
+            dr["P_PatlaBags"] = txtPatlaBags.Text.ToString();
+            dr["U_PatlaWeight"] = txtPatlaWt.Text.ToString();
+            dr["P_PatlaWeight"] = txtPatlaWt.Text.ToString();
+            dr["P_SarnaBags"] = txtSarnaBags.Text.ToString();
+            dr["P_SarnaWeight"] = txtSarnaWt.Text.ToString();
+            dr["U_SarnaWeight"] = txtSarnaWt.Text.ToString();
+            dr["NewBags"] = txtNewBags.Text.ToString();
+            dr["OldBags"] = "0";
+            dr["TransporterName"] = txtTransporterName.Text.ToString();
+            dr["TruckNumber"] = txtTruckNo.Text.ToString();
+            dr["DriverName"] = txtDriverName.Text.ToString();
+            dr["TruckOwner"] = txtTruckOwnerName.Text.ToString();
+            dr["userid"] = "0";
+            dr["datetimestamp"] = DateTime.Now.ToString();
+            dr["locked"] = "0";
+            dr["Transferred"] = "0";
+            dr["opration"] = "1";
+            dr["SocietyCode"] = GlobalValue.getSocietyID;
+            dr["District_ID"] = GlobalValue.getDISTID;
+            if (cmbMillerRepName.Text == "--चुनिये--" || cmbMillerRepName.Text == "")
+                dr["MillerRepresentative_Id"] = "000000";
+            else
+                dr["MillerRepresentative_Id"] = cmbMillerRepName.SelectedValue.ToString();
+            dr["InternetUpload"] = "2";
+            dr["PaddyType"] = dtDeliveryOrder.Rows[0]["PaddyType"].ToString();
+            if (cmbHamali.SelectedItem.ToString().Equals("मिलर द्वारा"))
+                dr["HamalType"] = "1";
+            else if (cmbHamali.SelectedItem.ToString().Equals("सोसाइटी द्वारा"))
+                dr["HamalType"] = "2";
+            else if (cmbHamali.SelectedItem.ToString().Equals("ट्रांसपोर्टर द्वारा"))
+                dr["HamalType"] = "3";
+
+            dtIssueToMillerForInternet.Rows.Add(dr);
+            return dtIssueToMillerForInternet;
+        }
+
+        /// <summary>
+        /// Builds the "IssueBags" table of the bags typed in both grids: one row per bag type with
+        /// a count above zero. BagFlag tells the new-bag grid (NEW) from the old-bag grid (OLD).
+        /// </summary>
+        private DataTable getValuesOForIssueBag_Grid()
+        {
+            DataTable dtBags = new DataTable();
+            dtBags.TableName = "IssueBags";
+            dtBags.Columns.Add("IssueNo", typeof(String));
+            dtBags.Columns.Add("BagID", typeof(String));
+            dtBags.Columns.Add("BagType", typeof(String));
+            dtBags.Columns.Add("Bags", typeof(String));
+            dtBags.Columns.Add("BagFlag", typeof(String));
+            dtBags.Columns.Add("StockColumnName", typeof(String));
+            for (int i = 0; i < dataGridViewNewBags.Rows.Count; i++)
+            {
+                if (Convert.ToInt32(dataGridViewNewBags.Rows[i].Cells[1].Value) > 0)
+                    dtBags.Rows.Add(txtIssueNo.Text, Convert.ToString(dataGridViewNewBags.Rows[i].Cells[2].Value), Convert.ToString(dataGridViewNewBags.Rows[i].Cells[0].Value), Convert.ToString(dataGridViewNewBags.Rows[i].Cells[1].Value), "NEW", Convert.ToString(dataGridViewNewBags.Rows[i].Cells[4].Value));
+            }
+            for (int i = 0; i < dataGridViewoldBags.Rows.Count; i++)
+            {
+                if (Convert.ToInt32(dataGridViewoldBags.Rows[i].Cells[1].Value) > 0)
+                    dtBags.Rows.Add(txtIssueNo.Text, Convert.ToString(dataGridViewoldBags.Rows[i].Cells[2].Value), Convert.ToString(dataGridViewoldBags.Rows[i].Cells[0].Value), Convert.ToString(dataGridViewoldBags.Rows[i].Cells[1].Value), "OLD", Convert.ToString(dataGridViewoldBags.Rows[i].Cells[4].Value));
+            }
+            return dtBags;
+        }
+
+        public string generateNewIssueToMillNo()
+        {
+            String NewIssueToMillNo = "";
+            NewIssueToMillNo = "IM" + Convert.ToInt32(GlobalValue.getPCID).ToString("00000000") + CommonTasks.kmsInitial + "00001";
+            return NewIssueToMillNo;
+        }
+
+        /// <summary>
         /// Disables every entry control after a save or before a delivery order is picked, so the
         /// form cannot be edited or resubmitted until a new issue is started.
         /// </summary>
