@@ -9,6 +9,37 @@ namespace SocietyModule
 {
     public partial class NewIssueToMillerDynamicGatePass : Form
     {
+        /// <summary>
+        /// cCommon is shared by the data objects made in the constructor and is closed in
+        /// NewIssueToMiller_FormClosing.
+        /// </summary>
+        public DataAccess.Common cCommon = null;
+        public Data.DeliveryOrder doObj = null;
+        /// <summary>
+        /// chkCommon does the internet check and the export on save. socService supplies the gate
+        /// passes, the stock and the chosen delivery order kept in the tables below.
+        /// </summary>
+        Data.DOpration chkCommon = new Data.DOpration();
+        SocietyWebReference.SocietyService socService = new SocietyModule.SocietyWebReference.SocietyService();
+        System.Data.DataTable dtGatePass = new System.Data.DataTable();
+        System.Data.DataTable dtStockAvbl = new System.Data.DataTable();
+        System.Data.DataTable dtPCStatus = new System.Data.DataTable();
+        System.Data.DataTable dtDeliveryOrder = new System.Data.DataTable();
+        System.Data.DataTable dtBagsStockAvbl = new System.Data.DataTable();
+        System.Data.DataTable dtMillerRepresentative = null;
+        int sixtyperbags = 0;
+        int fourtyperbags = 0;
+        bool issuedMotaAgainstSarna = false;
+        bool toCheckDOValidity = false;
+        int validityOfDO = 0;
+
+        public NewIssueToMillerDynamicGatePass()
+        {
+            InitializeComponent();
+            cCommon = new DataAccess.Common(DataAccess.DbType.Oledb);
+            doObj = new Data.DeliveryOrder(cCommon);
+        }
+
         #region "User Defined Methods"
 
         /// <summary>
