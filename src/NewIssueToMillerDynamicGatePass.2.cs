@@ -1383,14 +1383,264 @@ namespace SocietyModule
             btnNew.Focus();
         }
 
+        /// <summary>
+        /// Fetches the centre's stock and lock state and the delivery order typed in txtDOSearch
+        /// from the server. The order is put into cmbDONumber and chosen there, so its details fill
+        /// as if the user had picked it.
+        /// </summary>
+        private void btnDOSearch_Click(object sender, EventArgs e)
+        {
+            if (chkCommon.fnChkInternetConn())
+            {
+                if (txtDOSearch.Text.Trim() == "")
+                {
+                    MessageBox.Show("डिलिवरी आर्डर नम्बर प्रविष्टि करें | ", "सोसायटी सॉफ्टवेयर ");
+                    txtDOSearch.Focus();
+                    return;
+                }
+                cmbDONumber.DataSource = null;
+                dtStockAvbl.Clear();
+                dtPCStatus.Clear();
+                dtDeliveryOrder.Clear();
+                try
+                {
+                    dtStockAvbl = socService.getStockPCWsie(GlobalValue.getPCID);
+                }
+                catch (Exception)
+                {
+                }
+                if (dtStockAvbl.Rows.Count > 0)
+                {
+                    if (dtStockAvbl.Rows[0]["FStatus"].ToString().Equals("SUCCESS"))
+                    {
+                        try
+                        {
+                            dtPCStatus = socService.getPCWiseLockOpen(GlobalValue.getPCID);
+                        }
+                        catch (Exception)
+                        {
+                        }
+                        if (dtPCStatus.Rows.Count > 0 && dtPCStatus.Rows[0]["FStatus"].ToString().Equals("Finalize"))
+                        {
+                            MessageBox.Show("आपका उपार्जन केंद्र को फाइनलाईज किया जा चुका है, अत: डाटा प्राप्त नहीं किया जा सकता है | ");
+                            return;
+                        }
+                        try
+                        {
+                            dtDeliveryOrder = socService.getSelectedDeliveryOrderInsert(txtDOSearch.Text.Trim(), GlobalValue.getPCID);
+                        }
+                        catch (Exception)
+                        {
+                        }
+                        if (dtDeliveryOrder.Rows.Count > 0 && dtDeliveryOrder.Rows[0]["FStatus"].ToString().Equals("SUCCESS"))
+                        {
+                            // Paddy goes out against a miller's orders one at a time: an earlier
+                            // order of the same miller must be lifted in full first.
+                            System.Data.DataTable dtPrevDO = new System.Data.DataTable();
+                            try
+                            {
+                                dtPrevDO = socService.ChkPrevDOCompletedStatus(txtDOSearch.Text.Trim(), GlobalValue.getPCID);
+                            }
+                            catch (Exception)
+                            {
+                            }
+                            if (dtPrevDO.Rows.Count > 0 && !dtPrevDO.Rows[0]["FStatus"].ToString().Equals("SUCCESS"))
+                            {
+                                MessageBox.Show(dtPrevDO.Rows[0]["MSG"].ToString(), "सोसायटी सॉफ्टवेयर ");
+                                return;
+                            }
+                            cmbDONumber.DisplayMember = "DONumber";
+                            cmbDONumber.ValueMember = "DONumber";
+                            cmbDONumber.DataSource = dtDeliveryOrder;
+                            cmbDONumber.SelectedIndex = 0;
+                            cmbDONumber_SelectionChangeCommitted(cmbDONumber, e);
+                        }
+                        else if (dtDeliveryOrder.Rows.Count > 0)
+                        {
+                            MessageBox.Show(dtDeliveryOrder.Rows[0]["MSG"].ToString(), "सोसायटी सॉफ्टवेयर ");
+                        }
+                        else
+                        {
+                            MessageBox.Show("डिलिवरी आर्डर की जानकारी प्राप्त नहीं हो पाई है | ", "सोसायटी सॉफ्टवेयर ");
+                        }
+                    }
+                    else if (dtStockAvbl.Rows[0]["FStatus"].ToString().Equals("FAILED"))
+                    {
+                        MessageBox.Show(dtStockAvbl.Rows[0]["MSG"].ToString(), "सोसायटी सॉफ्टवेयर ");
+                    }
+                }
+            }
+            else
+            {
+                chkCommon.MsgInternetConnectivity();
+            }
+        }
+
+        /// <summary>
+        /// Fills the chosen order's date, quantities, mill, what was given against it so far, the
+        /// miller's representatives and the bag grids. Each service call is wrapped on its own, so
+        /// one failing call leaves only its own part empty.
+        /// </summary>
+        private void fillDataOfDOnMiller()
+        {
+            string strDONumber = cmbDONumber.SelectedValue.ToString();
+            DataRow drDO = dtDeliveryOrder.Rows[0];
+            txtDODate.Text = Convert.ToDateTime(drDO["DODate"].ToString()).ToString("dd/MM/yyyy");
+            txtAcceptedPaddyMota.Text = Convert.ToDecimal(CommonTasks.replaceIfEmptyStringWithZero(drDO["AcceptedPaddyMota"].ToString())).ToString("0.00");
+            txtAcceptedPaddyPatla.Text = Convert.ToDecimal(CommonTasks.replaceIfEmptyStringWithZero(drDO["AcceptedPaddyPatla"].ToString())).ToString("0.00");
+            txtAcceptedPaddySarna.Text = Convert.ToDecimal(CommonTasks.replaceIfEmptyStringWithZero(drDO["AcceptedPaddySarna"].ToString())).ToString("0.00");
+            lblpaddytype.Text = drDO["PaddyTypeName"].ToString();
+            validityOfDO = Convert.ToInt32(CommonTasks.replaceIfEmptyStringWithZero(drDO["ValidityDays"].ToString()));
+            toCheckDOValidity = validityOfDO > 0;
+
+            System.Data.DataTable dtMill = new System.Data.DataTable();
+            try
+            {
+                dtMill = socService.getSelectedMill(GlobalValue.getPCID, strDONumber);
+            }
+            catch (Exception)
+            {
+            }
+            if (dtMill.Rows.Count > 0)
+            {
+                lblMillName.Text = dtMill.Rows[0]["MillName"].ToString();
+                txtMillerCode.Text = dtMill.Rows[0]["Mill_ID"].ToString();
+            }
+
+            System.Data.DataTable dtDOSummary = new System.Data.DataTable();
+            try
+            {
+                dtDOSummary = socService.getSelectedDOSummary(GlobalValue.getPCID, strDONumber);
+            }
+            catch (Exception)
+            {
+            }
+            if (dtDOSummary.Rows.Count > 0)
+            {
+                txtHasGivenMotaBags.Text = dtDOSummary.Rows[0]["HasGvnPadyMotaB"].ToString();
+                txtHasGivenPatlaBags.Text = dtDOSummary.Rows[0]["HasGvnPadyPatlaB"].ToString();
+                txtHasGivenSarnaBags.Text = dtDOSummary.Rows[0]["HasGvnPadySarnaB"].ToString();
+                txtHasGivenMotaWt.Text = Convert.ToDecimal(dtDOSummary.Rows[0]["HasGvnPadyMotaW"].ToString()).ToString("0.00");
+                txtHasGivenPatlaWt.Text = Convert.ToDecimal(dtDOSummary.Rows[0]["HasGvnPadyPatlaW"].ToString()).ToString("0.00");
+                txtHasGivenSarnaWt.Text = Convert.ToDecimal(dtDOSummary.Rows[0]["HasGvnPadySarnaW"].ToString()).ToString("0.00");
+            }
+
+            // The representative list is shown only when the server reports SUCCESS; the save then
+            // asks for one to be chosen.
+            dtMillerRepresentative = null;
+            try
+            {
+                dtMillerRepresentative = socService.getSelectedMillerRepresentative(GlobalValue.getPCID, strDONumber);
+            }
+            catch (Exception)
+            {
+            }
+            if (dtMillerRepresentative != null && dtMillerRepresentative.Rows.Count > 0 && dtMillerRepresentative.Rows[0]["FStatus"].ToString().Equals("SUCCESS"))
+            {
+                System.Data.DataTable dtRep = dtMillerRepresentative.Copy();
+                DataRow rDataRow = dtRep.NewRow();
+                rDataRow["RepName"] = "--चुनिये--";
+                rDataRow["Rep_ID"] = "0";
+                dtRep.Rows.InsertAt(rDataRow, 0);
+                cmbMillerRepName.DisplayMember = "RepName";
+                cmbMillerRepName.ValueMember = "Rep_ID";
+                cmbMillerRepName.DataSource = dtRep;
+                lblMillerRepName.Visible = true;
+                cmbMillerRepName.Visible = true;
+            }
+            else
+            {
+                cmbMillerRepName.DataSource = null;
+                lblMillerRepName.Visible = false;
+                cmbMillerRepName.Visible = false;
+            }
+
+            // The bag types used for this paddy go into the new-bag or the old-bag grid by their
+            // flag, each with the stock the server holds for it.
+            dataGridViewNewBags.Rows.Clear();
+            dataGridViewoldBags.Rows.Clear();
+            System.Data.DataTable dtBags = new System.Data.DataTable();
+            try
+            {
+                dtBags = socService.getSocietyBagsTypeUsed_PaddyVariety(drDO["PaddyType"].ToString(), GlobalValue.getPCID);
+            }
+            catch (Exception)
+            {
+            }
+            for (int i = 0; i < dtBags.Rows.Count; i++)
+            {
+                DataRow drBag = dtBags.Rows[i];
+                if (drBag["BagFlag"].ToString().Equals("NEW"))
+                    dataGridViewNewBags.Rows.Add(drBag["BagNameHindi"].ToString(), "0", drBag["BagID"].ToString(), drBag["Stock"].ToString(), drBag["StockColumnName"].ToString());
+                else
+                    dataGridViewoldBags.Rows.Add(drBag["BagNameHindi"].ToString(), "0", drBag["BagID"].ToString(), drBag["Stock"].ToString(), drBag["StockColumnName"].ToString());
+            }
+        }
+
+        /// <summary>
+        /// The lifting type of the order, "5" for a special order.
+        /// </summary>
+        private string chkMillerSpecialDO(string DONumber)
+        {
+            string strLifting = string.Empty;
+            foreach (DataRow drDO in dtDeliveryOrder.Rows)
+            {
+                if (drDO["DONumber"].ToString().Equals(DONumber))
+                    strLifting = drDO["LiftingType"].ToString();
+            }
+            return strLifting;
+        }
+
+        /// <summary>
+        /// True when the server holds the receipt of the bags that the miller sent with this
+        /// special order.
+        /// </summary>
+        private bool chkMillerBardanaRecvSpecialDO(string DONumber)
+        {
+            System.Data.DataTable dtSpecialDO = new System.Data.DataTable();
+            try
+            {
+                dtSpecialDO = socService.getSpecialDOBardanaRecv(DONumber);
+            }
+            catch (Exception)
+            {
+            }
+            return dtSpecialDO.Rows.Count > 0 && dtSpecialDO.Rows[0]["FStatus"].ToString().Equals("SUCCESS");
+        }
+
         private void linkRpt_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            WebFormOnlineReport frmReport = new WebFormOnlineReport();
-            frmReport.Show();
-            frmReport.getReport("DOREPORT");
+            WebFormOnlineReport objOnlineReport = new WebFormOnlineReport();
+            objOnlineReport.Show();
+            objOnlineReport.getReport("DOREPORT");
+        }
+
+        private void txtDOSearch_TextChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void txtDOSearch_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyNumcheck(e);
         }
 
         private void label2_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void txtTruckOwnerName_KeyPress(object sender, KeyPressEventArgs e)
+        {
+        }
+
+        private void txtTruckNo_KeyPress(object sender, KeyPressEventArgs e)
+        {
+        }
+
+        private void txtTransporterName_KeyPress(object sender, KeyPressEventArgs e)
+        {
+        }
+
+        private void txtDriverName_KeyPress(object sender, KeyPressEventArgs e)
         {
         }
 
@@ -1418,10 +1668,6 @@ namespace SocietyModule
             Data.NumChkClass.OnlyNumcheck(e);
         }
 
-        /// <summary>
-        /// A missing or short part shows a message and pulls focus back, so the user cannot leave
-        /// the field until it is filled. Letter parts are upper-cased once they are accepted.
-        /// </summary>
         private void txtTruck1_Leave(object sender, EventArgs e)
         {
             if (string.IsNullOrEmpty(txtTruck1.Text.Trim()))
@@ -1486,48 +1732,6 @@ namespace SocietyModule
             }
         }
 
-        /// <summary>
-        /// The truck number box takes letters and digits, upper-cased as typed.
-        /// </summary>
-        private void txtTruckNo_KeyPress(object sender, KeyPressEventArgs e)
-        {
-            e.KeyChar = char.ToUpper(e.KeyChar);
-            e.Handled = !(char.IsLetterOrDigit(e.KeyChar) || char.IsControl(e.KeyChar));
-        }
-
-        /// <summary>
-        /// Name boxes refuse digits and symbols.
-        /// </summary>
-        private void txtTruckOwnerName_KeyPress(object sender, KeyPressEventArgs e)
-        {
-            e.Handled = char.IsDigit(e.KeyChar) || char.IsPunctuation(e.KeyChar) || char.IsSymbol(e.KeyChar);
-        }
-
-        private void txtTransporterName_KeyPress(object sender, KeyPressEventArgs e)
-        {
-            e.Handled = char.IsDigit(e.KeyChar) || char.IsPunctuation(e.KeyChar) || char.IsSymbol(e.KeyChar);
-        }
-
-        private void txtDriverName_KeyPress(object sender, KeyPressEventArgs e)
-        {
-            e.Handled = char.IsDigit(e.KeyChar) || char.IsPunctuation(e.KeyChar) || char.IsSymbol(e.KeyChar);
-        }
-
-        /// <summary>
-        /// The search box holds the gate pass's delivery order number: letters and digits only.
-        /// </summary>
-        private void txtDOSearch_KeyPress(object sender, KeyPressEventArgs e)
-        {
-            e.Handled = !(char.IsLetterOrDigit(e.KeyChar) || char.IsControl(e.KeyChar));
-        }
-
-        private void txtDOSearch_TextChanged(object sender, EventArgs e)
-        {
-        }
-
-        #region Bag_Boxes
-        // The bag boxes below are hidden on this screen (the grids take the bags); each takes
-        // digits only and puts 0 back when left empty.
         private void txtHDPEOLDPrev2_KeyPress(object sender, KeyPressEventArgs e)
         {
             Data.NumChkClass.OnlyNumcheck(e);
@@ -1647,41 +1851,34 @@ namespace SocietyModule
         {
             if (txtJuteMillBags.Text == "") txtJuteMillBags.Text = "0";
         }
-        #endregion
 
-        #region Bag_Grids
         /// <summary>
-        /// A count typed in column 1 is checked against the stock of its bag type (hidden column
-        /// 4 names the type): none in stock puts 0 back, more than in stock is cut to the stock.
+        /// A count typed in a bag grid must be a number within the stock shown beside it; an empty
+        /// count becomes 0 and one above the stock is refused and set to 0.
         /// </summary>
+        private void checkBagsOfGridRow(DataGridView dgvBags, int rowIndex)
+        {
+            DataGridViewRow dgvRow = dgvBags.Rows[rowIndex];
+            string strBags = CommonTasks.replaceIfEmptyStringWithZero(Convert.ToString(dgvRow.Cells[1].Value).Trim());
+            if (Convert.ToInt32(strBags) > Convert.ToInt32(CommonTasks.replaceIfEmptyStringWithZero(Convert.ToString(dgvRow.Cells[3].Value))))
+            {
+                MessageBox.Show("दिये जा रहे बारदानों की संख्या, स्कंध में उपलब्ध बारदानों से अधिक है , सही संख्या टाईप करें | ", "सोसायटी सॉफ्टवेयर ");
+                strBags = "0";
+            }
+            if (!strBags.Equals(Convert.ToString(dgvRow.Cells[1].Value)))
+                dgvRow.Cells[1].Value = strBags;
+        }
+
         private void dataGridViewNewBags_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex >= 0 && e.ColumnIndex == 1)
-                checkGridBags(dataGridViewNewBags.Rows[e.RowIndex]);
+                checkBagsOfGridRow(dataGridViewNewBags, e.RowIndex);
         }
 
         private void dataGridViewoldBags_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex >= 0 && e.ColumnIndex == 1)
-                checkGridBags(dataGridViewoldBags.Rows[e.RowIndex]);
-        }
-
-        private void checkGridBags(DataGridViewRow row)
-        {
-            decimal bagsTyped = Convert.ToDecimal(CommonTasks.replaceIfEmptyStringWithZero(Convert.ToString(row.Cells[1].Value)));
-            if (bagsTyped <= 0)
-                return;
-            string bagsAllowed = chkBagsStockVarietyWiseHDPE(lblpaddytype.Text, Convert.ToString(row.Cells[4].Value), bagsTyped);
-            if (bagsAllowed.Equals("ZERO"))
-            {
-                MessageBox.Show(Convert.ToString(row.Cells[0].Value) + " के बारदाने स्टॉक में उपलब्ध नहीं है । ", "सोसायटी सॉफ्टवेयर");
-                row.Cells[1].Value = "0";
-            }
-            else if (Convert.ToDecimal(bagsAllowed) < bagsTyped)
-            {
-                MessageBox.Show("जारी की जा रही  " + Convert.ToString(row.Cells[0].Value) + " के  बारदानों की संख्या स्टॉक में उपलब्ध संख्या से ज्यादा है । कृपया सही संख्या टाईप करें ", "सोसायटी सॉफ्टवेयर ");
-                row.Cells[1].Value = bagsAllowed;
-            }
+                checkBagsOfGridRow(dataGridViewoldBags, e.RowIndex);
         }
 
         private void dataGridViewNewBags_DataError(object sender, DataGridViewDataErrorEventArgs e)
@@ -1695,20 +1892,26 @@ namespace SocietyModule
         }
 
         /// <summary>
-        /// The count cell's editing box takes digits only, through the grid's own KeyPress filter.
+        /// The count cell's edit box gets the grid's own digit filter.
         /// </summary>
         private void dataGridViewNewBags_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
-            e.Control.KeyPress -= new KeyPressEventHandler(dataGridViewNewBags_KeyPress);
-            if (dataGridViewNewBags.CurrentCell.ColumnIndex == 1)
-                e.Control.KeyPress += new KeyPressEventHandler(dataGridViewNewBags_KeyPress);
+            TextBox txtCell = e.Control as TextBox;
+            if (txtCell != null)
+            {
+                txtCell.KeyPress -= dataGridViewNewBags_KeyPress;
+                txtCell.KeyPress += dataGridViewNewBags_KeyPress;
+            }
         }
 
         private void dataGridViewoldBags_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
-            e.Control.KeyPress -= new KeyPressEventHandler(dataGridViewoldBags_KeyPress);
-            if (dataGridViewoldBags.CurrentCell.ColumnIndex == 1)
-                e.Control.KeyPress += new KeyPressEventHandler(dataGridViewoldBags_KeyPress);
+            TextBox txtCell = e.Control as TextBox;
+            if (txtCell != null)
+            {
+                txtCell.KeyPress -= dataGridViewoldBags_KeyPress;
+                txtCell.KeyPress += dataGridViewoldBags_KeyPress;
+            }
         }
 
         private void dataGridViewNewBags_KeyPress(object sender, KeyPressEventArgs e)
@@ -1720,7 +1923,5 @@ namespace SocietyModule
         {
             Data.NumChkClass.OnlyNumcheck(e);
         }
-        #endregion
-
     }
 }
