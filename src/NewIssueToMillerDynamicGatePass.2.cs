@@ -1490,8 +1490,10 @@ namespace SocietyModule
             txtAcceptedPaddyPatla.Text = Convert.ToDecimal(CommonTasks.replaceIfEmptyStringWithZero(drDO["AcceptedPaddyPatla"].ToString())).ToString("0.00");
             txtAcceptedPaddySarna.Text = Convert.ToDecimal(CommonTasks.replaceIfEmptyStringWithZero(drDO["AcceptedPaddySarna"].ToString())).ToString("0.00");
             lblpaddytype.Text = drDO["PaddyTypeName"].ToString();
-            validityOfDO = Convert.ToInt32(CommonTasks.replaceIfEmptyStringWithZero(drDO["ValidityDays"].ToString()));
-            toCheckDOValidity = validityOfDO > 0;
+            // An order that carries a last valid date is checked against it on save.
+            toCheckDOValidity = drDO["DOValidityDate"].ToString() != "";
+            if (toCheckDOValidity)
+                validityOfDO = (Convert.ToDateTime(drDO["DOValidityDate"].ToString()) - Convert.ToDateTime(drDO["DODate"].ToString())).Days;
 
             System.Data.DataTable dtMill = new System.Data.DataTable();
             try
@@ -1621,7 +1623,6 @@ namespace SocietyModule
 
         private void txtDOSearch_KeyPress(object sender, KeyPressEventArgs e)
         {
-            Data.NumChkClass.OnlyNumcheck(e);
         }
 
         private void label2_Click(object sender, EventArgs e)
