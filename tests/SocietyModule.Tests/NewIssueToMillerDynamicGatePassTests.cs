@@ -1,0 +1,89 @@
+using System;
+using System.Globalization;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace SocietyModule.Tests
+{
+    /// <summary>
+    /// NewIssueToMillerDynamicGatePass driven through its own handlers against the server's
+    /// stand-in: the screen lists the open gate passes, New, choose a gate pass of order
+    /// DO452600001 (mota; GP452600001 is for truck MP15HA1234), type the issue, Save.
+    /// </summary>
+    public class NewIssueToMillerDynamicGatePassTests
+    {
+        static string StoreFile(string table)
+        {
+            string store = Environment.GetEnvironmentVariable("SOCIETY_STORE");
+            if (string.IsNullOrEmpty(store))
+                store = Path.Combine(TestSupport.RepoRoot, "stubs", "SocietyServer", "store");
+            string file = Path.Combine(store, table + ".csv");
+            return File.Exists(file) ? File.ReadAllText(file) : "";
+        }
+
+        /// <summary>
+        /// Opens the screen on a fresh local database, clicks New and chooses the gate pass; then
+        /// types 20 qtl mota (50 bags: 30 new jute, 20 old, the centre's 60/40 rule), the hamali,
+        /// representative and the truck's details with the given truck number.
+        /// </summary>
+        static NewIssueToMillerDynamicGatePass OpenWithIssue(string gatePass, string truckNo)
+        {
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-IN");
+            TestSupport.NewDatabase();
+            GlobalValue.getDISTID = "45";
+            GlobalValue.getSocietyID = "4501";
+            GlobalValue.getPCID = "1001";
+            var form = new NewIssueToMillerDynamicGatePass();
+            form.Show();
+            TestSupport.Call(form, "btnNew_Click", form, EventArgs.Empty);
+            TestSupport.Get<ComboBox>(form, "cmbReceiptNo").SelectedValue = gatePass;
+            TestSupport.Call(form, "cmbReceiptNo_SelectionChangeCommitted", form, EventArgs.Empty);
+            TestSupport.Get<TextBox>(form, "txtMotaWt").Text = "20";
+            TestSupport.Call(form, "txtMotaWt_Leave", form, EventArgs.Empty);
+            TestSupport.Get<DataGridView>(form, "dataGridViewNewBags").Rows[0].Cells[1].Value = "30";
+            TestSupport.Get<DataGridView>(form, "dataGridViewoldBags").Rows[0].Cells[1].Value = "20";
+            TestSupport.Get<ComboBox>(form, "cmbHamali").SelectedItem = "मिलर द्वारा";
+            TestSupport.Get<ComboBox>(form, "cmbMillerRepName").SelectedIndex = 1;
+            TestSupport.Get<TextBox>(form, "txtTransporterName").Text = "रमेश ट्रांसपोर्ट";
+            TestSupport.Get<TextBox>(form, "txtTruckOwnerName").Text = "रमेश";
+            TestSupport.Get<TextBox>(form, "txtDriverName").Text = "सुरेश";
+            TestSupport.Get<TextBox>(form, "txtTruckNo").Text = truckNo;
+            return form;
+        }
+
+        [Fact]
+        public void IssueAgainstTheGatePassIsStoredAndThePassLeavesTheList()
+        {
+            using (var boxes = new MessageBoxes(DialogResult.Yes))
+            using (var form = OpenWithIssue("GP452600001", "MP15HA1234"))
+            {
+                Assert.Equal("DO452600001", TestSupport.Get<TextBox>(form, "txtDOSearch").Text);
+                Assert.Equal("50", TestSupport.Get<TextBox>(form, "txtNewBags").Text);
+                TestSupport.Call(form, "btnSave_Click", form, EventArgs.Empty);
+
+                string shown = boxes.Texts[boxes.Texts.Count - 1];
+                Assert.Contains("सफलतापूर्वक सुरक्षित हो चुका है", shown);
+                string dm = shown.Split(':')[1].Trim().Split(' ')[0];
+                Assert.Contains("," + dm + ",", StoreFile("IssueToMiller"));
+                Assert.Contains("GP452600001,1001,DO452600001,MP15HA1234,Y,Y", StoreFile("MillerGatePass"));
+                foreach (object item in TestSupport.Get<ComboBox>(form, "cmbReceiptNo").Items)
+                    Assert.DoesNotContain("GP452600001", ((System.Data.DataRowView)item)["TempGatePassID"].ToString());
+            }
+        }
+
+        [Fact]
+        public void TruckNotOnTheGatePassIsRefusedAndNothingIsStored()
+        {
+            using (var boxes = new MessageBoxes(DialogResult.Yes))
+            using (var form = OpenWithIssue("GP452600003", "MP15ZZ0001"))
+            {
+                TestSupport.Call(form, "btnSave_Click", form, EventArgs.Empty);
+
+                Assert.Contains("गेटपास जारी नहीं किया गया है", boxes.Texts[boxes.Texts.Count - 1]);
+                Assert.DoesNotContain("MP15ZZ0001", StoreFile("IssueToMiller"));
+            }
+        }
+    }
+}
