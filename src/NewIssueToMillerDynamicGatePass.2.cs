@@ -1360,18 +1360,24 @@ namespace SocietyModule
 
         /// <summary>
         /// Choosing a gate pass puts its delivery order in the search box and fetches that order,
-        /// as the search button does on the screen without gate passes.
+        /// as the search button does on the screen without gate passes. The truck and its driver
+        /// are the gate pass's (both boxes are read-only); they are set after the order's fill,
+        /// which clears them.
         /// </summary>
         private void cmbReceiptNo_SelectionChangeCommitted(object sender, EventArgs e)
         {
             if (cmbReceiptNo.SelectedValue.ToString() != "0")
             {
+                DataRow drGatePass = null;
                 foreach (DataRow dr in dtGatePass.Rows)
                 {
                     if (dr["TempGatePassID"].ToString().Equals(cmbReceiptNo.SelectedValue.ToString()))
-                        txtDOSearch.Text = dr["DONumber"].ToString();
+                        drGatePass = dr;
                 }
+                txtDOSearch.Text = drGatePass["DONumber"].ToString();
                 btnDOSearch_Click(sender, e);
+                txtTruckNo.Text = drGatePass["TruckNo"].ToString();
+                txtDriverName.Text = drGatePass["DriverName"].ToString();
             }
         }
 

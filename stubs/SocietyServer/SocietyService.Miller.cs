@@ -295,7 +295,7 @@ namespace SocietyServer
         [SoapDocumentMethod(NsProcurement + "/getSelectedGatePassForMiller", RequestNamespace = NsProcurement, ResponseNamespace = NsProcurement, Use = SoapBindingUse.Literal, ParameterStyle = SoapParameterStyle.Wrapped)]
         public DataTable getSelectedGatePassForMiller(string PC_ID)
         {
-            return Answer("GatePassForMiller", Rows("MillerGatePass", "PC_ID={0} and Used<>'Y'", PC_ID), "TempGatePassID", "DONumber", "TruckNo");
+            return Answer("GatePassForMiller", Rows("MillerGatePass", "PC_ID={0} and Used<>'Y'", PC_ID), "TempGatePassID", "DONumber", "TruckNo", "DriverName");
         }
 
         /// <summary>The answer table with one row FStatus "FAILED" and the message.</summary>

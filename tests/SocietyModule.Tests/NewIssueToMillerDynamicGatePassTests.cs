@@ -10,7 +10,7 @@ namespace SocietyModule.Tests
     /// <summary>
     /// NewIssueToMillerDynamicGatePass driven through its own handlers against the server's
     /// stand-in: the screen lists the open gate passes, New, choose a gate pass of order
-    /// DO452600001 (mota; GP452600001 is for truck MP15HA1234), type the issue, Save.
+    /// DO452600001 (mota; GP452600001 brings truck MP15HA1234 and its driver), type the issue, Save.
     /// </summary>
     public class NewIssueToMillerDynamicGatePassTests
     {
@@ -26,9 +26,9 @@ namespace SocietyModule.Tests
         /// <summary>
         /// Opens the screen on a fresh local database, clicks New and chooses the gate pass; then
         /// types 20 qtl mota (50 bags: 30 new jute, 20 old, the centre's 60/40 rule), the hamali,
-        /// representative and the truck's details with the given truck number.
+        /// representative, transporter and truck owner.
         /// </summary>
-        static NewIssueToMillerDynamicGatePass OpenWithIssue(string gatePass, string truckNo)
+        static NewIssueToMillerDynamicGatePass OpenWithIssue(string gatePass)
         {
             Thread.CurrentThread.CurrentCulture = new CultureInfo("en-IN");
             TestSupport.NewDatabase();
@@ -48,8 +48,6 @@ namespace SocietyModule.Tests
             TestSupport.Get<ComboBox>(form, "cmbMillerRepName").SelectedIndex = 1;
             TestSupport.Get<TextBox>(form, "txtTransporterName").Text = "रमेश ट्रांसपोर्ट";
             TestSupport.Get<TextBox>(form, "txtTruckOwnerName").Text = "रमेश";
-            TestSupport.Get<TextBox>(form, "txtDriverName").Text = "सुरेश";
-            TestSupport.Get<TextBox>(form, "txtTruckNo").Text = truckNo;
             return form;
         }
 
@@ -57,9 +55,10 @@ namespace SocietyModule.Tests
         public void IssueAgainstTheGatePassIsStoredAndThePassLeavesTheList()
         {
             using (var boxes = new MessageBoxes(DialogResult.Yes))
-            using (var form = OpenWithIssue("GP452600001", "MP15HA1234"))
+            using (var form = OpenWithIssue("GP452600001"))
             {
                 Assert.Equal("DO452600001", TestSupport.Get<TextBox>(form, "txtDOSearch").Text);
+                Assert.Equal("MP15HA1234", TestSupport.Get<TextBox>(form, "txtTruckNo").Text);
                 Assert.Equal("50", TestSupport.Get<TextBox>(form, "txtNewBags").Text);
                 TestSupport.Call(form, "btnSave_Click", form, EventArgs.Empty);
 
@@ -67,22 +66,23 @@ namespace SocietyModule.Tests
                 Assert.Contains("सफलतापूर्वक सुरक्षित हो चुका है", shown);
                 string dm = shown.Split(':')[1].Trim().Split(' ')[0];
                 Assert.Contains("," + dm + ",", StoreFile("IssueToMiller"));
-                Assert.Contains("GP452600001,1001,DO452600001,MP15HA1234,Y,Y", StoreFile("MillerGatePass"));
+                Assert.Contains("GP452600001,1001,DO452600001,MP15HA1234,सुरेश कुमार,Y,Y", StoreFile("MillerGatePass"));
                 foreach (object item in TestSupport.Get<ComboBox>(form, "cmbReceiptNo").Items)
                     Assert.DoesNotContain("GP452600001", ((System.Data.DataRowView)item)["TempGatePassID"].ToString());
             }
         }
 
         [Fact]
-        public void TruckNotOnTheGatePassIsRefusedAndNothingIsStored()
+        public void TruckWithoutGPSIsRefusedAndNothingIsStored()
         {
             using (var boxes = new MessageBoxes(DialogResult.Yes))
-            using (var form = OpenWithIssue("GP452600003", "MP15ZZ0001"))
+            using (var form = OpenWithIssue("GP452600003"))
             {
                 TestSupport.Call(form, "btnSave_Click", form, EventArgs.Empty);
 
-                Assert.Contains("गेटपास जारी नहीं किया गया है", boxes.Texts[boxes.Texts.Count - 1]);
-                Assert.DoesNotContain("MP15ZZ0001", StoreFile("IssueToMiller"));
+                Assert.Equal("प्रविष्ट ट्रक क्रमांक MP15HC9012 में जीपीएस नहीं लगा हुआ है ,अत : मिल/परिवहनकर्ता को धान परिवहन नहीं किया जा सकता |", boxes.Texts[boxes.Texts.Count - 1]);
+                Assert.DoesNotContain("MP15HC9012", StoreFile("IssueToMiller"));
+                Assert.Contains("GP452600003,1001,DO452600001,MP15HC9012,राजू अहिरवार,N,N", StoreFile("MillerGatePass"));
             }
         }
     }
