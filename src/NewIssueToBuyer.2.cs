@@ -236,7 +236,7 @@ namespace SocietyModule
                 }
                 else if (dtPrevDO.Rows.Count > 0)
                 {
-                    MessageBox.Show("क्रेता के पूर्व डिलिवरी आर्डर क्रमांक " + dtPrevDO.Rows[0]["DONumber"].ToString() + " का धान पूर्ण रूप से जारी नहीं हुआ है । अत : पहले पूर्व डिलिवरी आर्डर के विरूद्ध धान जारी करें । ", "सोसायटी सॉफ्टवेयर");
+                    MessageBox.Show(dtPrevDO.Rows[0]["MSG"].ToString(), "सोसायटी सॉफ्टवेयर ");
                     cmbDONumber.Text = "--चुनिये--";
                 }
                 else
