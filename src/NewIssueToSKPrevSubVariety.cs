@@ -8,6 +8,30 @@ namespace SocietyModule
 {
     public partial class NewIssueToSKPrevSubVariety : Form
     {
+        DataAccess.Common cCommon;
+        Data.DeliveryOrder doObj;
+        /// <summary>
+        /// chkCommon does the internet check and the export on save; socService supplies the
+        /// tables below, fetched by btnDOSearch_Click and cmbDONumber_SelectionChangeCommitted.
+        /// </summary>
+        Data.DOpration chkCommon = new Data.DOpration();
+        SocietyWebReference.SocietyService socService = new SocietyWebReference.SocietyService();
+        DataTable dtStockAvbl = new DataTable();
+        DataTable dtPCStatus = new DataTable();
+        DataTable dtTransportDeliveryOrder = new DataTable();
+        DataTable dtIssueBags = new DataTable();
+        DataTable dtGunny = new DataTable();
+        bool issuedMotaAgainstSarna = false;
+        bool toCheckDOValidity = false;
+        int validityOfDO = 0;
+
+        public NewIssueToSKPrevSubVariety()
+        {
+            InitializeComponent();
+            cCommon = new DataAccess.Common(DataAccess.DbType.Oledb);
+            doObj = new Data.DeliveryOrder(cCommon);
+        }
+
         /// <summary>
         /// Locks every entry control after a save or reset. btnNew is the way back to editing.
         /// </summary>
@@ -666,5 +690,869 @@ namespace SocietyModule
             }
             return flag;
         }
+
+        /// <summary>
+        /// Entry stays locked until New is clicked, and Save stays disabled until then too.
+        /// </summary>
+        private void NewIssueToMiller_Load(object sender, EventArgs e)
+        {
+            ControlEnableFalse();
+            btnSave.Enabled = false;
+            cmbHamali.SelectedItem = "--चुनिये--";
+            btnNew.Focus();
+        }
+
+        private void NewIssueToMiller_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            cCommon.CloseConnection();
+        }
+
+        private void btnNew_Click(object sender, EventArgs e)
+        {
+            clearText();
+            ControlEnableTrue();
+            txtDOSearch.ReadOnly = false;
+            btnDOSearch.Enabled = true;
+            btnNew.Enabled = false;
+            btnSave.Enabled = true;
+            txtIssueTime.Text = DateTime.Now.ToString("HH:mm");
+            txtDOSearch.Focus();
+            cmbHamali.SelectedItem = "--चुनिये--";
+        }
+
+        /// <summary>
+        /// Fetches the stock, the centre's status row and the transporter delivery order typed in
+        /// txtDOSearch, and lists the order in cmbDONumber to be chosen. The order is listed only
+        /// when the stock lookup reports SUCCESS, the centre is not finalized, the order is found
+        /// and the transporter's earlier orders are issued in full.
+        /// </summary>
+        private void btnDOSearch_Click(object sender, EventArgs e)
+        {
+            if (chkCommon.fnChkInternetConn())
+            {
+                clearText();
+                cmbDONumber.DataSource = null;
+                dtStockAvbl.Clear();
+                dtPCStatus.Clear();
+                try
+                {
+                    dtStockAvbl = socService.getStockPCWsie(GlobalValue.getPCID);
+                }
+                catch (Exception)
+                {
+                }
+                if (dtStockAvbl.Rows.Count > 0)
+                {
+                    if (dtStockAvbl.Rows[0]["FStatus"].ToString().Equals("SUCCESS"))
+                    {
+                        try
+                        {
+                            dtPCStatus = socService.getPCWiseLockOpen(GlobalValue.getPCID);
+                            dtTransportDeliveryOrder = socService.getSelectedTransportDeliveryOrderInsert(txtDOSearch.Text.Trim(), GlobalValue.getPCID, GlobalValue.getDISTID);
+                        }
+                        catch (Exception)
+                        {
+                            dtTransportDeliveryOrder = new DataTable();
+                        }
+                        if (dtPCStatus.Rows.Count > 0 && dtPCStatus.Rows[0]["FStatus"].ToString().Equals("Finalize"))
+                        {
+                            MessageBox.Show("आपका उपार्जन केंद्र को फाइनलाईज किया जा चुका है, अत: डाटा प्राप्त नहीं किया जा सकता है | ");
+                        }
+                        else if (dtTransportDeliveryOrder.Rows.Count > 0 && dtTransportDeliveryOrder.Rows[0]["FStatus"].ToString().Equals("SUCCESS"))
+                        {
+                            // A transporter's orders are lifted one after the other: an earlier
+                            // order of the same transporter must be issued in full first.
+                            DataTable dtPrevTO = new DataTable();
+                            try
+                            {
+                                dtPrevTO = socService.ChkPrevTOCompletedStatus(txtDOSearch.Text.Trim(), GlobalValue.getPCID);
+                            }
+                            catch (Exception)
+                            {
+                            }
+                            if (dtPrevTO.Rows.Count > 0 && !dtPrevTO.Rows[0]["FStatus"].ToString().Equals("SUCCESS"))
+                            {
+                                MessageBox.Show(dtPrevTO.Rows[0]["MSG"].ToString(), "सोसायटी सॉफ्टवेयर ");
+                                return;
+                            }
+                            // The list gets the "--चुनिये--" row in front; row 0 of
+                            // dtTransportDeliveryOrder stays the order itself.
+                            DataTable dtTOList = dtTransportDeliveryOrder.Copy();
+                            DataRow drSelect = dtTOList.NewRow();
+                            drSelect["TO_ID"] = "--चुनिये--";
+                            dtTOList.Rows.InsertAt(drSelect, 0);
+                            cmbDONumber.DisplayMember = "TO_ID";
+                            cmbDONumber.ValueMember = "TO_ID";
+                            cmbDONumber.DataSource = dtTOList;
+                            MessageBox.Show("जानकारी प्राप्त हो गई है |कृपया ट्रांसपोर्टर डिलिवरी आर्डर नम्बर चुनें |  ", " सोसायटी सॉफ्टवेयर " + CommonTasks.versionNo);
+                            cmbDONumber.Focus();
+                        }
+                        else if (dtTransportDeliveryOrder.Rows.Count > 0)
+                        {
+                            MessageBox.Show(dtTransportDeliveryOrder.Rows[0]["MSG"].ToString(), "सोसायटी सॉफ्टवेयर ");
+                        }
+                    }
+                    else if (dtStockAvbl.Rows[0]["FStatus"].ToString().Equals("FAILED"))
+                    {
+                        MessageBox.Show(dtStockAvbl.Rows[0]["MSG"].ToString(), "सोसायटी सॉफ्टवेयर ");
+                    }
+                }
+            }
+            else
+            {
+                chkCommon.MsgInternetConnectivity();
+            }
+        }
+
+        /// <summary>
+        /// Fills the order's collection centre, transporter, quantities and what was given against
+        /// it so far, the bags already issued against it, and the bag grids with the bags of its
+        /// paddy (types 1-2 mota, 3-5 patla, 6 sarna) that the centre holds, and ddlPaddy with the
+        /// sub-varieties of its paddy type and their stock, none chosen.
+        /// </summary>
+        private void cmbDONumber_SelectionChangeCommitted(object sender, EventArgs e)
+        {
+            ddlPaddy.DataSource = null;
+            dataGridViewNewBags.Rows.Clear();
+            dataGridViewoldBags.Rows.Clear();
+            if (cmbDONumber.SelectedIndex < 0 || cmbDONumber.Text == "--चुनिये--")
+                return;
+            DataRow dr = dtTransportDeliveryOrder.Rows[0];
+            txtDODate.Text = Convert.ToDateTime(dr["TODate"]).ToShortDateString();
+            txtSKID.Text = dr["SangrahanCode"].ToString();
+            txtSKName.Text = dr["SangrahanName"].ToString();
+            txtTransporterID.Text = dr["Transporter_ID"].ToString();
+            txtTransporterName.Text = dr["TransporterName"].ToString();
+            lblpaddytype.Text = dr["PaddyTypeName"].ToString();
+            txtAcceptedPaddyMota.Text = Convert.ToDecimal(dr["QuantityMota"]).ToString("0.00");
+            txtAcceptedPaddyPatla.Text = Convert.ToDecimal(dr["QuantityPatla"]).ToString("0.00");
+            txtAcceptedPaddySarna.Text = Convert.ToDecimal(dr["QuantitySarna"]).ToString("0.00");
+            txtHasGivenMotaBags.Text = dr["HasGvnPadyMotaB"].ToString();
+            txtHasGivenPatlaBags.Text = dr["HasGvnPadyPatlaB"].ToString();
+            txtHasGivenSarnaBags.Text = dr["HasGvnPadySarnaB"].ToString();
+            txtHasGivenMotaWt.Text = Convert.ToDecimal(dr["HasGvnPadyMotaW"]).ToString("0.00");
+            txtHasGivenPatlaWt.Text = Convert.ToDecimal(dr["HasGvnPadyPatlaW"]).ToString("0.00");
+            txtHasGivenSarnaWt.Text = Convert.ToDecimal(dr["HasGvnPadySarnaW"]).ToString("0.00");
+            validityOfDO = (Convert.ToDateTime(dr["TOValidityDate"]) - Convert.ToDateTime(dr["TODate"])).Days;
+            toCheckDOValidity = true;
+
+            string paddyType = dr["PaddyType"].ToString();
+            string variety = (paddyType == "1" || paddyType == "2") ? "MOTA" : (paddyType == "6" ? "SARNA" : "PATLA");
+            DataTable dtBags = new DataTable();
+            DataTable dtSubVariety = new DataTable();
+            try
+            {
+                dtIssueBags = socService.getSelectedIssueNoBagsCalculation(GlobalValue.getPCID, cmbDONumber.SelectedValue.ToString());
+                dtBags = socService.getSocietyBagsTypeUsed_PaddyVariety_SK(variety, GlobalValue.getPCID);
+                dtSubVariety = socService.getPaddySubMaster(GlobalValue.getPCID);
+            }
+            catch (Exception)
+            {
+            }
+            System.Collections.Generic.List<ComboItem> subVarieties = new System.Collections.Generic.List<ComboItem>();
+            foreach (DataRow sub in dtSubVariety.Select("FStatus = 'SUCCESS' and PaddyType = '" + paddyType + "'"))
+                subVarieties.Add(new ComboItem { Variety = sub["SubPaddyName"].ToString(), Stock = Convert.ToDecimal(sub["Stock"]), Value = sub["SubPaddyType"].ToString() });
+            ddlPaddy.DataSource = subVarieties;
+            ddlPaddy.SelectedIndex = -1;
+            foreach (DataRow bag in dtBags.Select("FStatus = 'SUCCESS'"))
+            {
+                DataGridView grid = bag["NewOld"].ToString().Equals("NEW") ? dataGridViewNewBags : dataGridViewoldBags;
+                grid.Rows.Add(bag["BagType"], "0", bag["BagID"], bag["UsedBags"], bag["stkcolumnName"]);
+            }
+        }
+
+        /// <summary>
+        /// Resets everything that belongs to one issue, including the truck type and the bag
+        /// grids.
+        /// </summary>
+        private void clearText()
+        {
+            txtIssueNo.Text = "";
+            cmbDONumber.Text = "--चुनिये--";
+            foreach (TextBox box in new TextBox[] { txtSKName, txtSKID, txtTransporterID, txtDriverName, txtTransporterName, txtTruckNo, txtTruckOwnerName })
+                box.Text = "";
+            foreach (TextBox box in new TextBox[] { txtNewBags, txtOldBags, txtHasGivenMotaBags, txtHasGivenPatlaBags, txtHasGivenSarnaBags, txtHasGivenMotaWt, txtHasGivenPatlaWt,
+                txtHasGivenSarnaWt, txtMotaBags, txtPatlaBags, txtSarnaBags, txtMotaWt, txtPatlaWt, txtSarnaWt, txtHDPEBags, txtJUTEBags, txtJUTEOLDBags, txtPDSBags, txtHDPENew,
+                txtJute1213, txtJute1314, txtJute1415, txtJute1516, txtJute1617, txtJuteMillBags, txtJutePrev2, txtjutePrev3 })
+                box.Text = "0";
+            txtAcceptedPaddyMota.Text = "0.00";
+            txtAcceptedPaddyPatla.Text = "0.00";
+            txtAcceptedPaddySarna.Text = "0.00";
+            txtDODate.Text = "";
+            lblpaddytype.Text = "";
+            txtTruck1.Text = "";
+            txtTruck2.Text = "";
+            txtTruck3.Text = "";
+            txtTruck4.Text = "";
+            rdFourTyreTruck.Checked = false;
+            rdSixTyreTruck.Checked = false;
+            rdTenTruckTyre.Checked = false;
+            rdTweleveTruckTyre.Checked = false;
+            rdFourteenTruckTyre.Checked = false;
+            rdSixteenTruckTyre.Checked = false;
+            dataGridViewNewBags.Rows.Clear();
+            dataGridViewoldBags.Rows.Clear();
+            ddlPaddy.DataSource = null;
+        }
+
+        /// <summary>
+        /// Commits a count still being typed in a grid and turns an emptied count into 0, so the
+        /// totals in the save can read every count.
+        /// </summary>
+        private void validateGunnyBagsCount()
+        {
+            foreach (DataGridView grid in new DataGridView[] { dataGridViewNewBags, dataGridViewoldBags })
+            {
+                grid.EndEdit();
+                foreach (DataGridViewRow row in grid.Rows)
+                {
+                    if (Convert.ToString(row.Cells[1].Value).Trim() == "")
+                        row.Cells[1].Value = "0";
+                }
+            }
+        }
+
+        /// <summary>
+        /// The bags issued may not be more than the bags of this paddy the centre holds, i.e. the
+        /// stock column of both grids.
+        /// </summary>
+        public bool checkStockOfGunnyBags(decimal totalNumOfBags)
+        {
+            decimal stock = 0;
+            foreach (DataGridView grid in new DataGridView[] { dataGridViewNewBags, dataGridViewoldBags })
+            {
+                foreach (DataGridViewRow row in grid.Rows)
+                    stock = stock + Convert.ToDecimal(row.Cells[3].Value);
+            }
+            return stock >= totalNumOfBags;
+        }
+
+        /// <summary>
+        /// The stock and name of the sub-variety chosen in ddlPaddy; false when none is chosen.
+        /// </summary>
+        private bool GetSelectedStock(out decimal stock, out string variety)
+        {
+            ComboItem item = ddlPaddy.SelectedItem as ComboItem;
+            stock = item == null ? 0 : item.Stock;
+            variety = item == null ? "" : item.Variety;
+            return item != null;
+        }
+
+        /// <summary>
+        /// Builds the one-row table named "Society" that goes to the server for this issue, with
+        /// the delivery order's new totals from doObj and the sub-variety chosen. The server gives the
+        /// DM number.
+        /// </summary>
+        private DataTable getValuesForIssueToSKOnline()
+        {
+            DataTable dt = new DataTable();
+            dt.TableName = "Society";
+            foreach (string column in new string[] { "IssueNo", "DONumber", "P_MotaBags", "P_MotaWeight", "P_PatlaBags", "P_PatlaWeight", "P_SarnaBags", "P_SarnaWeight",
+                "NewBags", "OldBags", "TransporterName", "TruckNumber", "DriverName", "TruckOwner", "TruckType", "userid", "opration", "locked", "Transferred", "SocietyCode",
+                "District_ID", "KendraCode", "Transporter_ID", "InternetUpload", "PaddyType", "HamalType", "HasGvnPadyMotaB", "HasGvnPadyMotaW",
+                "HasGvnPadyPatlaB", "HasGvnPadyPatlaW", "HasGvnPadySarnaB", "HasGvnPadySarnaW", "Completed", "SubPaddyType" })
+            {
+                dt.Columns.Add(column, typeof(string));
+            }
+            dt.Columns.Add("DateOfIssue", typeof(DateTime));
+            dt.Columns.Add("datetimestamp", typeof(DateTime));
+
+            DataRow dr = dt.NewRow();
+            dr["IssueNo"] = txtIssueNo.Text;
+            dr["DateOfIssue"] = DateOfIssue.Value.Date;
+            dr["DONumber"] = cmbDONumber.SelectedValue.ToString();
+            dr["P_MotaBags"] = txtMotaBags.Text;
+            dr["P_MotaWeight"] = txtMotaWt.Text;
+            dr["P_PatlaBags"] = txtPatlaBags.Text;
+            dr["P_PatlaWeight"] = txtPatlaWt.Text;
+            dr["P_SarnaBags"] = txtSarnaBags.Text;
+            dr["P_SarnaWeight"] = txtSarnaWt.Text;
+            dr["NewBags"] = txtNewBags.Text;
+            dr["OldBags"] = txtOldBags.Text;
+            dr["TransporterName"] = txtTransporterName.Text;
+            dr["TruckNumber"] = txtTruckNo.Text;
+            dr["DriverName"] = txtDriverName.Text;
+            dr["TruckOwner"] = txtTruckOwnerName.Text;
+            foreach (RadioButton rd in new RadioButton[] { rdFourTyreTruck, rdSixTyreTruck, rdTenTruckTyre, rdTweleveTruckTyre, rdFourteenTruckTyre, rdSixteenTruckTyre })
+            {
+                if (rd.Checked)
+                    dr["TruckType"] = rd.Text;
+            }
+            dr["userid"] = "0";
+            dr["datetimestamp"] = DateTime.Now;
+            dr["opration"] = "1";
+            dr["locked"] = "0";
+            dr["Transferred"] = "0";
+            dr["SocietyCode"] = GlobalValue.getSocietyID;
+            dr["District_ID"] = GlobalValue.getDISTID;
+            dr["KendraCode"] = txtSKID.Text;
+            dr["Transporter_ID"] = txtTransporterID.Text;
+            dr["InternetUpload"] = "2";
+            dr["PaddyType"] = dtTransportDeliveryOrder.Rows[0]["PaddyType"].ToString();
+            if (cmbHamali.SelectedItem.ToString().Equals("सोसाइटी द्वारा"))
+                dr["HamalType"] = "2";
+            else if (cmbHamali.SelectedItem.ToString().Equals("ट्रांसपोर्टर द्वारा"))
+                dr["HamalType"] = "3";
+            dr["HasGvnPadyMotaB"] = doObj.HasGvnPadyMotaB;
+            dr["HasGvnPadyMotaW"] = doObj.HasGvnPadyMotaW;
+            dr["HasGvnPadyPatlaB"] = doObj.HasGvnPadyPatlaB;
+            dr["HasGvnPadyPatlaW"] = doObj.HasGvnPadyPatlaW;
+            dr["HasGvnPadySarnaB"] = doObj.HasGvnPadySarnaB;
+            dr["HasGvnPadySarnaW"] = doObj.HasGvnPadySarnaW;
+            dr["Completed"] = doObj.Completed;
+            dr["SubPaddyType"] = ((ComboItem)ddlPaddy.SelectedItem).Value;
+            dt.Rows.Add(dr);
+            return dt;
+        }
+
+        /// <summary>
+        /// One row per bag type with a count in either grid: BagID, its name, the count, NEW or
+        /// OLD and the stock column it comes from.
+        /// </summary>
+        private DataTable getValuesOForIssueBag_Grid()
+        {
+            DataTable dt = new DataTable();
+            dt.TableName = "SocietyBags";
+            foreach (string column in new string[] { "DONumber", "BagID", "BagType", "QtyBags", "NewOld", "stkcolumnName" })
+                dt.Columns.Add(column, typeof(string));
+            foreach (DataGridView grid in new DataGridView[] { dataGridViewNewBags, dataGridViewoldBags })
+            {
+                foreach (DataGridViewRow row in grid.Rows)
+                {
+                    if (Convert.ToInt32(row.Cells[1].Value) > 0)
+                        dt.Rows.Add(cmbDONumber.SelectedValue.ToString(), row.Cells[2].Value, row.Cells[0].Value, row.Cells[1].Value,
+                            grid == dataGridViewNewBags ? "NEW" : "OLD", row.Cells[4].Value);
+                }
+            }
+            return dt;
+        }
+
+        /// <summary>
+        /// Opens the portal's transporter delivery order report (the link's caption).
+        /// </summary>
+        private void linkRpt_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            WebFormOnlineReport frm = new WebFormOnlineReport();
+            frm.Show();
+            frm.getReport("TOREPORTDETAILS");
+        }
+
+        #region Bag grids
+        /// <summary>
+        /// A count above the bags of that type in stock is refused and set back to 0.
+        /// </summary>
+        private void dataGridViewNewBags_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        {
+            checkBagsCount(dataGridViewNewBags, e);
+        }
+
+        private void dataGridViewoldBags_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        {
+            checkBagsCount(dataGridViewoldBags, e);
+        }
+
+        private void checkBagsCount(DataGridView grid, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex < 0 || e.ColumnIndex != 1)
+                return;
+            DataGridViewRow row = grid.Rows[e.RowIndex];
+            if (Convert.ToDecimal(CommonTasks.replaceIfEmptyStringWithZero(Convert.ToString(row.Cells[1].Value))) > Convert.ToDecimal(row.Cells[3].Value))
+            {
+                MessageBox.Show("जारी किए जा रहे " + row.Cells[0].Value + " बारदानों की संख्या स्कंध में उपलब्ध बारदानों की संख्या से अधिक है । कृपया बारदानों की सही संख्या टाईप करें । ", "सोसायटी सॉफ्टवेयर");
+                row.Cells[1].Value = "0";
+            }
+        }
+
+        private void dataGridViewNewBags_DataError(object sender, DataGridViewDataErrorEventArgs e)
+        {
+            e.ThrowException = false;
+        }
+
+        private void dataGridViewoldBags_DataError(object sender, DataGridViewDataErrorEventArgs e)
+        {
+            e.ThrowException = false;
+        }
+
+        /// <summary>
+        /// The count column's editing box takes digits only.
+        /// </summary>
+        private void dataGridViewNewBags_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+        {
+            e.Control.KeyPress -= new KeyPressEventHandler(dataGridViewNewBags_KeyPress);
+            if (dataGridViewNewBags.CurrentCell.ColumnIndex == 1)
+                e.Control.KeyPress += new KeyPressEventHandler(dataGridViewNewBags_KeyPress);
+        }
+
+        private void dataGridViewoldBags_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+        {
+            e.Control.KeyPress -= new KeyPressEventHandler(dataGridViewoldBags_KeyPress);
+            if (dataGridViewoldBags.CurrentCell.ColumnIndex == 1)
+                e.Control.KeyPress += new KeyPressEventHandler(dataGridViewoldBags_KeyPress);
+        }
+
+        private void dataGridViewNewBags_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyNumcheck(e);
+        }
+
+        private void dataGridViewoldBags_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyNumcheck(e);
+        }
+        #endregion
+
+        #region Paddy bags and weights
+        private void txtMotaBags_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyNumcheck(e);
+        }
+
+        private void txtPatlaBags_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyNumcheck(e);
+        }
+
+        private void txtSarnaBags_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyNumcheck(e);
+        }
+
+        private void txtMotaWt_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.Numcheck(e);
+        }
+
+        private void txtPatlaWt_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.Numcheck(e);
+        }
+
+        private void txtSarnaWt_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.Numcheck(e);
+        }
+
+        private void txtMotaBags_Leave(object sender, EventArgs e)
+        {
+            if (txtMotaBags.Text == "") txtMotaBags.Text = "0";
+            txtOldBags.Text = "0";
+            txtNewBags.Text = Convert.ToString(Convert.ToUInt16(txtMotaBags.Text) + Convert.ToUInt16(txtPatlaBags.Text) + Convert.ToUInt16(txtSarnaBags.Text));
+        }
+
+        private void txtPatlaBags_Leave(object sender, EventArgs e)
+        {
+            if (txtPatlaBags.Text == "") txtPatlaBags.Text = "0";
+            txtOldBags.Text = "0";
+            txtNewBags.Text = Convert.ToString(Convert.ToUInt16(txtMotaBags.Text) + Convert.ToUInt16(txtPatlaBags.Text) + Convert.ToUInt16(txtSarnaBags.Text));
+        }
+
+        private void txtSarnaBags_Leave(object sender, EventArgs e)
+        {
+            if (txtSarnaBags.Text == "") txtSarnaBags.Text = "0";
+            txtOldBags.Text = "0";
+            txtNewBags.Text = Convert.ToString(Convert.ToUInt16(txtMotaBags.Text) + Convert.ToUInt16(txtPatlaBags.Text) + Convert.ToUInt16(txtSarnaBags.Text));
+        }
+
+        private void txtMotaWt_TextChanged(object sender, EventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// As on the miller screens: the weight is put to two decimals, held to whole 40 kg bags
+        /// unless the whole stock goes, turned into the bag count, and checked against the stock
+        /// of the order's paddy type and against what the order still allows.
+        /// </summary>
+        private void txtMotaWt_Leave(object sender, EventArgs e)
+        {
+            if (txtMotaWt.Text == "")
+            {
+                txtMotaWt.Text = "0.00";
+            }
+            else
+            {
+                txtMotaWt.Text = Convert.ToSingle(txtMotaWt.Text).ToString("0.00");
+                if (Convert.ToDouble(dtStockAvbl.Rows[0]["Paddy_Mota_Mota"].ToString()) == Convert.ToDouble(txtMotaWt.Text) || Convert.ToDouble(txtMotaWt.Text) < 1)
+                {
+                    //no need to do anything
+                }
+                else if (!CommonTasks.numOfPaddyPer40Bags(Convert.ToDouble(txtMotaWt.Text)))
+                {
+                    MessageBox.Show("दिये जा रहे मोटा धान की मात्रा 40 किलो बोरे के अनुपात में नहीं है ,कृपया 40 किलो बोरे के अनुपात में ही मात्रा टाईप करें | ", "सोसायटी सॉफ्टवेयर ");
+                    txtMotaWt.Text = "0.00";
+                    txtMotaBags.Text = "0";
+                    return;
+                }
+                txtMotaBags.Text = CommonTasks.numOfGunnyBagsUsed(Convert.ToDouble(txtMotaWt.Text)).ToString();
+                txtNewBags.Text = Convert.ToString(Convert.ToUInt16(CommonTasks.replaceIfEmptyStringWithZero(txtMotaBags.Text)) + Convert.ToUInt16(CommonTasks.replaceIfEmptyStringWithZero(txtPatlaBags.Text)) + Convert.ToUInt16(CommonTasks.replaceIfEmptyStringWithZero(txtSarnaBags.Text)));
+            }
+            if (dtTransportDeliveryOrder.Rows[0]["PaddyType"].ToString().Equals("1"))
+            {
+                if (Convert.ToDouble(dtStockAvbl.Rows[0]["Paddy_Mota_Mota"].ToString()) < Convert.ToDouble(txtMotaWt.Text) && Convert.ToDouble(txtMotaWt.Text) > 0)
+                {
+                    MessageBox.Show("दिये जा रहे मोटा धान की मात्रा, स्टॉक के मोटा धान की मात्रा से अधिक है , सही मात्रा टाईप करें | ", "सोसायटी सॉफ्टवेयर ");
+                    txtMotaWt.Text = "0.00";
+                    txtMotaWt.Focus();
+                    return;
+                }
+            }
+            if (dtTransportDeliveryOrder.Rows[0]["PaddyType"].ToString().Equals("2"))
+            {
+                if (Convert.ToDouble(dtStockAvbl.Rows[0]["Paddy_Mota_Mahamaya"].ToString()) < Convert.ToDouble(txtMotaWt.Text) && Convert.ToDouble(txtMotaWt.Text) > 0)
+                {
+                    MessageBox.Show("दिये जा रहे मोटा (महामाया) धान की मात्रा, स्टॉक के मोटा (महामाया) धान की मात्रा से अधिक है , सही मात्रा टाईप करें | ", "सोसायटी सॉफ्टवेयर ");
+                    txtMotaWt.Text = "0.00";
+                    txtMotaWt.Focus();
+                    return;
+                }
+            }
+            if (Math.Round(Convert.ToDouble(txtHasGivenMotaWt.Text) + Convert.ToDouble(txtMotaWt.Text), 2) > Convert.ToDouble(txtAcceptedPaddyMota.Text))
+            {
+                MessageBox.Show("डिलीवरी आर्डर में धान मोटा की मात्रा से दिये जा चुके और दिये जा रहे धान की मात्रा का योग ज्यादा है , सही मात्रा टाईप करें | ", "सोसायटी सॉफ्टवेयर ");
+                txtMotaWt.Focus();
+            }
+            if (!calculatedoddevenbagsNew())
+            {
+                groupBox5.Text = " ";
+                groupBox1.Text = " ";
+            }
+        }
+
+        private void txtPatlaWt_Leave(object sender, EventArgs e)
+        {
+            if (txtPatlaWt.Text == "")
+            {
+                txtPatlaWt.Text = "0.00";
+            }
+            else
+            {
+                txtPatlaWt.Text = Convert.ToSingle(txtPatlaWt.Text).ToString("0.00");
+                if (Convert.ToDouble(dtStockAvbl.Rows[0]["Paddy_Patla_Patla"].ToString()) == Convert.ToDouble(txtPatlaWt.Text) || Convert.ToDouble(txtPatlaWt.Text) < 1)
+                {
+                    //no need to do anything
+                }
+                else if (!CommonTasks.numOfPaddyPer40Bags(Convert.ToDouble(txtPatlaWt.Text)))
+                {
+                    MessageBox.Show("दिये जा रहे पतला धान की मात्रा 40 किलो बोरे के अनुपात में नहीं है ,कृपया 40 किलो बोरे के अनुपात में ही मात्रा टाईप करें | ", "सोसायटी सॉफ्टवेयर ");
+                    txtPatlaWt.Text = "0.00";
+                    txtPatlaBags.Text = "0";
+                    return;
+                }
+                txtPatlaBags.Text = CommonTasks.numOfGunnyBagsUsed(Convert.ToDouble(txtPatlaWt.Text)).ToString();
+                txtNewBags.Text = Convert.ToString(Convert.ToUInt16(CommonTasks.replaceIfEmptyStringWithZero(txtMotaBags.Text)) + Convert.ToUInt16(CommonTasks.replaceIfEmptyStringWithZero(txtPatlaBags.Text)) + Convert.ToUInt16(CommonTasks.replaceIfEmptyStringWithZero(txtSarnaBags.Text)));
+            }
+            if (dtTransportDeliveryOrder.Rows[0]["PaddyType"].ToString().Equals("3"))
+            {
+                if (Convert.ToDouble(dtStockAvbl.Rows[0]["Paddy_Patla_Patla"].ToString()) < Convert.ToDouble(txtPatlaWt.Text) && Convert.ToDouble(txtPatlaWt.Text) > 0)
+                {
+                    MessageBox.Show("दिये जा रहे पतला धान की मात्रा, स्टॉक के पतला धान की मात्रा से अधिक है , सही मात्रा टाईप करें |  ", "सोसायटी सॉफ्टवेयर ");
+                    txtPatlaWt.Text = "0.00";
+                    txtPatlaWt.Focus();
+                    return;
+                }
+            }
+            if (dtTransportDeliveryOrder.Rows[0]["PaddyType"].ToString().Equals("4"))
+            {
+                if (Convert.ToDouble(dtStockAvbl.Rows[0]["Paddy_Patla_Hmt"].ToString()) < Convert.ToDouble(txtPatlaWt.Text) && Convert.ToDouble(txtPatlaWt.Text) > 0)
+                {
+                    MessageBox.Show("दिये जा रहे पतला (एच.एम.टी) धान की मात्रा, स्टॉक के पतला (एच.एम.टी) धान की मात्रा से अधिक है , सही मात्रा टाईप करें |  ", "सोसायटी सॉफ्टवेयर ");
+                    txtPatlaWt.Text = "0.00";
+                    txtPatlaWt.Focus();
+                    return;
+                }
+            }
+            if (dtTransportDeliveryOrder.Rows[0]["PaddyType"].ToString().Equals("5"))
+            {
+                if (Convert.ToDouble(dtStockAvbl.Rows[0]["Paddy_Patla_IR36"].ToString()) < Convert.ToDouble(txtPatlaWt.Text) && Convert.ToDouble(txtPatlaWt.Text) > 0)
+                {
+                    MessageBox.Show("दिये जा रहे पतला (आई.आर.36) धान की मात्रा, स्टॉक के पतला (आई.आर.36) धान की मात्रा से अधिक है , सही मात्रा टाईप करें |  ", "सोसायटी सॉफ्टवेयर ");
+                    txtPatlaWt.Text = "0.00";
+                    txtPatlaWt.Focus();
+                    return;
+                }
+            }
+            if (Math.Round(Convert.ToDouble(txtHasGivenPatlaWt.Text) + Convert.ToDouble(txtPatlaWt.Text), 2) > Convert.ToDouble(txtAcceptedPaddyPatla.Text))
+            {
+                MessageBox.Show("डिलीवरी आर्डर में धान पतला की मात्रा से दिये जा चुके और दिये जा रहे धान की मात्रा का योग ज्यादा है , सही मात्रा टाईप करें | ", "सोसायटी सॉफ्टवेयर ");
+                txtPatlaWt.Focus();
+            }
+            if (!calculatedoddevenbagsNew())
+            {
+                groupBox5.Text = " ";
+                groupBox1.Text = " ";
+            }
+        }
+
+        private void txtSarnaWt_Leave(object sender, EventArgs e)
+        {
+            if (txtSarnaWt.Text == "")
+            {
+                txtSarnaWt.Text = "0.00";
+            }
+            else
+            {
+                txtSarnaWt.Text = Convert.ToSingle(txtSarnaWt.Text).ToString("0.00");
+                if (Convert.ToDouble(dtStockAvbl.Rows[0]["Paddy_Sarna_Sarna"].ToString()) == Convert.ToDouble(txtSarnaWt.Text) || Convert.ToDouble(txtSarnaWt.Text) < 1)
+                {
+                    //no need to do anythinng..
+                }
+                else if (!CommonTasks.numOfPaddyPer40Bags(Convert.ToDouble(txtSarnaWt.Text)))
+                {
+                    MessageBox.Show("दिये जा रहे सरना धान की मात्रा 40 किलो बोरे के अनुपात में नहीं है ,कृपया 40 किलो बोरे के अनुपात में ही मात्रा टाईप करें | ", "सोसायटी सॉफ्टवेयर ");
+                    txtSarnaWt.Text = "0.00";
+                    txtSarnaBags.Text = "0";
+                    return;
+                }
+                txtSarnaBags.Text = CommonTasks.numOfGunnyBagsUsed(Convert.ToDouble(txtSarnaWt.Text)).ToString();
+                txtNewBags.Text = Convert.ToString(Convert.ToUInt16(CommonTasks.replaceIfEmptyStringWithZero(txtMotaBags.Text)) + Convert.ToUInt16(CommonTasks.replaceIfEmptyStringWithZero(txtPatlaBags.Text)) + Convert.ToUInt16(CommonTasks.replaceIfEmptyStringWithZero(txtSarnaBags.Text)));
+            }
+            if (dtTransportDeliveryOrder.Rows[0]["PaddyType"].ToString().Equals("6"))
+            {
+                if (Convert.ToDouble(dtStockAvbl.Rows[0]["Paddy_Sarna_Sarna"].ToString()) < Convert.ToDouble(txtSarnaWt.Text) && Convert.ToDouble(txtSarnaWt.Text) > 0)
+                {
+                    MessageBox.Show("दिये जा रहे सरना धान की मात्रा, स्टॉक के सरना धान की मात्रा से अधिक है , सही मात्रा टाईप करें |  ", "सोसायटी सॉफ्टवेयर ");
+                    txtSarnaWt.Text = "0.00";
+                    txtSarnaWt.Focus();
+                    return;
+                }
+            }
+            if (Math.Round(Convert.ToDouble(txtHasGivenSarnaWt.Text) + Convert.ToDouble(txtSarnaWt.Text), 2) > Convert.ToDouble(txtAcceptedPaddySarna.Text))
+            {
+                MessageBox.Show("डिलीवरी आर्डर में धान सरना की मात्रा से दिये जा चुके और दिये जा रहे धान की मात्रा का योग ज्यादा है , सही मात्रा टाईप करें | ", "सोसायटी सॉफ्टवेयर ");
+                txtSarnaWt.Focus();
+            }
+            if (!calculatedoddevenbagsNew())
+            {
+                groupBox5.Text = " ";
+                groupBox1.Text = " ";
+            }
+        }
+
+        private void DateOfIssue_CloseUp(object sender, EventArgs e)
+        {
+        }
+        #endregion
+
+        #region Transport details
+        private void txtTransporterName_Enter(object sender, EventArgs e)
+        {
+        }
+
+        private void txtTruckOwnerName_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            e.Handled = char.IsDigit(e.KeyChar);
+        }
+
+        private void txtDriverName_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            e.Handled = char.IsDigit(e.KeyChar);
+        }
+
+        private void txtTruckNo_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            e.KeyChar = char.ToUpper(e.KeyChar);
+        }
+
+        /// <summary>
+        /// The truck number is typed in four parts, as on the gunny bags issue screen: parts one
+        /// and three take letters, parts two and four digits.
+        /// </summary>
+        private void txtTruck1_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyChar(e);
+        }
+
+        private void txtTruck2_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyNumcheck(e);
+        }
+
+        private void txtTruck3_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyChar(e);
+        }
+
+        private void txtTruck4_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyNumcheck(e);
+        }
+
+        private void txtTruck1_Leave(object sender, EventArgs e)
+        {
+            if (string.IsNullOrEmpty(txtTruck1.Text.Trim()) || txtTruck1.Text.Trim().Length < 2)
+            {
+                MessageBox.Show("जारी किए जा रहे ट्रक क्रमांक जांचे |", "सोसायटी सॉफ्टवेयर");
+                txtTruck1.Focus();
+            }
+            else
+            {
+                txtTruck1.Text = txtTruck1.Text.ToUpper();
+            }
+        }
+
+        private void txtTruck2_Leave(object sender, EventArgs e)
+        {
+            if (string.IsNullOrEmpty(txtTruck2.Text.Trim()) || txtTruck2.Text.Trim().Length < 2)
+            {
+                MessageBox.Show("जारी किए जा रहे ट्रक क्रमांक जांचे ||", "सोसायटी सॉफ्टवेयर");
+                txtTruck2.Focus();
+            }
+        }
+
+        private void txtTruck3_Leave(object sender, EventArgs e)
+        {
+            if (string.IsNullOrEmpty(txtTruck3.Text) || txtTruck3.Text.Length < 2)
+            {
+                MessageBox.Show("जारी किए जा रहे ट्रक क्रमांक जांचे |||", "सोसायटी सॉफ्टवेयर");
+                txtTruck3.Focus();
+            }
+            else
+            {
+                txtTruck3.Text = txtTruck3.Text.ToUpper();
+            }
+        }
+
+        private void txtTruck4_Leave(object sender, EventArgs e)
+        {
+            if (string.IsNullOrEmpty(txtTruck4.Text.Trim()) || txtTruck4.Text.Trim().Length < 4)
+            {
+                MessageBox.Show("जारी किए जा रहे ट्रक क्रमांक जांचे ||||", "सोसायटी सॉफ्टवेयर");
+                txtTruck4.Focus();
+            }
+        }
+        #endregion
+
+        #region Bag boxes
+        private void txtBagOld_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyNumcheck(e);
+        }
+
+        private void txtBagOld_Leave(object sender, EventArgs e)
+        {
+            if (txtOldBags.Text == "") txtOldBags.Text = "0";
+            txtNewBags.Text = Convert.ToString(Convert.ToInt16(txtNewBags.Text) - Convert.ToInt16(txtOldBags.Text));
+        }
+
+        private void txtHDPEBags_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyNumcheck(e);
+        }
+
+        private void txtPDSBags_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyNumcheck(e);
+        }
+
+        private void txtJUTEOLDBags_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyNumcheck(e);
+        }
+
+        private void txtJuteMillBags_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyNumcheck(e);
+        }
+
+        private void txtHDPENew_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyNumcheck(e);
+        }
+
+        private void txtJute1213_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyNumcheck(e);
+        }
+
+        private void txtJute1314_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyNumcheck(e);
+        }
+
+        private void txtJute1415_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyNumcheck(e);
+        }
+
+        private void txtJute1516_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyNumcheck(e);
+        }
+
+        private void txtJute1617_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyNumcheck(e);
+        }
+
+        private void txtJutePrev2_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyNumcheck(e);
+        }
+
+        private void txtjutePrev3_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Data.NumChkClass.OnlyNumcheck(e);
+        }
+
+
+        private void txtHDPEBags_Leave(object sender, EventArgs e)
+        {
+            if (txtHDPEBags.Text == "") txtHDPEBags.Text = "0";
+        }
+
+        private void txtPDSBags_Leave(object sender, EventArgs e)
+        {
+            if (txtPDSBags.Text == "") txtPDSBags.Text = "0";
+        }
+
+        private void txtJUTEOLDBags_Leave(object sender, EventArgs e)
+        {
+            if (txtJUTEOLDBags.Text == "") txtJUTEOLDBags.Text = "0";
+        }
+
+        private void txtJuteMillBags_Leave(object sender, EventArgs e)
+        {
+            if (txtJuteMillBags.Text == "") txtJuteMillBags.Text = "0";
+        }
+
+        private void txtHDPENew_Leave(object sender, EventArgs e)
+        {
+            if (txtHDPENew.Text == "") txtHDPENew.Text = "0";
+        }
+
+        private void txtJute1213_Leave(object sender, EventArgs e)
+        {
+            if (txtJute1213.Text == "") txtJute1213.Text = "0";
+        }
+
+        private void txtJute1314_Leave(object sender, EventArgs e)
+        {
+            if (txtJute1314.Text == "") txtJute1314.Text = "0";
+        }
+
+        private void txtJute1415_Leave(object sender, EventArgs e)
+        {
+            if (txtJute1415.Text == "") txtJute1415.Text = "0";
+        }
+
+        private void txtJute1516_Leave(object sender, EventArgs e)
+        {
+            if (txtJute1516.Text == "") txtJute1516.Text = "0";
+        }
+
+        private void txtJute1617_Leave(object sender, EventArgs e)
+        {
+            if (txtJute1617.Text == "") txtJute1617.Text = "0";
+        }
+
+        private void txtJutePrev2_Leave(object sender, EventArgs e)
+        {
+            if (txtJutePrev2.Text == "") txtJutePrev2.Text = "0";
+        }
+
+        private void txtjutePrev3_Leave(object sender, EventArgs e)
+        {
+            if (txtjutePrev3.Text == "") txtjutePrev3.Text = "0";
+        }
+        #endregion
     }
 }
