@@ -1,0 +1,69 @@
+using System;
+using System.Data;
+using System.Globalization;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace SocietyModule.Tests
+{
+    /// <summary>
+    /// FinalizeForm driven through btnFinalize_Click on a fresh local database; the online send is
+    /// declined (the path that finalizes without the outside web site).
+    /// </summary>
+    public class FinalizeFormTests
+    {
+        static DataTable Local(string sql)
+        {
+            var cCommon = new DataAccess.Common(DataAccess.DbType.Oledb);
+            DataTable dt = cCommon.execute(sql).Tables[0];
+            cCommon.CloseConnection();
+            return dt;
+        }
+
+        static string Finalize(string db, params string[] setup)
+        {
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-IN");
+            foreach (string sql in setup)
+                TestSupport.Run("sqlite3", "\"" + db + "\" \"" + sql + "\"");
+            using (var boxes = new MessageBoxes(DialogResult.Yes, DialogResult.Yes, DialogResult.No))
+            using (var form = new FinalizeForm())
+            {
+                form.Show();
+                TestSupport.Call(form, "btnFinalize_Click", form, EventArgs.Empty);
+                return boxes.All;
+            }
+        }
+
+        [Fact]
+        public void UnpaidReceiptBlocksAndNothingIsWritten()
+        {
+            string db = TestSupport.NewDatabase();
+            string shown = Finalize(db,
+                "insert into ReceiptOfPaddy (ReceiveNo, FarmerCode, PaddyMotaW) values ('R1', 'F1', 12.5)",
+                "insert into PaddyVoucherEntry (ReceiptNo) values ('R1')",
+                "update NetStock set PaddyMotaW = 12.5 where Commodity_ID = '01'");
+
+            Assert.Contains("1 किसानो से धान प्राप्ति का ऑनलाइन भुगतान नहीं बनाया गया है", shown);
+            Assert.Contains("इस सोसायटी का उपार्जन फाइनलाइज़ नहीं हुआ है", shown);
+            Assert.Equal("2627.1", Local("select VersionNo from Initial").Rows[0][0].ToString());
+            Assert.Empty(Local("select * from STOCK where Transferred = 'T'").Rows);
+            Assert.False(Directory.Exists(Path.Combine(Path.GetDirectoryName(db), "export")));
+        }
+
+        [Fact]
+        public void CleanDatabaseFinalizesWithExportFileAndBackup()
+        {
+            string db = TestSupport.NewDatabase();
+            string shown = Finalize(db);
+
+            Assert.Contains("इस सोसायटी का उपार्जन फाइनलाईज हो गया है", shown);
+            Assert.Equal(FinalizeForm.finalizeVersion, Local("select VersionNo from Initial").Rows[0][0].ToString());
+            Assert.Empty(Local("select * from STOCK where Transferred <> 'T'").Rows);
+            string dir = Path.GetDirectoryName(db);
+            Assert.True(File.Exists(Path.Combine(dir, "export", "1001_" + FinalizeForm.finalizeVersion + ".EnU")));
+            Assert.Single(Directory.GetFiles(Path.Combine(dir, "backup"), "Society_*.mdb"));
+        }
+    }
+}
