@@ -852,6 +852,7 @@ namespace SocietyModule
             System.Collections.Generic.List<ComboItem> subVarieties = new System.Collections.Generic.List<ComboItem>();
             foreach (DataRow sub in dtSubVariety.Select("FStatus = 'SUCCESS' and PaddyType = '" + paddyType + "'"))
                 subVarieties.Add(new ComboItem { Variety = sub["SubPaddyName"].ToString(), Stock = Convert.ToDecimal(sub["Stock"]), Value = sub["SubPaddyType"].ToString() });
+            ddlPaddy.DisplayMember = "Text";
             ddlPaddy.DataSource = subVarieties;
             ddlPaddy.SelectedIndex = -1;
             foreach (DataRow bag in dtBags.Select("FStatus = 'SUCCESS'"))

@@ -44,9 +44,9 @@ namespace SocietyModule.Tests
         public void IssueIsStoredWithItsSubVarietyWhoseStockGoesDown()
         {
             using (var boxes = new MessageBoxes())
-            using (var form = OpenWithIssue("31"))
+            using (var form = OpenWithIssue("32"))
             {
-                string stockBefore = Array.Find(NewIssueToSKTests.StoreFile("PaddySubStock").Split('\n'), l => l.StartsWith("1001,31,"));
+                string stockBefore = Array.Find(NewIssueToSKTests.StoreFile("PaddySubStock").Split('\n'), l => l.StartsWith("1001,32,"));
                 TestSupport.Call(form, "btnSave_Click", form, EventArgs.Empty);
 
                 string shown = boxes.Texts[boxes.Texts.Count - 1];
@@ -54,9 +54,9 @@ namespace SocietyModule.Tests
                 string dm = shown.Split(':')[1].Trim().Split(' ')[0];
                 string[] lines = NewIssueToSKTests.StoreFile("IssueToSangrahanKendra").Split('\n');
                 string[] issue = Array.Find(lines, l => l.StartsWith("1001," + dm + ",")).Split(',');
-                Assert.Equal("31", issue[Array.IndexOf(lines[0].Split(','), "SubPaddyType")]);
+                Assert.Equal("32", issue[Array.IndexOf(lines[0].Split(','), "SubPaddyType")]);
                 decimal before = decimal.Parse(stockBefore.Split(',')[4], System.Globalization.CultureInfo.InvariantCulture);
-                Assert.Contains("1001,31,आई.आर. 64,3," + (before - 20).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture), NewIssueToSKTests.StoreFile("PaddySubStock"));
+                Assert.Contains("1001,32,सोनम,3," + (before - 20).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture), NewIssueToSKTests.StoreFile("PaddySubStock"));
             }
         }
 
