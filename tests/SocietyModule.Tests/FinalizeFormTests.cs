@@ -30,8 +30,18 @@ namespace SocietyModule.Tests
             using (var boxes = new MessageBoxes(DialogResult.Yes, DialogResult.Yes, DialogResult.No))
             using (var form = new FinalizeForm())
             {
-                form.Show();
-                TestSupport.Call(form, "btnFinalize_Click", form, EventArgs.Empty);
+                // In a loop of its own, so that the Application.Exit of the finalize ends that loop
+                // and not the message boxes of the tests that follow.
+                Exception failed = null;
+                form.Shown += (s, e) =>
+                {
+                    try { TestSupport.Call(form, "btnFinalize_Click", form, EventArgs.Empty); }
+                    catch (Exception ex) { failed = ex; }
+                    if (!form.IsDisposed) form.Close();
+                };
+                Application.Run(form);
+                if (failed != null)
+                    throw failed;
                 return boxes.All;
             }
         }
