@@ -519,6 +519,7 @@ namespace SocietyModule
                                         // time, lock the form and reset it.
                                         new RegistryAccess().setDTKey(DateTime.Now);
                                         btnSave.Enabled = false;
+                                        btnNew.Enabled = true;
 
                                         ControlEnableFalse();
                                         // This reads cmbReceiptNo.SelectedValue before clearText()

@@ -67,6 +67,7 @@ namespace SocietyModule.Tests
                 string dm = shown.Split(':')[1].Trim().Split(' ')[0];
                 Assert.Contains("," + dm + ",", StoreFile("IssueToMiller"));
                 Assert.Contains("GP452600001,1001,DO452600001,MP15HA1234,सुरेश कुमार,Y,Y", StoreFile("MillerGatePass"));
+                Assert.True(TestSupport.Get<Button>(form, "btnNew").Enabled);
                 foreach (object item in TestSupport.Get<ComboBox>(form, "cmbReceiptNo").Items)
                     Assert.DoesNotContain("GP452600001", ((System.Data.DataRowView)item)["TempGatePassID"].ToString());
             }
