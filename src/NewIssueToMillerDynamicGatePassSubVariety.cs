@@ -11,6 +11,41 @@ namespace SocietyModule
 {
     public partial class NewIssueToMillerDynamicGatePassSubVariety : System.Windows.Forms.Form
     {
+        /// <summary>
+        /// cCommon is shared by the data objects made in the constructor and is closed in
+        /// NewIssueToMiller_FormClosing.
+        /// </summary>
+        public DataAccess.Common cCommon = null;
+        public Data.DeliveryOrder doObj = null;
+        /// <summary>
+        /// chkCommon does the internet check and the export on save. socService supplies the gate
+        /// passes, the stock and the chosen delivery order kept in the tables below.
+        /// </summary>
+        Data.DOpration chkCommon = new Data.DOpration();
+        SocietyWebReference.SocietyService socService = new SocietyModule.SocietyWebReference.SocietyService();
+        System.Data.DataTable dtGatePass = new System.Data.DataTable();
+        System.Data.DataTable dtStockAvbl = new System.Data.DataTable();
+        System.Data.DataTable dtPCStatus = new System.Data.DataTable();
+        System.Data.DataTable dtDeliveryOrder = new System.Data.DataTable();
+        System.Data.DataTable dtBagsStockAvbl = new System.Data.DataTable();
+        System.Data.DataTable dtMillerRepresentative = null;
+        int sixtyperbags = 0;
+        int fourtyperbags = 0;
+        bool issuedMotaAgainstSarna = false;
+        /// <summary>
+        /// Set from the chosen delivery order: its validity in days, checked on save only when the
+        /// order carries one.
+        /// </summary>
+        bool toCheckDOValidity = false;
+        int validityOfDO = 0;
+
+        public NewIssueToMillerDynamicGatePassSubVariety()
+        {
+            InitializeComponent();
+            cCommon = new DataAccess.Common(DataAccess.DbType.Oledb);
+            doObj = new Data.DeliveryOrder(cCommon);
+        }
+
     private DataTable getValuesForIssueToMillerOnline()
     {
         DataTable dt = new DataTable();
