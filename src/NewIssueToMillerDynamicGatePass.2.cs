@@ -783,7 +783,7 @@ namespace SocietyModule
             return chk;
         }
         #endregion
-    
+
         /// <summary>
         /// This resets every weight, bag and truck field to its neutral value, so that the next
         /// delivery order starts from zero. Unlike clearText, it keeps the issue number, the
