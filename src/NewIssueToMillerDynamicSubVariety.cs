@@ -9,6 +9,78 @@ namespace SocietyModule
     public partial class NewIssueToMillerDynamicSubVariety : Form
     {
         /// <summary>
+        /// cCommon is the local database connection shared by the data objects below; it is closed
+        /// in NewIssueToMiller_FormClosing.
+        /// </summary>
+        public DataAccess.Common cCommon = null;
+        public Data.DeliveryOrder doObj = null;
+        /// <summary>
+        /// chkCommon does the internet check and the export on save. socService supplies the tables
+        /// that btnDOSearch_Click and fillDataOfDOnMiller store below.
+        /// </summary>
+        Data.DOpration chkCommon = new Data.DOpration();
+        SocietyWebReference.SocietyService socService = new SocietyModule.SocietyWebReference.SocietyService();
+        System.Data.DataTable dtStockAvbl = new System.Data.DataTable();
+        System.Data.DataTable dtBagsStockAvbl = new System.Data.DataTable();
+        System.Data.DataTable dtDeliveryOrder = new System.Data.DataTable();
+        System.Data.DataTable dtMillerRepresentative = null;
+        System.Data.DataTable dtPCStatus = new System.Data.DataTable();
+        int sixtyperbags = 0;
+        int fourtyperbags = 0;
+        bool issuedMotaAgainstSarna = false;
+        /// <summary>
+        /// Set from the chosen delivery order: its validity in days, checked on save only when the
+        /// order carries one.
+        /// </summary>
+        bool toCheckDOValidity = false;
+        int validityOfDO = 0;
+
+        public NewIssueToMillerDynamicSubVariety()
+        {
+            InitializeComponent();
+            cCommon = new DataAccess.Common(DataAccess.DbType.Oledb);
+            doObj = new Data.DeliveryOrder(cCommon);
+        }
+
+        /// <summary>
+        /// Builds the "IssueBags" table of the bags typed in both grids: one row per bag type with
+        /// a count above zero. BagFlag tells the new-bag grid (NEW) from the old-bag grid (OLD).
+        /// </summary>
+        private DataTable getValuesOForIssueBag_Grid()
+        {
+            DataTable dtBags = new DataTable();
+            dtBags.TableName = "IssueBags";
+            dtBags.Columns.Add("IssueNo", typeof(String));
+            dtBags.Columns.Add("BagID", typeof(String));
+            dtBags.Columns.Add("BagType", typeof(String));
+            dtBags.Columns.Add("Bags", typeof(String));
+            dtBags.Columns.Add("BagFlag", typeof(String));
+            dtBags.Columns.Add("StockColumnName", typeof(String));
+            for (int i = 0; i < dataGridViewNewBags.Rows.Count; i++)
+            {
+                if (Convert.ToInt32(dataGridViewNewBags.Rows[i].Cells[1].Value) > 0)
+                    dtBags.Rows.Add(txtIssueNo.Text, Convert.ToString(dataGridViewNewBags.Rows[i].Cells[2].Value), Convert.ToString(dataGridViewNewBags.Rows[i].Cells[0].Value), Convert.ToString(dataGridViewNewBags.Rows[i].Cells[1].Value), "NEW", Convert.ToString(dataGridViewNewBags.Rows[i].Cells[4].Value));
+            }
+            for (int i = 0; i < dataGridViewoldBags.Rows.Count; i++)
+            {
+                if (Convert.ToInt32(dataGridViewoldBags.Rows[i].Cells[1].Value) > 0)
+                    dtBags.Rows.Add(txtIssueNo.Text, Convert.ToString(dataGridViewoldBags.Rows[i].Cells[2].Value), Convert.ToString(dataGridViewoldBags.Rows[i].Cells[0].Value), Convert.ToString(dataGridViewoldBags.Rows[i].Cells[1].Value), "OLD", Convert.ToString(dataGridViewoldBags.Rows[i].Cells[4].Value));
+            }
+            return dtBags;
+        }
+
+        /// <summary>
+        /// The stock and name of the sub-variety chosen in ddlPaddy; false when none is chosen.
+        /// </summary>
+        private bool GetSelectedStock(out decimal stock, out string variety)
+        {
+            ComboItem item = ddlPaddy.SelectedItem as ComboItem;
+            stock = item == null ? 0 : item.Stock;
+            variety = item == null ? "" : item.Variety;
+            return item != null;
+        }
+
+        /// <summary>
         /// Builds a single-row "Society" table for online upload from the current form values.
         /// Weights are written to both the P_ and U_ columns. OldBags, userid, locked and
         /// Transferred are always "0", opration is always "1", and InternetUpload is always "2".

@@ -14,7 +14,7 @@ namespace SocietyModule.Tests
     /// </summary>
     public class NewIssueToMillerDynamicTests
     {
-        static string StoreFile(string table)
+        internal static string StoreFile(string table)
         {
             string store = Environment.GetEnvironmentVariable("SOCIETY_STORE");
             if (string.IsNullOrEmpty(store))
@@ -24,18 +24,19 @@ namespace SocietyModule.Tests
         }
 
         /// <summary>
-        /// Opens the screen on a fresh local database, clicks New and fetches the order; then types
+        /// Opens the screen (this one or its sub-variety copy) on a fresh local database, clicks New
+        /// and fetches the order; then types
         /// 20 qtl mota (50 bags: 30 new jute, 20 old as the centre's 60/40 rule asks), the hamali,
         /// representative and truck, unless the caller leaves some out.
         /// </summary>
-        static NewIssueToMillerDynamic OpenWithIssue(string truckNo, string driver)
+        internal static Form OpenWithIssue(Func<Form> screen, string truckNo, string driver)
         {
             Thread.CurrentThread.CurrentCulture = new CultureInfo("en-IN");
             TestSupport.NewDatabase();
             GlobalValue.getDISTID = "45";
             GlobalValue.getSocietyID = "4501";
             GlobalValue.getPCID = "1001";
-            var form = new NewIssueToMillerDynamic();
+            Form form = screen();
             form.Show();
             TestSupport.Call(form, "btnNew_Click", form, EventArgs.Empty);
             TestSupport.Get<TextBox>(form, "txtDOSearch").Text = "DO452600001";
@@ -60,7 +61,7 @@ namespace SocietyModule.Tests
         public void IssueIsStoredAtTheServerUnderTheDMNumberItAnswers()
         {
             using (var boxes = new MessageBoxes(DialogResult.Yes))
-            using (var form = OpenWithIssue("MP15HA1234", "सुरेश"))
+            using (var form = OpenWithIssue(() => new NewIssueToMillerDynamic(), "MP15HA1234", "सुरेश"))
             {
                 Assert.Equal("500.00", TestSupport.Get<TextBox>(form, "txtAcceptedPaddyMota").Text);
                 Assert.Equal("50", TestSupport.Get<TextBox>(form, "txtNewBags").Text);
@@ -81,7 +82,7 @@ namespace SocietyModule.Tests
         public void SaveWithoutDriverIsRefusedAndNothingIsStored()
         {
             using (var boxes = new MessageBoxes(DialogResult.Yes))
-            using (var form = OpenWithIssue("MP15HA5555", ""))
+            using (var form = OpenWithIssue(() => new NewIssueToMillerDynamic(), "MP15HA5555", ""))
             {
                 TestSupport.Call(form, "btnSave_Click", form, EventArgs.Empty);
 
