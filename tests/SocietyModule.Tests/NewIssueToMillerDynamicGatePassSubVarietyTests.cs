@@ -43,7 +43,12 @@ namespace SocietyModule.Tests
             TestSupport.Get<TextBox>(form, "txt" + variety + "Wt").Text = "20";
             TestSupport.Call(form, "txt" + variety + "Wt_Leave", form, EventArgs.Empty);
             TestSupport.Get<DataGridView>(form, "dataGridViewNewBags").Rows[0].Cells[1].Value = "30";
-            TestSupport.Get<DataGridView>(form, "dataGridViewoldBags").Rows[0].Cells[1].Value = "20";
+            // The old bags go in the type with the most stock left, as other screens' tests use it too.
+            DataGridViewRow oldBags = null;
+            foreach (DataGridViewRow row in TestSupport.Get<DataGridView>(form, "dataGridViewoldBags").Rows)
+                if (oldBags == null || Convert.ToInt32(row.Cells[3].Value) > Convert.ToInt32(oldBags.Cells[3].Value))
+                    oldBags = row;
+            oldBags.Cells[1].Value = "20";
             TestSupport.Get<ComboBox>(form, "cmbHamali").SelectedItem = "सोसाइटी द्वारा";
             TestSupport.Get<TextBox>(form, "txtTransporterName").Text = "अन्नपूर्णा ट्रांसपोर्ट";
             TestSupport.Get<TextBox>(form, "txtTruckOwnerName").Text = "महेन्द्र";
@@ -58,15 +63,16 @@ namespace SocietyModule.Tests
             {
                 ComboBox subVarieties = TestSupport.Get<ComboBox>(form, "ddlPaddy");
                 Assert.Equal(2, subVarieties.Items.Count);
-                subVarieties.SelectedIndex = 0;
+                subVarieties.SelectedIndex = 1;
+                decimal stockLeft = ((NewIssueToMillerDynamicGatePassSubVariety.ComboItem)subVarieties.SelectedItem).Stock - 20;
                 TestSupport.Call(form, "btnSave_Click", form, EventArgs.Empty);
 
                 string shown = boxes.Texts[boxes.Texts.Count - 1];
                 Assert.Contains("सफलतापूर्वक सुरक्षित हो चुका है", shown);
                 string dm = shown.Split(':')[1].Trim().Split(' ')[0];
                 Assert.Contains("," + dm + ",", StoreFile("IssueToMiller"));
-                Assert.Contains(",31,GP452600002", StoreFile("IssueToMiller"));
-                Assert.Contains("1001,31,आई.आर. 64,3,480.00", StoreFile("PaddySubStock"));
+                Assert.Contains(",32,GP452600002", StoreFile("IssueToMiller"));
+                Assert.Contains("1001,32,सोनम,3," + stockLeft.ToString("0.00", CultureInfo.InvariantCulture), StoreFile("PaddySubStock"));
             }
         }
 

@@ -43,7 +43,12 @@ namespace SocietyModule.Tests
             TestSupport.Get<TextBox>(form, "txtMotaWt").Text = "20";
             TestSupport.Call(form, "txtMotaWt_Leave", form, EventArgs.Empty);
             TestSupport.Get<DataGridView>(form, "dataGridViewNewBags").Rows[0].Cells[1].Value = "30";
-            TestSupport.Get<DataGridView>(form, "dataGridViewoldBags").Rows[0].Cells[1].Value = "20";
+            // The old bags go in the type with the most stock left, as other screens' tests use it too.
+            DataGridViewRow oldBags = null;
+            foreach (DataGridViewRow row in TestSupport.Get<DataGridView>(form, "dataGridViewoldBags").Rows)
+                if (oldBags == null || Convert.ToInt32(row.Cells[3].Value) > Convert.ToInt32(oldBags.Cells[3].Value))
+                    oldBags = row;
+            oldBags.Cells[1].Value = "20";
             TestSupport.Get<ComboBox>(form, "cmbHamali").SelectedItem = "मिलर द्वारा";
             TestSupport.Get<ComboBox>(form, "cmbMillerRepName").SelectedIndex = 1;
             TestSupport.Get<TextBox>(form, "txtTransporterName").Text = "रमेश ट्रांसपोर्ट";
