@@ -519,6 +519,7 @@ namespace SocietyModule
                                         // time, lock the form and reset it.
                                         new RegistryAccess().setDTKey(DateTime.Now);
                                         btnSave.Enabled = false;
+                                        btnNew.Enabled = true;
 
                                         ControlEnableFalse();
                                         // This reads cmbReceiptNo.SelectedValue before clearText()
@@ -782,7 +783,7 @@ namespace SocietyModule
             return chk;
         }
         #endregion
-    
+
         /// <summary>
         /// This resets every weight, bag and truck field to its neutral value, so that the next
         /// delivery order starts from zero. Unlike clearText, it keeps the issue number, the

@@ -43,7 +43,12 @@ namespace SocietyModule.Tests
             TestSupport.Get<TextBox>(form, "txtMotaWt").Text = "20";
             TestSupport.Call(form, "txtMotaWt_Leave", form, EventArgs.Empty);
             TestSupport.Get<DataGridView>(form, "dataGridViewNewBags").Rows[0].Cells[1].Value = "30";
-            TestSupport.Get<DataGridView>(form, "dataGridViewoldBags").Rows[0].Cells[1].Value = "20";
+            // The old bags go in the type with the most stock left, as other screens' tests use it too.
+            DataGridViewRow oldBags = null;
+            foreach (DataGridViewRow row in TestSupport.Get<DataGridView>(form, "dataGridViewoldBags").Rows)
+                if (oldBags == null || Convert.ToInt32(row.Cells[3].Value) > Convert.ToInt32(oldBags.Cells[3].Value))
+                    oldBags = row;
+            oldBags.Cells[1].Value = "20";
             TestSupport.Get<ComboBox>(form, "cmbHamali").SelectedItem = "मिलर द्वारा";
             TestSupport.Get<ComboBox>(form, "cmbMillerRepName").SelectedIndex = 1;
             TestSupport.Get<TextBox>(form, "txtTransporterName").Text = "रमेश ट्रांसपोर्ट";
@@ -67,6 +72,7 @@ namespace SocietyModule.Tests
                 string dm = shown.Split(':')[1].Trim().Split(' ')[0];
                 Assert.Contains("," + dm + ",", StoreFile("IssueToMiller"));
                 Assert.Contains("GP452600001,1001,DO452600001,MP15HA1234,सुरेश कुमार,Y,Y", StoreFile("MillerGatePass"));
+                Assert.True(TestSupport.Get<Button>(form, "btnNew").Enabled);
                 foreach (object item in TestSupport.Get<ComboBox>(form, "cmbReceiptNo").Items)
                     Assert.DoesNotContain("GP452600001", ((System.Data.DataRowView)item)["TempGatePassID"].ToString());
             }
