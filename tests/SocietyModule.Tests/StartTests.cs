@@ -12,6 +12,7 @@ namespace SocietyModule.Tests
             int code = TestSupport.Run("mono", "\"" + Path.Combine(TestSupport.BinDir, "SocietyModule.exe") + "\" NoSuchScreen", out output);
             Assert.Equal(1, code);
             Assert.StartsWith("Screens:", output);
+            Assert.Contains(" NewIssueToSK ", output);
         }
     }
 }
