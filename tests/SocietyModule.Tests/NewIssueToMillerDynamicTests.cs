@@ -32,11 +32,6 @@ namespace SocietyModule.Tests
         internal static Form OpenWithIssue(Func<Form> screen, string truckNo, string driver)
         {
             Thread.CurrentThread.CurrentCulture = new CultureInfo("en-IN");
-            // Forms of earlier tests that the collector finalizes post window messages that would
-            // close this test's first message box unanswered: let them run out first.
-            GC.Collect();
-            GC.WaitForPendingFinalizers();
-            Application.DoEvents();
             TestSupport.NewDatabase();
             GlobalValue.getDISTID = "45";
             GlobalValue.getSocietyID = "4501";
