@@ -1021,6 +1021,9 @@ namespace SocietyModule
                                                                     return;
                                                                 }
                                                                 MessageBox.Show(" चयनित बारदाना जारी क्रमांक : " + strFlag + "  सफलतापूर्वक सुरक्षित हो चुका है ।  ", "सोसायटी सॉफ्टवेयर");
+                                                                getValuesForGunnyBagsIssue();
+                                                                gunnyBagObj.IssueNo = strFlag;
+                                                                gunnyBagObj.insert();
                                                             }
                                                         }
                                                     }

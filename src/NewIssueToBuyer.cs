@@ -538,6 +538,7 @@ namespace SocietyModule
                                         {
 
                                             MessageBox.Show(" क्रेता को जारी डी एम क्रमांक : " + _issueNumber + "  सफलतापूर्वक सुरक्षित हो चुका है ।  ", "सोसायटी सॉफ्टवेयर");
+                                            doObj.update();
                                         }
                                     }
 

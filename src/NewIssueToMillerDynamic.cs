@@ -841,6 +841,7 @@ namespace SocietyModule
                                                                         // Any other non-empty status is taken to be the
                                                                         // issued DM number.
                                                                         MessageBox.Show(" मिल को जारी डी एम क्रमांक : " + strFinalStatus + "  सफलतापूर्वक सुरक्षित हो चुका है ।  " , "सोसायटी सॉफ्टवेयर");
+                                                                        doObj.update();
                                                                     }
                                                                 }
                                                                 //register

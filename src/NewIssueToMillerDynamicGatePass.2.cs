@@ -509,6 +509,7 @@ namespace SocietyModule
                                                 else
                                                 {
                                                     System.Windows.Forms.MessageBox.Show(" मिल को जारी डी एम क्रमांक : " + mRemark + "  सफलतापूर्वक सुरक्षित हो चुका है ।  ", "सोसायटी सॉफ्टवेयर");
+                                                    doObj.update();
                                                 }
                                             }
                                         }

@@ -545,6 +545,7 @@ namespace SocietyModule
                                             else
                                             {
                                                 MessageBox.Show(" मिल को जारी डी एम क्रमांक : " + strmsg + "  सफलतापूर्वक सुरक्षित हो चुका है ।  ", "सोसायटी सॉफ्टवेयर");
+                                                doObj.update();
                                             }
                                         }
                                         // This reset runs whatever the server replied, including

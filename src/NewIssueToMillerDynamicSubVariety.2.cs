@@ -570,6 +570,7 @@ namespace SocietyModule
                                                 else
                                                 {
                                                     MessageBox.Show(" मिल को जारी डी एम क्रमांक : " + dmnumber + "  सफलतापूर्वक सुरक्षित हो चुका है ।  ", "सोसायटी सॉफ्टवेयर");
+                                                    doObj.update();
 
                                                 }
 

@@ -635,6 +635,7 @@ namespace SocietyModule
                                                     // Any reply not matched above is taken to be the
                                                     // issued number and reported as a success.
                                                     MessageBox.Show(" संग्रहण केन्द्र को जारी डी एम क्रमांक : " + DMIssueNo + "  सफलतापूर्वक सुरक्षित हो चुका है ।  ", "सोसायटी सॉफ्टवेयर");
+                                                    doObj.update();
                                                 }
                                             }
 

@@ -954,6 +954,7 @@ namespace SocietyModule
                                                     else
                                                     {
                                                         System.Windows.Forms.MessageBox.Show(" संग्रहण केन्द्र को जारी डी एम क्रमांक : " + results + "  सफलतापूर्वक सुरक्षित हो चुका है ।  ", "सोसायटी सॉफ्टवेयर");
+                                                        doObj.update();
                                                     }
                                                 }
 

@@ -597,6 +597,7 @@ namespace SocietyModule
                                     else
                                     {
                                         MessageBox.Show(" संग्रहण केन्द्र को जारी डी एम क्रमांक : " + Result + "  सफलतापूर्वक सुरक्षित हो चुका है ।  ", "सोसायटी सॉफ्टवेयर");
+                                        doObj.update();
                                     }
                                 }
 

@@ -637,6 +637,7 @@ namespace SocietyModule
                                             {
                                                 MessageBox.Show(" संग्रहण केन्द्र को जारी डी एम क्रमांक : " + online_dmissueno
                                                     + "  सफलतापूर्वक सुरक्षित हो चुका है ।  ", "सोसायटी सॉफ्टवेयर");
+                                                doObj.update();
                                             }
                                         }
                                         // The timestamp is stored and the form is reset whether or

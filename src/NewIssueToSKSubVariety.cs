@@ -643,6 +643,7 @@ namespace SocietyModule
                                 else
                                 {
                                     MessageBox.Show(" संग्रहण केन्द्र को जारी डी एम क्रमांक : " + dmNumber + "  सफलतापूर्वक सुरक्षित हो चुका है ।  ", "सोसायटी सॉफ्टवेयर");
+                                    doObj.update();
                                 }
                             }
                             // The form is reset after every online attempt, including WSFAIL,

@@ -20,5 +20,17 @@ namespace Data
         public string HasGvnPadyPatlaW { get; set; }
         public string HasGvnPadySarnaB { get; set; }
         public string HasGvnPadySarnaW { get; set; }
+
+        /// <summary>
+        /// Writes what has been given against DONumber, and whether the order is completed, into
+        /// its local row; the row is added when the order is not held locally yet.
+        /// </summary>
+        public void update()
+        {
+            if (cCommon.execute("select DONumber from DeliveryOrder where DONumber = ?", DONumber).Tables[0].Rows.Count == 0)
+                cCommon.execute("insert into DeliveryOrder (DONumber) values (?)", DONumber);
+            cCommon.execute("update DeliveryOrder set HasGvnPadyMotaB = ?, HasGvnPadyMotaW = ?, HasGvnPadyPatlaB = ?, HasGvnPadyPatlaW = ?, HasGvnPadySarnaB = ?, HasGvnPadySarnaW = ?, Completed = ? where DONumber = ?",
+                HasGvnPadyMotaB, HasGvnPadyMotaW, HasGvnPadyPatlaB, HasGvnPadyPatlaW, HasGvnPadySarnaB, HasGvnPadySarnaW, Completed, DONumber);
+        }
     }
 }

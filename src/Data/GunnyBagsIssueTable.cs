@@ -29,5 +29,14 @@ namespace Data
         public string BagsType { get; set; }
         public string Years { get; set; }
         public string DMNumber { get; set; }
+
+        /// <summary>
+        /// Adds the issue as a row of the local table.
+        /// </summary>
+        public void insert()
+        {
+            cCommon.execute("insert into GunnyBagsIssueTable (IssueNo, DateOfIssue, BagNew, BagOld, NoOfBags, ToWhereType, ToWhereToIssue, TruckNo, userid, datetimestamp, Locked, SocietyCode, District_ID, Transferred, BagsType, Years, DMNumber) values (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)",
+                IssueNo, DateOfIssue, BagNew, BagOld, NoOfBags, ToWhereType, ToWhereToIssue, TruckNo, userid, datetimestamp, Locked, SocietyCode, District_ID, Transferred, BagsType, Years, DMNumber);
+        }
     }
 }

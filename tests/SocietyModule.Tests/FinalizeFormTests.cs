@@ -14,14 +14,6 @@ namespace SocietyModule.Tests
     /// </summary>
     public class FinalizeFormTests
     {
-        static DataTable Local(string sql)
-        {
-            var cCommon = new DataAccess.Common(DataAccess.DbType.Oledb);
-            DataTable dt = cCommon.execute(sql).Tables[0];
-            cCommon.CloseConnection();
-            return dt;
-        }
-
         static string Finalize(string db, params string[] setup)
         {
             Thread.CurrentThread.CurrentCulture = new CultureInfo("en-IN");
@@ -57,8 +49,8 @@ namespace SocietyModule.Tests
 
             Assert.Contains("1 किसानो से धान प्राप्ति का ऑनलाइन भुगतान नहीं बनाया गया है", shown);
             Assert.Contains("इस सोसायटी का उपार्जन फाइनलाइज़ नहीं हुआ है", shown);
-            Assert.Equal("2627.1", Local("select VersionNo from Initial").Rows[0][0].ToString());
-            Assert.Empty(Local("select * from STOCK where Transferred = 'T'").Rows);
+            Assert.Equal("2627.1", TestSupport.Local("select VersionNo from Initial").Rows[0][0].ToString());
+            Assert.Empty(TestSupport.Local("select * from STOCK where Transferred = 'T'").Rows);
             Assert.False(Directory.Exists(Path.Combine(Path.GetDirectoryName(db), "export")));
         }
 
@@ -69,8 +61,8 @@ namespace SocietyModule.Tests
             string shown = Finalize(db);
 
             Assert.Contains("इस सोसायटी का उपार्जन फाइनलाईज हो गया है", shown);
-            Assert.Equal(FinalizeForm.finalizeVersion, Local("select VersionNo from Initial").Rows[0][0].ToString());
-            Assert.Empty(Local("select * from STOCK where Transferred <> 'T'").Rows);
+            Assert.Equal(FinalizeForm.finalizeVersion, TestSupport.Local("select VersionNo from Initial").Rows[0][0].ToString());
+            Assert.Empty(TestSupport.Local("select * from STOCK where Transferred <> 'T'").Rows);
             string dir = Path.GetDirectoryName(db);
             Assert.True(File.Exists(Path.Combine(dir, "export", "1001_" + FinalizeForm.finalizeVersion + ".EnU")));
             Assert.Single(Directory.GetFiles(Path.Combine(dir, "backup"), "Society_*.mdb"));

@@ -14,15 +14,6 @@ namespace SocietyModule.Tests
     /// </summary>
     public class GunnyBagsIssueFormCopyTests
     {
-        static string StoreFile(string table)
-        {
-            string store = Environment.GetEnvironmentVariable("SOCIETY_STORE");
-            if (string.IsNullOrEmpty(store))
-                store = Path.Combine(TestSupport.RepoRoot, "stubs", "SocietyServer", "store");
-            string file = Path.Combine(store, table + ".csv");
-            return File.Exists(file) ? File.ReadAllText(file) : "";
-        }
-
         static GunnyBagsIssueFormCopy OpenWithIssue(string dmNumber, string bags)
         {
             Thread.CurrentThread.CurrentCulture = new CultureInfo("en-IN");
@@ -58,9 +49,10 @@ namespace SocietyModule.Tests
                 Assert.Contains("सफलतापूर्वक सुरक्षित हो चुका है", shown);
                 string issueNo = shown.Split(':')[1].Trim().Split(' ')[0];
                 Assert.StartsWith("IG10012627", issueNo);
-                Assert.Contains("1001," + issueNo + ",", StoreFile("GunnyBagsIssue"));
-                Assert.Contains(",DMO,4511,MP15GB4321,1001,", StoreFile("GunnyBagsIssue"));
-                Assert.Contains(",1," + dm + ",1", StoreFile("GunnyBagsIssue"));
+                Assert.Contains("1001," + issueNo + ",", TestSupport.Stored("GunnyBagsIssue"));
+                Assert.Contains(",DMO,4511,MP15GB4321,1001,", TestSupport.Stored("GunnyBagsIssue"));
+                Assert.Contains(",1," + dm + ",1", TestSupport.Stored("GunnyBagsIssue"));
+                Assert.Equal(dm, TestSupport.Local("select DMNumber from GunnyBagsIssueTable where IssueNo = '" + issueNo + "' and NoOfBags = 100").Rows[0][0]);
             }
         }
 
@@ -75,7 +67,8 @@ namespace SocietyModule.Tests
 
                 Assert.Contains("बारदानों की संख्या स्टॉक में उपलब्ध संख्या से ज्यादा है", boxes.Texts[boxes.Texts.Count - 1]);
                 Assert.Equal("0", TestSupport.Get<TextBox>(form, "txtBagNew").Text);
-                Assert.DoesNotContain(dm, StoreFile("GunnyBagsIssue"));
+                Assert.DoesNotContain(dm, TestSupport.Stored("GunnyBagsIssue"));
+                Assert.Empty(TestSupport.Local("select * from GunnyBagsIssueTable").Rows);
             }
         }
     }

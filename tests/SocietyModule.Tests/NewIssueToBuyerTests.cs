@@ -14,17 +14,9 @@ namespace SocietyModule.Tests
     /// </summary>
     public class NewIssueToBuyerTests
     {
-        static string StoreFile(string table)
-        {
-            string dir = Environment.GetEnvironmentVariable("SOCIETY_STORE");
-            if (string.IsNullOrEmpty(dir))
-                dir = Path.Combine(TestSupport.RepoRoot, "stubs", "SocietyServer", "store");
-            return Path.Combine(dir, table + ".csv");
-        }
-
         static string[] StoredIssues()
         {
-            return File.ReadAllLines(StoreFile("IssueToBuyer")).Skip(1).ToArray();
+            return TestSupport.Stored("IssueToBuyer").Split('\n').Skip(1).ToArray();
         }
 
         /// <summary>Fills an issue of 2 quintals sarna with newBags and oldBags in the bag grids, saves it, and returns the messages shown.</summary>
@@ -65,7 +57,7 @@ namespace SocietyModule.Tests
             string issue = StoredIssues().Single(line => line.Contains(number.Groups[1].Value));
             Assert.Contains("BDO452600001", issue);
             Assert.Contains("MP15HA4521", issue);
-            Assert.Equal(2, File.ReadAllLines(StoreFile("IssueToBuyerBags")).Count(line => line.Contains(number.Groups[1].Value)));
+            Assert.Equal(2, TestSupport.Stored("IssueToBuyerBags").Split('\n').Count(line => line.Contains(number.Groups[1].Value)));
         }
 
         [Fact]

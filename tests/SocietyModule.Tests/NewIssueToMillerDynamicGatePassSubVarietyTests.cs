@@ -14,15 +14,6 @@ namespace SocietyModule.Tests
     /// </summary>
     public class NewIssueToMillerDynamicGatePassSubVarietyTests
     {
-        static string StoreFile(string table)
-        {
-            string store = Environment.GetEnvironmentVariable("SOCIETY_STORE");
-            if (string.IsNullOrEmpty(store))
-                store = Path.Combine(TestSupport.RepoRoot, "stubs", "SocietyServer", "store");
-            string file = Path.Combine(store, table + ".csv");
-            return File.Exists(file) ? File.ReadAllText(file) : "";
-        }
-
         /// <summary>
         /// Opens the screen on a fresh local database, clicks New, chooses the gate pass and types
         /// 20 qtl in the given weight box (50 bags: 30 new jute, 20 old), the hamali, transporter
@@ -70,9 +61,9 @@ namespace SocietyModule.Tests
                 string shown = boxes.Texts[boxes.Texts.Count - 1];
                 Assert.Contains("सफलतापूर्वक सुरक्षित हो चुका है", shown);
                 string dm = shown.Split(':')[1].Trim().Split(' ')[0];
-                Assert.Contains("," + dm + ",", StoreFile("IssueToMiller"));
-                Assert.Contains(",32,GP452600002", StoreFile("IssueToMiller"));
-                Assert.Contains("1001,32,सोनम,3," + stockLeft.ToString("0.00", CultureInfo.InvariantCulture), StoreFile("PaddySubStock"));
+                Assert.Contains("," + dm + ",", TestSupport.Stored("IssueToMiller"));
+                Assert.Contains(",32,GP452600002", TestSupport.Stored("IssueToMiller"));
+                Assert.Contains("1001,32,सोनम,3," + stockLeft.ToString("0.00", CultureInfo.InvariantCulture), TestSupport.Stored("PaddySubStock"));
             }
         }
 
@@ -86,7 +77,7 @@ namespace SocietyModule.Tests
                 TestSupport.Call(form, "btnSave_Click", form, EventArgs.Empty);
 
                 Assert.Equal("कृपया धान के उप किस्म का प्रकार चुनिये!", boxes.Texts[boxes.Texts.Count - 1]);
-                Assert.DoesNotContain("GP452600003", StoreFile("IssueToMiller"));
+                Assert.DoesNotContain("GP452600003", TestSupport.Stored("IssueToMiller"));
             }
         }
     }

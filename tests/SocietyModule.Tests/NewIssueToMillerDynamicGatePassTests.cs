@@ -14,15 +14,6 @@ namespace SocietyModule.Tests
     /// </summary>
     public class NewIssueToMillerDynamicGatePassTests
     {
-        static string StoreFile(string table)
-        {
-            string store = Environment.GetEnvironmentVariable("SOCIETY_STORE");
-            if (string.IsNullOrEmpty(store))
-                store = Path.Combine(TestSupport.RepoRoot, "stubs", "SocietyServer", "store");
-            string file = Path.Combine(store, table + ".csv");
-            return File.Exists(file) ? File.ReadAllText(file) : "";
-        }
-
         /// <summary>
         /// Opens the screen on a fresh local database, clicks New and chooses the gate pass; then
         /// types 20 qtl mota (50 bags: 30 new jute, 20 old, the centre's 60/40 rule), the hamali,
@@ -70,8 +61,8 @@ namespace SocietyModule.Tests
                 string shown = boxes.Texts[boxes.Texts.Count - 1];
                 Assert.Contains("सफलतापूर्वक सुरक्षित हो चुका है", shown);
                 string dm = shown.Split(':')[1].Trim().Split(' ')[0];
-                Assert.Contains("," + dm + ",", StoreFile("IssueToMiller"));
-                Assert.Contains("GP452600001,1001,DO452600001,MP15HA1234,सुरेश कुमार,Y,Y", StoreFile("MillerGatePass"));
+                Assert.Contains("," + dm + ",", TestSupport.Stored("IssueToMiller"));
+                Assert.Contains("GP452600001,1001,DO452600001,MP15HA1234,सुरेश कुमार,Y,Y", TestSupport.Stored("MillerGatePass"));
                 Assert.True(TestSupport.Get<Button>(form, "btnNew").Enabled);
                 foreach (object item in TestSupport.Get<ComboBox>(form, "cmbReceiptNo").Items)
                     Assert.DoesNotContain("GP452600001", ((System.Data.DataRowView)item)["TempGatePassID"].ToString());
@@ -87,8 +78,8 @@ namespace SocietyModule.Tests
                 TestSupport.Call(form, "btnSave_Click", form, EventArgs.Empty);
 
                 Assert.Equal("प्रविष्ट ट्रक क्रमांक MP15HC9012 में जीपीएस नहीं लगा हुआ है ,अत : मिल/परिवहनकर्ता को धान परिवहन नहीं किया जा सकता |", boxes.Texts[boxes.Texts.Count - 1]);
-                Assert.DoesNotContain("MP15HC9012", StoreFile("IssueToMiller"));
-                Assert.Contains("GP452600003,1001,DO452600001,MP15HC9012,राजू अहिरवार,N,N", StoreFile("MillerGatePass"));
+                Assert.DoesNotContain("MP15HC9012", TestSupport.Stored("IssueToMiller"));
+                Assert.Contains("GP452600003,1001,DO452600001,MP15HC9012,राजू अहिरवार,N,N", TestSupport.Stored("MillerGatePass"));
             }
         }
     }

@@ -22,8 +22,8 @@ namespace SocietyModule.Tests
                 string shown = boxes.Texts[boxes.Texts.Count - 1];
                 Assert.Contains("सफलतापूर्वक सुरक्षित हो चुका है", shown);
                 string dm = shown.Split(':')[1].Trim().Split(' ')[0];
-                Assert.Contains(dm, NewIssueToMillerDynamicTests.StoreFile("IssueToMiller"));
-                Assert.Contains("1001,11,स्वर्णा,1,580.00", NewIssueToMillerDynamicTests.StoreFile("PaddySubStock"));
+                Assert.Contains(dm, TestSupport.Stored("IssueToMiller"));
+                Assert.Contains("1001,11,स्वर्णा,1,580.00", TestSupport.Stored("PaddySubStock"));
             }
         }
 
@@ -36,7 +36,7 @@ namespace SocietyModule.Tests
                 TestSupport.Call(form, "btnSave_Click", form, EventArgs.Empty);
 
                 Assert.Equal("कृपया धान के उप किस्म का प्रकार चुनिये!", boxes.Texts[boxes.Texts.Count - 1]);
-                Assert.DoesNotContain("MP15HA6666", NewIssueToMillerDynamicTests.StoreFile("IssueToMiller"));
+                Assert.DoesNotContain("MP15HA6666", TestSupport.Stored("IssueToMiller"));
             }
         }
     }

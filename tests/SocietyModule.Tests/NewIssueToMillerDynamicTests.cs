@@ -14,15 +14,6 @@ namespace SocietyModule.Tests
     /// </summary>
     public class NewIssueToMillerDynamicTests
     {
-        internal static string StoreFile(string table)
-        {
-            string store = Environment.GetEnvironmentVariable("SOCIETY_STORE");
-            if (string.IsNullOrEmpty(store))
-                store = Path.Combine(TestSupport.RepoRoot, "stubs", "SocietyServer", "store");
-            string file = Path.Combine(store, table + ".csv");
-            return File.Exists(file) ? File.ReadAllText(file) : "";
-        }
-
         /// <summary>
         /// Opens the screen (this one or its sub-variety copy) on a fresh local database, clicks New
         /// and fetches the order; then types
@@ -71,10 +62,11 @@ namespace SocietyModule.Tests
                 Assert.Contains("सफलतापूर्वक सुरक्षित हो चुका है", shown);
                 string dm = shown.Split(':')[1].Trim().Split(' ')[0];
                 Assert.StartsWith("DM10012627", dm);
-                string stored = StoreFile("IssueToMiller");
+                string stored = TestSupport.Stored("IssueToMiller");
                 Assert.Contains(dm, stored);
                 Assert.Contains("MP15HA1234", stored);
-                Assert.Contains("1001," + dm + ",IM00001001262700001,21,", StoreFile("IssueToMillerBags"));
+                Assert.Contains("1001," + dm + ",IM00001001262700001,21,", TestSupport.Stored("IssueToMillerBags"));
+                Assert.Equal(50L, TestSupport.Local("select HasGvnPadyMotaB from DeliveryOrder where DONumber = 'DO452600001'").Rows[0][0]);
             }
         }
 
@@ -87,7 +79,7 @@ namespace SocietyModule.Tests
                 TestSupport.Call(form, "btnSave_Click", form, EventArgs.Empty);
 
                 Assert.Equal("ट्रक चालक का नाम टाईप करें |", boxes.Texts[boxes.Texts.Count - 1]);
-                Assert.DoesNotContain("MP15HA5555", StoreFile("IssueToMiller"));
+                Assert.DoesNotContain("MP15HA5555", TestSupport.Stored("IssueToMiller"));
             }
         }
     }

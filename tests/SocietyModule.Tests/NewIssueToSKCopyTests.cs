@@ -52,7 +52,7 @@ namespace SocietyModule.Tests
                 string shown = boxes.Texts[boxes.Texts.Count - 1];
                 Assert.Contains("सफलतापूर्वक सुरक्षित हो चुका है", shown);
                 string dm = shown.Split(':')[1].Trim().Split(' ')[0];
-                string[] lines = NewIssueToSKTests.StoreFile("IssueToSangrahanKendra").Split('\n');
+                string[] lines = TestSupport.Stored("IssueToSangrahanKendra").Split('\n');
                 string[] issue = Array.Find(lines, l => l.StartsWith("1001," + dm + ",")).Split(',');
                 Func<string, string> column = name => issue[Array.IndexOf(lines[0].Split(','), name)];
                 Assert.Equal("TO452600003", column("DONumber"));
@@ -69,11 +69,11 @@ namespace SocietyModule.Tests
             using (var boxes = new MessageBoxes())
             using (var form = OpenWithIssue("30", "10"))
             {
-                string before = NewIssueToSKTests.StoreFile("IssueToSangrahanKendra");
+                string before = TestSupport.Stored("IssueToSangrahanKendra");
                 TestSupport.Call(form, "btnSave_Click", form, EventArgs.Empty);
 
                 Assert.StartsWith("दिये जा रहे बारदानों का विवरण उपयोग हुए कुल बारदानों की संख्या से कम हैं", boxes.Texts[boxes.Texts.Count - 1]);
-                Assert.Equal(before, NewIssueToSKTests.StoreFile("IssueToSangrahanKendra"));
+                Assert.Equal(before, TestSupport.Stored("IssueToSangrahanKendra"));
             }
         }
     }

@@ -46,17 +46,17 @@ namespace SocietyModule.Tests
             using (var boxes = new MessageBoxes())
             using (var form = OpenWithIssue("32"))
             {
-                string stockBefore = Array.Find(NewIssueToSKTests.StoreFile("PaddySubStock").Split('\n'), l => l.StartsWith("1001,32,"));
+                string stockBefore = Array.Find(TestSupport.Stored("PaddySubStock").Split('\n'), l => l.StartsWith("1001,32,"));
                 TestSupport.Call(form, "btnSave_Click", form, EventArgs.Empty);
 
                 string shown = boxes.Texts[boxes.Texts.Count - 1];
                 Assert.Contains("सफलतापूर्वक सुरक्षित हो चुका है", shown);
                 string dm = shown.Split(':')[1].Trim().Split(' ')[0];
-                string[] lines = NewIssueToSKTests.StoreFile("IssueToSangrahanKendra").Split('\n');
+                string[] lines = TestSupport.Stored("IssueToSangrahanKendra").Split('\n');
                 string[] issue = Array.Find(lines, l => l.StartsWith("1001," + dm + ",")).Split(',');
                 Assert.Equal("32", issue[Array.IndexOf(lines[0].Split(','), "SubPaddyType")]);
                 decimal before = decimal.Parse(stockBefore.Split(',')[4], System.Globalization.CultureInfo.InvariantCulture);
-                Assert.Contains("1001,32,सोनम,3," + (before - 20).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture), NewIssueToSKTests.StoreFile("PaddySubStock"));
+                Assert.Contains("1001,32,सोनम,3," + (before - 20).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture), TestSupport.Stored("PaddySubStock"));
             }
         }
 
@@ -66,11 +66,11 @@ namespace SocietyModule.Tests
             using (var boxes = new MessageBoxes())
             using (var form = OpenWithIssue(""))
             {
-                string before = NewIssueToSKTests.StoreFile("IssueToSangrahanKendra");
+                string before = TestSupport.Stored("IssueToSangrahanKendra");
                 TestSupport.Call(form, "btnSave_Click", form, EventArgs.Empty);
 
                 Assert.Equal("कृपया धान के उप किस्म का प्रकार चुनिये!", boxes.Texts[boxes.Texts.Count - 1]);
-                Assert.Equal(before, NewIssueToSKTests.StoreFile("IssueToSangrahanKendra"));
+                Assert.Equal(before, TestSupport.Stored("IssueToSangrahanKendra"));
             }
         }
     }

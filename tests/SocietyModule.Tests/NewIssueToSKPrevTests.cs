@@ -53,9 +53,9 @@ namespace SocietyModule.Tests
                 Assert.Contains("सफलतापूर्वक सुरक्षित हो चुका है", shown);
                 string dm = shown.Split(':')[1].Trim().Split(' ')[0];
                 Assert.StartsWith("DM10012627", dm);
-                string issue = Array.Find(NewIssueToSKTests.StoreFile("IssueToSangrahanKendra").Split('\n'), l => l.StartsWith("1001," + dm + ","));
+                string issue = Array.Find(TestSupport.Stored("IssueToSangrahanKendra").Split('\n'), l => l.StartsWith("1001," + dm + ","));
                 Assert.Contains(",TO452600002,0,0,50,20.00,", issue);
-                Assert.Contains("1001," + dm + ",TO452600002,,21,", NewIssueToSKTests.StoreFile("IssueToSangrahanKendraBags"));
+                Assert.Contains("1001," + dm + ",TO452600002,,21,", TestSupport.Stored("IssueToSangrahanKendraBags"));
             }
         }
 
@@ -65,11 +65,11 @@ namespace SocietyModule.Tests
             using (var boxes = new MessageBoxes())
             using (var form = OpenWithIssue(false))
             {
-                string before = NewIssueToSKTests.StoreFile("IssueToSangrahanKendra");
+                string before = TestSupport.Stored("IssueToSangrahanKendra");
                 TestSupport.Call(form, "btnSave_Click", form, EventArgs.Empty);
 
                 Assert.Equal("ट्रक का प्रकार चुने | ", boxes.Texts[boxes.Texts.Count - 1]);
-                Assert.Equal(before, NewIssueToSKTests.StoreFile("IssueToSangrahanKendra"));
+                Assert.Equal(before, TestSupport.Stored("IssueToSangrahanKendra"));
             }
         }
     }

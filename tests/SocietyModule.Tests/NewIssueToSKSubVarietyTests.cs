@@ -46,9 +46,9 @@ namespace SocietyModule.Tests
                 string shown = boxes.Texts[boxes.Texts.Count - 1];
                 Assert.Contains("सफलतापूर्वक सुरक्षित हो चुका है", shown);
                 string dm = shown.Split(':')[1].Trim().Split(' ')[0];
-                Assert.Contains("1001," + dm + ",,", NewIssueToSKTests.StoreFile("IssueToSangrahanKendra"));
-                Assert.Contains("SKGP452600005,", NewIssueToSKTests.StoreFile("IssueToSangrahanKendra"));
-                Assert.Contains("1001,31,आई.आर. 64,3,480.00", NewIssueToSKTests.StoreFile("PaddySubStock"));
+                Assert.Contains("1001," + dm + ",,", TestSupport.Stored("IssueToSangrahanKendra"));
+                Assert.Contains("SKGP452600005,", TestSupport.Stored("IssueToSangrahanKendra"));
+                Assert.Contains("1001,31,आई.आर. 64,3,480.00", TestSupport.Stored("PaddySubStock"));
             }
         }
 
@@ -61,7 +61,7 @@ namespace SocietyModule.Tests
                 TestSupport.Call(form, "btnSave_Click", form, EventArgs.Empty);
 
                 Assert.Equal("कृपया धान के उप किस्म का प्रकार चुनिये!", boxes.Texts[boxes.Texts.Count - 1]);
-                Assert.DoesNotContain("SKGP452600006", NewIssueToSKTests.StoreFile("IssueToSangrahanKendra"));
+                Assert.DoesNotContain("SKGP452600006", TestSupport.Stored("IssueToSangrahanKendra"));
             }
         }
     }

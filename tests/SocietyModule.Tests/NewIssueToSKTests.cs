@@ -12,15 +12,6 @@ namespace SocietyModule.Tests
     /// </summary>
     public class NewIssueToSKTests
     {
-        public static string StoreFile(string table)
-        {
-            string store = Environment.GetEnvironmentVariable("SOCIETY_STORE");
-            if (string.IsNullOrEmpty(store))
-                store = Path.Combine(TestSupport.RepoRoot, "stubs", "SocietyServer", "store");
-            string file = Path.Combine(store, table + ".csv");
-            return File.Exists(file) ? File.ReadAllText(file) : "";
-        }
-
         /// <summary>
         /// 20 qtl mota (50 bags: 30 new jute, 20 old) on the gate pass's truck, hamali by the
         /// society, a 6-tyre truck unless told otherwise.
@@ -58,9 +49,10 @@ namespace SocietyModule.Tests
                 Assert.Contains("सफलतापूर्वक सुरक्षित हो चुका है", shown);
                 string dm = shown.Split(':')[1].Trim().Split(' ')[0];
                 Assert.StartsWith("DM10012627", dm);
-                Assert.Contains("1001," + dm + ",,", StoreFile("IssueToSangrahanKendra"));
-                Assert.Contains("1001," + dm + ",TO452600001,SKGP452600002,21,", StoreFile("IssueToSangrahanKendraBags"));
-                Assert.Contains("SKGP452600002,1001,TO452600001,MP15HE2222,सुरेश पटेल,Y,Y", StoreFile("SKGatePass"));
+                Assert.Contains("1001," + dm + ",,", TestSupport.Stored("IssueToSangrahanKendra"));
+                Assert.Contains("1001," + dm + ",TO452600001,SKGP452600002,21,", TestSupport.Stored("IssueToSangrahanKendraBags"));
+                Assert.Equal("0", TestSupport.Local("select Completed from DeliveryOrder where DONumber = 'TO452600001'").Rows[0][0]);
+                Assert.Contains("SKGP452600002,1001,TO452600001,MP15HE2222,सुरेश पटेल,Y,Y", TestSupport.Stored("SKGatePass"));
             }
         }
 
@@ -73,7 +65,7 @@ namespace SocietyModule.Tests
                 TestSupport.Call(form, "btnSave_Click", form, EventArgs.Empty);
 
                 Assert.Equal("ट्रक का प्रकार चुने | ", boxes.Texts[boxes.Texts.Count - 1]);
-                Assert.DoesNotContain("SKGP452600003", StoreFile("IssueToSangrahanKendra"));
+                Assert.DoesNotContain("SKGP452600003", TestSupport.Stored("IssueToSangrahanKendra"));
             }
         }
 
@@ -86,7 +78,7 @@ namespace SocietyModule.Tests
                 TestSupport.Call(form, "btnSave_Click", form, EventArgs.Empty);
 
                 Assert.Contains("MP15HG4444 में जीपीएस नहीं लगा हुआ है", boxes.Texts[boxes.Texts.Count - 1]);
-                Assert.DoesNotContain("SKGP452600004", StoreFile("IssueToSangrahanKendra"));
+                Assert.DoesNotContain("SKGP452600004", TestSupport.Stored("IssueToSangrahanKendra"));
             }
         }
     }

@@ -74,6 +74,25 @@ namespace SocietyModule.Tests
                 throw new InvalidOperationException(file + " " + args + ": " + output);
         }
 
+        /// <summary>What the server's stand-in holds of a table: its store file (CSV), or "".</summary>
+        public static string Stored(string table)
+        {
+            string store = Environment.GetEnvironmentVariable("SOCIETY_STORE");
+            if (string.IsNullOrEmpty(store))
+                store = Path.Combine(RepoRoot, "stubs", "SocietyServer", "store");
+            string file = Path.Combine(store, table + ".csv");
+            return File.Exists(file) ? File.ReadAllText(file) : "";
+        }
+
+        /// <summary>The rows of a statement on the local database.</summary>
+        public static System.Data.DataTable Local(string sql)
+        {
+            var cCommon = new DataAccess.Common(DataAccess.DbType.Oledb);
+            System.Data.DataTable dt = cCommon.execute(sql).Tables[0];
+            cCommon.CloseConnection();
+            return dt;
+        }
+
         /// <summary>A private field of a screen, e.g. one of its controls.</summary>
         public static T Get<T>(object screen, string name)
         {
