@@ -395,19 +395,24 @@ namespace SocietyModule
 
         /// <summary>
         /// As on the miller screen: the weight is rounded to two places, the bags follow from it
-        /// at 40 kg a bag, and stock and delivery-order limits are checked. Nothing is checked
-        /// before a delivery order is chosen.
+        /// at 40 kg a bag, and stock and delivery-order limits are checked.
         /// </summary>
-        private void txtMotaWt_Leave(object sender, EventArgs e)
+        private void txtMotaWt_Leave(object sender, System.EventArgs e)
         {
-            if (dtDeliveryOrder.Rows.Count == 0) return;
             if (txtMotaWt.Text == "")
             {
                 txtMotaWt.Text = "0.00";
             }
             else
             {
+                // The text is normalised to two decimals before any comparison, so that the values
+                // checked and saved match what is shown. For example, typing "400.5" becomes
+                // "400.50".
                 txtMotaWt.Text = Convert.ToSingle(txtMotaWt.Text).ToString("0.00");
+                // The 40 kg sack rule is skipped when the whole stock of this variety is being
+                // issued, so that an uneven remainder can still be cleared. It is also skipped for
+                // amounts under 1. This reads row 0 of dtStockAvbl, so stock must already be
+                // loaded, or the indexer throws.
                 if (Convert.ToDouble(dtStockAvbl.Rows[0]["Paddy_Mota_Mota"].ToString()) == Convert.ToDouble(txtMotaWt.Text) || Convert.ToDouble(txtMotaWt.Text) < 1)
                 {
                     //no need to do anything
@@ -419,9 +424,17 @@ namespace SocietyModule
                     txtMotaBags.Text = "0";
                     return;
                 }
-                txtMotaBags.Text = CommonTasks.numOfGunnyBagsUsed(Convert.ToDouble(txtMotaWt.Text)).ToString();
-                txtNewBags.Text = Convert.ToString(Convert.ToUInt16(txtMotaBags.Text) + Convert.ToUInt16(txtPatlaBags.Text) + Convert.ToUInt16(txtSarnaBags.Text));
+                // The sack count comes from the weight, at 40 kg per sack. The bags box is
+                // overwritten and the new-bag total is then rebuilt from all three varieties.
+                int bagsCalculated = CommonTasks.numOfGunnyBagsUsed(Convert.ToDouble(txtMotaWt.Text.ToString()));
+                
+                
+                txtMotaBags.Text = bagsCalculated.ToString();
+                txtNewBags.Text = Convert.ToString(Convert.ToUInt16(CommonTasks.replaceIfEmptyStringWithZero(txtMotaBags.Text)) + Convert.ToUInt16(CommonTasks.replaceIfEmptyStringWithZero(txtPatlaBags.Text)) + Convert.ToUInt16(CommonTasks.replaceIfEmptyStringWithZero(txtSarnaBags.Text)));
             }
+
+            // Only the stock column that matches the order's PaddyType is checked: 1 for mota and
+            // 2 for mahamaya. For any other type, no stock check is made for mota here.
             if (dtDeliveryOrder.Rows[0]["PaddyType"].ToString().Equals("1"))
             {
                 if (Convert.ToDouble(dtStockAvbl.Rows[0]["Paddy_Mota_Mota"].ToString()) < Convert.ToDouble(txtMotaWt.Text) && Convert.ToDouble(txtMotaWt.Text) > 0)
@@ -432,16 +445,36 @@ namespace SocietyModule
                     return;
                 }
             }
-            if (Math.Round(Convert.ToDouble(txtHasGivenMotaWt.Text) + Convert.ToDouble(txtMotaWt.Text), 2) > Convert.ToDouble(txtAcceptedPaddyMota.Text))
+
+            if (dtDeliveryOrder.Rows[0]["PaddyType"].ToString().Equals("2"))
+            {
+                if (Convert.ToDouble(dtStockAvbl.Rows[0]["Paddy_Mota_Mahamaya"].ToString()) < Convert.ToDouble(txtMotaWt.Text) && Convert.ToDouble(txtMotaWt.Text) > 0)
+                {
+                    MessageBox.Show("दिये जा रहे मोटा (महामाया) धान की मात्रा, स्टॉक के मोटा (महामाया) धान की मात्रा से अधिक है , सही मात्रा टाईप करें | ", "सोसायटी सॉफ्टवेयर ");
+                    txtMotaWt.Text = "0.00";
+                    txtMotaWt.Focus(); 
+                    return;
+                }
+
+            }
+            // The amount already given plus this entry must not go beyond the amount accepted in
+            // the order. The sum is rounded to 2 places, so that floating-point error cannot trip
+            // the limit. Unlike the stock check, this one warns but leaves the value in place.
+            if (Math.Round(Convert.ToDouble(txtHasGivenMotaWt.Text) + Convert.ToDouble(txtMotaWt.Text),2) > Convert.ToDouble(txtAcceptedPaddyMota.Text))
             {
                 MessageBox.Show("डिलीवरी आर्डर में धान मोटा की मात्रा से दिये जा चुके और दिये जा रहे धान की मात्रा का योग ज्यादा है , सही मात्रा टाईप करें | ", "सोसायटी सॉफ्टवेयर ");
                 txtMotaWt.Focus();
             }
-            if (!calculatedoddevenbagsNew())
+
+            // The group box captions are blanked only when calculatedoddevenbagsNew returns false.
+            if (!calculatedoddevenbagsNew()) 
             {
                 groupBox5.Text = " ";
                 groupBox1.Text = " ";
+               
             }
+
+
         }
 
         private void txtMotaWt_KeyPress(object sender, KeyPressEventArgs e)
@@ -449,9 +482,8 @@ namespace SocietyModule
             Data.NumChkClass.Numcheck(e);
         }
 
-        private void txtPatlaWt_Leave(object sender, EventArgs e)
+        private void txtPatlaWt_Leave(object sender, System.EventArgs e)
         {
-            if (dtDeliveryOrder.Rows.Count == 0) return;
             if (txtPatlaWt.Text == "")
             {
                 txtPatlaWt.Text = "0.00";
@@ -459,6 +491,8 @@ namespace SocietyModule
             else
             {
                 txtPatlaWt.Text = Convert.ToSingle(txtPatlaWt.Text).ToString("0.00");
+                // The rule is the same as for mota. A whole-stock issue or an amount under 1 skips
+                // the 40 kg check.
                 if (Convert.ToDouble(dtStockAvbl.Rows[0]["Paddy_Patla_Patla"].ToString()) == Convert.ToDouble(txtPatlaWt.Text) || Convert.ToDouble(txtPatlaWt.Text) < 1)
                 {
                     //no need to do anything
@@ -470,9 +504,15 @@ namespace SocietyModule
                     txtPatlaBags.Text = "0";
                     return;
                 }
-                txtPatlaBags.Text = CommonTasks.numOfGunnyBagsUsed(Convert.ToDouble(txtPatlaWt.Text)).ToString();
-                txtNewBags.Text = Convert.ToString(Convert.ToUInt16(txtMotaBags.Text) + Convert.ToUInt16(txtPatlaBags.Text) + Convert.ToUInt16(txtSarnaBags.Text));
+                int bagsCalculated = CommonTasks.numOfGunnyBagsUsed(Convert.ToDouble(txtPatlaWt.Text.ToString()));
+                
+                
+                txtPatlaBags.Text = bagsCalculated.ToString();
+
+                txtNewBags.Text = Convert.ToString(Convert.ToUInt16(CommonTasks.replaceIfEmptyStringWithZero(txtMotaBags.Text)) + Convert.ToUInt16(CommonTasks.replaceIfEmptyStringWithZero(txtPatlaBags.Text)) + Convert.ToUInt16(CommonTasks.replaceIfEmptyStringWithZero(txtSarnaBags.Text)));
             }
+           
+            // For patla, types 3, 4 and 5 each check their own stock column: patla, HMT and IR36.
             if (dtDeliveryOrder.Rows[0]["PaddyType"].ToString().Equals("3"))
             {
                 if (Convert.ToDouble(dtStockAvbl.Rows[0]["Paddy_Patla_Patla"].ToString()) < Convert.ToDouble(txtPatlaWt.Text) && Convert.ToDouble(txtPatlaWt.Text) > 0)
@@ -483,7 +523,32 @@ namespace SocietyModule
                     return;
                 }
             }
-            if (Math.Round(Convert.ToDouble(txtHasGivenPatlaWt.Text) + Convert.ToDouble(txtPatlaWt.Text), 2) > Convert.ToDouble(txtAcceptedPaddyPatla.Text))
+
+            if (dtDeliveryOrder.Rows[0]["PaddyType"].ToString().Equals("4"))
+            {
+                if (Convert.ToDouble(dtStockAvbl.Rows[0]["Paddy_Patla_Hmt"].ToString()) < Convert.ToDouble(txtPatlaWt.Text) && Convert.ToDouble(txtPatlaWt.Text) > 0)
+                {
+                    MessageBox.Show("दिये जा रहे पतला (एच.एम.टी) धान की मात्रा, स्टॉक के पतला (एच.एम.टी) धान की मात्रा से अधिक है , सही मात्रा टाईप करें |  ", "सोसायटी सॉफ्टवेयर ");
+                    txtPatlaWt.Text = "0.00";
+                    txtPatlaWt.Focus();
+                    return;
+                }
+            }
+
+            if (dtDeliveryOrder.Rows[0]["PaddyType"].ToString().Equals("5"))
+            {
+                if (Convert.ToDouble(dtStockAvbl.Rows[0]["Paddy_Patla_IR36"].ToString()) < Convert.ToDouble(txtPatlaWt.Text) && Convert.ToDouble(txtPatlaWt.Text) > 0)
+                {
+                    MessageBox.Show("दिये जा रहे पतला (आई.आर.36) धान की मात्रा, स्टॉक के पतला (आई.आर.36) धान की मात्रा से अधिक है , सही मात्रा टाईप करें |  ", "सोसायटी सॉफ्टवेयर ");
+                    txtPatlaWt.Text = "0.00";
+                    txtPatlaWt.Focus();
+                    return;
+                }
+            }
+
+            // The limit is the same as for mota: the amount given plus the new amount, rounded to
+            // 2 places, must be within the accepted patla amount.
+            if (Math.Round(Convert.ToDouble(txtHasGivenPatlaWt.Text) + Convert.ToDouble(txtPatlaWt.Text),2) > Convert.ToDouble(txtAcceptedPaddyPatla.Text))
             {
                 MessageBox.Show("डिलीवरी आर्डर में धान पतला की मात्रा से दिये जा चुके और दिये जा रहे धान की मात्रा का योग ज्यादा है , सही मात्रा टाईप करें | ", "सोसायटी सॉफ्टवेयर ");
                 txtPatlaWt.Focus();
@@ -500,9 +565,8 @@ namespace SocietyModule
             Data.NumChkClass.Numcheck(e);
         }
 
-        private void txtSarnaWt_Leave(object sender, EventArgs e)
+        private void txtSarnaWt_Leave(object sender, System.EventArgs e)
         {
-            if (dtDeliveryOrder.Rows.Count == 0) return;
             if (txtSarnaWt.Text == "")
             {
                 txtSarnaWt.Text = "0.00";
@@ -510,6 +574,8 @@ namespace SocietyModule
             else
             {
                 txtSarnaWt.Text = Convert.ToSingle(txtSarnaWt.Text).ToString("0.00");
+                // The rule is the same as for mota. A whole-stock issue or an amount under 1 skips
+                // the 40 kg check.
                 if (Convert.ToDouble(dtStockAvbl.Rows[0]["Paddy_Sarna_Sarna"].ToString()) == Convert.ToDouble(txtSarnaWt.Text) || Convert.ToDouble(txtSarnaWt.Text) < 1)
                 {
                     //no need to do anythinng..
@@ -521,9 +587,12 @@ namespace SocietyModule
                     txtSarnaBags.Text = "0";
                     return;
                 }
-                txtSarnaBags.Text = CommonTasks.numOfGunnyBagsUsed(Convert.ToDouble(txtSarnaWt.Text)).ToString();
-                txtNewBags.Text = Convert.ToString(Convert.ToUInt16(txtMotaBags.Text) + Convert.ToUInt16(txtPatlaBags.Text) + Convert.ToUInt16(txtSarnaBags.Text));
+                int bagsCalculated = CommonTasks.numOfGunnyBagsUsed(Convert.ToDouble(txtSarnaWt.Text.ToString()));
+                
+                txtSarnaBags.Text = bagsCalculated.ToString();
+                txtNewBags.Text = Convert.ToString(Convert.ToUInt16(CommonTasks.replaceIfEmptyStringWithZero(txtMotaBags.Text)) + Convert.ToUInt16(CommonTasks.replaceIfEmptyStringWithZero(txtPatlaBags.Text)) + Convert.ToUInt16(CommonTasks.replaceIfEmptyStringWithZero(txtSarnaBags.Text)));
             }
+            // For sarna, only type 6 is checked against stock.
             if (dtDeliveryOrder.Rows[0]["PaddyType"].ToString().Equals("6"))
             {
                 if (Convert.ToDouble(dtStockAvbl.Rows[0]["Paddy_Sarna_Sarna"].ToString()) < Convert.ToDouble(txtSarnaWt.Text) && Convert.ToDouble(txtSarnaWt.Text) > 0)
@@ -534,7 +603,10 @@ namespace SocietyModule
                     return;
                 }
             }
-            if (Math.Round(Convert.ToDouble(txtHasGivenSarnaWt.Text) + Convert.ToDouble(txtSarnaWt.Text), 2) > Convert.ToDouble(txtAcceptedPaddySarna.Text))
+
+            // The limit is the same as for the other varieties, rounded to 2 places, and it only
+            // warns.
+            if (Math.Round(Convert.ToDouble(txtHasGivenSarnaWt.Text) + Convert.ToDouble(txtSarnaWt.Text),2) > Convert.ToDouble(txtAcceptedPaddySarna.Text))
             {
                 MessageBox.Show("डिलीवरी आर्डर में धान सरना की मात्रा से दिये जा चुके और दिये जा रहे धान की मात्रा का योग ज्यादा है , सही मात्रा टाईप करें | ", "सोसायटी सॉफ्टवेयर ");
                 txtSarnaWt.Focus();
@@ -543,7 +615,9 @@ namespace SocietyModule
             {
                 groupBox5.Text = " ";
                 groupBox1.Text = " ";
+
             }
+
         }
 
         private void txtSarnaWt_KeyPress(object sender, KeyPressEventArgs e)

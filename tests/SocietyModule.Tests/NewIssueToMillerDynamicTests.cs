@@ -56,6 +56,7 @@ namespace SocietyModule.Tests
             {
                 Assert.Equal("500.00", TestSupport.Get<TextBox>(form, "txtAcceptedPaddyMota").Text);
                 Assert.Equal("50", TestSupport.Get<TextBox>(form, "txtNewBags").Text);
+                long given = Convert.ToInt64(TestSupport.Get<TextBox>(form, "txtHasGivenMotaBags").Text);
                 TestSupport.Call(form, "btnSave_Click", form, EventArgs.Empty);
 
                 string shown = boxes.Texts[boxes.Texts.Count - 1];
@@ -66,7 +67,7 @@ namespace SocietyModule.Tests
                 Assert.Contains(dm, stored);
                 Assert.Contains("MP15HA1234", stored);
                 Assert.Contains("1001," + dm + ",IM00001001262700001,21,", TestSupport.Stored("IssueToMillerBags"));
-                Assert.Equal(50L, TestSupport.Local("select HasGvnPadyMotaB from DeliveryOrder where DONumber = 'DO452600001'").Rows[0][0]);
+                Assert.Equal(given + 50, TestSupport.Local("select HasGvnPadyMotaB from DeliveryOrder where DONumber = 'DO452600001'").Rows[0][0]);
             }
         }
 
