@@ -936,12 +936,6 @@ namespace SocietyModule
         {
             if (chkCommon.fnChkInternetConn())
             {
-                if (txtDOSearch.Text.Trim() == "")
-                {
-                    MessageBox.Show("डिलिवरी आर्डर नम्बर प्रविष्टि करें | ", "सोसायटी सॉफ्टवेयर ");
-                    txtDOSearch.Focus();
-                    return;
-                }
                 cmbDONumber.DataSource = null;
                 dtStockAvbl.Clear();
                 dtPCStatus.Clear();

@@ -1320,12 +1320,6 @@ namespace SocietyModule
         {
             if (chkCommon.fnChkInternetConn())
             {
-                if (txtDOSearch.Text.Trim() == "")
-                {
-                    MessageBox.Show("डिलिवरी आर्डर नम्बर प्रविष्टि करें | ", "सोसायटी सॉफ्टवेयर ");
-                    txtDOSearch.Focus();
-                    return;
-                }
                 cmbDONumber.DataSource = null;
                 dtStockAvbl.Clear();
                 dtPCStatus.Clear();

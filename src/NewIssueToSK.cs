@@ -1393,14 +1393,31 @@ namespace SocietyModule
                 txtPatlaBags.Text = CommonTasks.numOfGunnyBagsUsed(Convert.ToDouble(txtPatlaWt.Text)).ToString();
                 txtNewBags.Text = Convert.ToString(Convert.ToUInt16(CommonTasks.replaceIfEmptyStringWithZero(txtMotaBags.Text)) + Convert.ToUInt16(CommonTasks.replaceIfEmptyStringWithZero(txtPatlaBags.Text)) + Convert.ToUInt16(CommonTasks.replaceIfEmptyStringWithZero(txtSarnaBags.Text)));
             }
-
-            string[] patlaStock = { "", "", "", "Paddy_Patla_Patla", "Paddy_Patla_Hmt", "Paddy_Patla_IR36" };
-            string paddyType = dtTransportDeliveryOrder.Rows[0]["PaddyType"].ToString();
-            if (paddyType.Equals("3") || paddyType.Equals("4") || paddyType.Equals("5"))
+            if (dtTransportDeliveryOrder.Rows[0]["PaddyType"].ToString().Equals("3"))
             {
-                if (Convert.ToDouble(dtStockAvbl.Rows[0][patlaStock[Convert.ToInt32(paddyType)]].ToString()) < Convert.ToDouble(txtPatlaWt.Text) && Convert.ToDouble(txtPatlaWt.Text) > 0)
+                if (Convert.ToDouble(dtStockAvbl.Rows[0]["Paddy_Patla_Patla"].ToString()) < Convert.ToDouble(txtPatlaWt.Text) && Convert.ToDouble(txtPatlaWt.Text) > 0)
                 {
                     MessageBox.Show("दिये जा रहे पतला धान की मात्रा, स्टॉक के पतला धान की मात्रा से अधिक है , सही मात्रा टाईप करें |  ", "सोसायटी सॉफ्टवेयर ");
+                    txtPatlaWt.Text = "0.00";
+                    txtPatlaWt.Focus();
+                    return;
+                }
+            }
+            if (dtTransportDeliveryOrder.Rows[0]["PaddyType"].ToString().Equals("4"))
+            {
+                if (Convert.ToDouble(dtStockAvbl.Rows[0]["Paddy_Patla_Hmt"].ToString()) < Convert.ToDouble(txtPatlaWt.Text) && Convert.ToDouble(txtPatlaWt.Text) > 0)
+                {
+                    MessageBox.Show("दिये जा रहे पतला (एच.एम.टी) धान की मात्रा, स्टॉक के पतला (एच.एम.टी) धान की मात्रा से अधिक है , सही मात्रा टाईप करें |  ", "सोसायटी सॉफ्टवेयर ");
+                    txtPatlaWt.Text = "0.00";
+                    txtPatlaWt.Focus();
+                    return;
+                }
+            }
+            if (dtTransportDeliveryOrder.Rows[0]["PaddyType"].ToString().Equals("5"))
+            {
+                if (Convert.ToDouble(dtStockAvbl.Rows[0]["Paddy_Patla_IR36"].ToString()) < Convert.ToDouble(txtPatlaWt.Text) && Convert.ToDouble(txtPatlaWt.Text) > 0)
+                {
+                    MessageBox.Show("दिये जा रहे पतला (आई.आर.36) धान की मात्रा, स्टॉक के पतला (आई.आर.36) धान की मात्रा से अधिक है , सही मात्रा टाईप करें |  ", "सोसायटी सॉफ्टवेयर ");
                     txtPatlaWt.Text = "0.00";
                     txtPatlaWt.Focus();
                     return;

@@ -1285,9 +1285,9 @@ namespace SocietyModule
         }
 
         /// <summary>
-        /// Returns false when bagsval exceeds the stock of the bag type for the variety. The
-        /// server does not keep the centre's filled bags by variety, so the variety's stock of a
-        /// type is the centre's: the same stock column as the type's box is checked against above.
+        /// Returns false when bagsval exceeds the stock of the bag type for the variety. The stock
+        /// of a type is the centre's, whatever the variety: the same stock column as the type's box
+        /// is checked against above.
         /// </summary>
         public bool chkBagsStockVarietyWise(string paddyvariety, string bagstype, decimal bagsval)
         {

@@ -7,7 +7,7 @@ namespace DataAccess
 {
     /// <summary>
     /// The open connection to the local database named "SocietyDB" in the program's config file
-    /// (SocietyModule.exe.config, also when another program such as the test runner hosts it).
+    /// (SocietyModule.exe.config, beside the program's assembly).
     /// Every Data object of a form shares one Common and so one connection.
     /// </summary>
     public class Common

@@ -1,5 +1,5 @@
 -- First rows of a new installation (run after schema.sql). Identity: district 45 (सागर), society 4501,
--- purchase centre 1001; the central server stand-in is seeded with the same identity.
+-- purchase centre 1001.
 
 INSERT INTO IniDistSociety VALUES ('45', 'सागर', '4501', 'सेवा सहकारी समिति बण्डा', '1001', 'उपार्जन केन्द्र बण्डा', 'NO');
 INSERT INTO Initial (VersionNo) VALUES ('2627.1');

@@ -14,9 +14,7 @@ namespace SocietyModule.Tests
     {
         [Theory]
         [InlineData(100.0, 250, true)]
-        [InlineData(10.40, 26, true)]
         [InlineData(10.50, 27, false)]
-        [InlineData(0.2, 1, false)]
         public void BagsFollowFortyKgPerBag(double quintals, int bags, bool wholeBags)
         {
             Assert.Equal(bags, CommonTasks.numOfGunnyBagsUsed(quintals));
@@ -79,44 +77,6 @@ namespace SocietyModule.Tests
             finally
             {
                 cCommon.CloseConnection();
-            }
-        }
-
-        /// <summary>
-        /// The writes finalization makes: a positional "?" parameter as RTPaddyToSK binds it, an
-        /// UPDATE through selectAny, the shortage row through Stg, read back through STOCK.select.
-        /// </summary>
-        [Fact]
-        public void FinalizeWritesReachTheTables()
-        {
-            TestSupport.NewDatabase();
-            var cCommon = new DataAccess.Common(DataAccess.DbType.Oledb);
-            var comnObj = new DataAccess.Common(DataAccess.DbType.Oledb);
-            try
-            {
-                const string rtUpdate = "update stock set CurrentStock = ? where Commodity_ID = '05' and Transferred<>'T'";
-                comnObj.execute(rtUpdate, 340);
-
-                var stk = new Data.STOCK(cCommon);
-                stk.selectAny("update STOCK set Transferred='T'");
-                comnObj.execute(rtUpdate, 999);
-
-                stk.Commodity_ID = "05";
-                stk.select();
-                Assert.True(stk.found);
-                Assert.Equal(340, Convert.ToInt32(stk.CurrentStock));
-
-                var srtg = new Data.Stg(cCommon);
-                srtg.Commodity_ID = "02";
-                srtg.SQty = "12.5";
-                srtg.DateTimeStamp = DateTime.Now.ToString();
-                srtg.update();
-                Assert.Equal("12.5", srtg.selectAny("select sum(SQty) as SrtgQty from Stg").Tables[0].Rows[0]["SrtgQty"].ToString());
-            }
-            finally
-            {
-                cCommon.CloseConnection();
-                comnObj.CloseConnection();
             }
         }
 

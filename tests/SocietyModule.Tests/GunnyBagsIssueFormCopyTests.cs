@@ -52,7 +52,7 @@ namespace SocietyModule.Tests
                 Assert.Contains("1001," + issueNo + ",", TestSupport.Stored("GunnyBagsIssue"));
                 Assert.Contains(",DMO,4511,MP15GB4321,1001,", TestSupport.Stored("GunnyBagsIssue"));
                 Assert.Contains(",1," + dm + ",1", TestSupport.Stored("GunnyBagsIssue"));
-                Assert.Equal(dm, TestSupport.Local("select DMNumber from GunnyBagsIssueTable where IssueNo = '" + issueNo + "' and NoOfBags = 100").Rows[0][0]);
+                Assert.Equal(dm, TestSupport.Local("select DMNumber from GunnyBagsIssueTable where IssueNo = ? and NoOfBags = 100", issueNo).Rows[0][0]);
             }
         }
 

@@ -84,11 +84,11 @@ namespace SocietyModule.Tests
             return File.Exists(file) ? File.ReadAllText(file) : "";
         }
 
-        /// <summary>The rows of a statement on the local database.</summary>
-        public static System.Data.DataTable Local(string sql)
+        /// <summary>The rows of a statement on the local database, its "?" taking the values in order.</summary>
+        public static System.Data.DataTable Local(string sql, params object[] values)
         {
             var cCommon = new DataAccess.Common(DataAccess.DbType.Oledb);
-            System.Data.DataTable dt = cCommon.execute(sql).Tables[0];
+            System.Data.DataTable dt = cCommon.execute(sql, values).Tables[0];
             cCommon.CloseConnection();
             return dt;
         }
