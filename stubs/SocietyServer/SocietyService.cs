@@ -55,8 +55,8 @@ namespace SocietyServer
         public const string NsProcurement = "https://procurement.example/societyws2627";
         /// <summary>Namespace of SocietyService.3.cs.</summary>
         public const string NsPaddy = "https://paddyprocurement.example/societyws2627";
-        /// <summary>Namespace of SocietyService.6.cs.</summary>
-        public const string NsGalvaza = "https://galvaza.co.in/societyws2627";
+        /// <summary>Namespace of SocietyService.6.cs (the buyer and maize methods), as that file writes it.</summary>
+        public const string NsSlice6 = "https://galvaza.co.in/societyws2627";
 
         static DataSet store;
         static string storeDir;
