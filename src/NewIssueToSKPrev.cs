@@ -28,7 +28,7 @@ namespace SocietyModule
         {
             InitializeComponent();
             cCommon = new DataAccess.Common(DataAccess.DbType.Oledb);
-            doObj = new Data.DeliveryOrder(cCommon);
+            doObj = new Data.DeliveryOrderTransporter(cCommon);
         }
 
         private void ControlEnableFalse()

@@ -29,7 +29,7 @@ namespace SocietyModule
         {
             InitializeComponent();
             cCommon = new DataAccess.Common(DataAccess.DbType.Oledb);
-            doObj = new Data.DeliveryOrder(cCommon);
+            doObj = new Data.DeliveryOrderTransporter(cCommon);
         }
 
         /// <summary>

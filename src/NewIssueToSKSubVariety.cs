@@ -691,7 +691,8 @@ namespace SocietyModule
 
         /// <summary>
         /// cCommon is the local database connection behind doObj; it is closed when the form
-        /// closes. doObj only carries the delivery order's new totals into the online row.
+        /// closes. doObj carries the delivery order's new totals into the online row and, after a
+        /// save, into the local DeliveryOrderTransporter row.
         /// </summary>
         public DataAccess.Common cCommon = null;
         Data.DeliveryOrder doObj = null;
@@ -716,7 +717,7 @@ namespace SocietyModule
         {
             InitializeComponent();
             cCommon = new DataAccess.Common(DataAccess.DbType.Oledb);
-            doObj = new Data.DeliveryOrder(cCommon);
+            doObj = new Data.DeliveryOrderTransporter(cCommon);
         }
 
         /// <summary>

@@ -3,12 +3,16 @@ using DataAccess;
 namespace Data
 {
     /// <summary>
-    /// The local table DeliveryOrder: the miller's delivery orders with the paddy (W, quintals)
-    /// and bags (B) given against them so far, by variety.
+    /// The local table DeliveryOrder: the miller's and buyer's delivery orders with the paddy (W,
+    /// quintals) and bags (B) given against them so far, by variety.
     /// </summary>
     public class DeliveryOrder : Table
     {
-        public DeliveryOrder(Common cCommon) : base(cCommon, "DeliveryOrder")
+        public DeliveryOrder(Common cCommon) : this(cCommon, "DeliveryOrder")
+        {
+        }
+
+        protected DeliveryOrder(Common cCommon, string tableName) : base(cCommon, tableName)
         {
         }
 
@@ -27,9 +31,9 @@ namespace Data
         /// </summary>
         public void update()
         {
-            if (cCommon.execute("select DONumber from DeliveryOrder where DONumber = ?", DONumber).Tables[0].Rows.Count == 0)
-                cCommon.execute("insert into DeliveryOrder (DONumber) values (?)", DONumber);
-            cCommon.execute("update DeliveryOrder set HasGvnPadyMotaB = ?, HasGvnPadyMotaW = ?, HasGvnPadyPatlaB = ?, HasGvnPadyPatlaW = ?, HasGvnPadySarnaB = ?, HasGvnPadySarnaW = ?, Completed = ? where DONumber = ?",
+            if (cCommon.execute("select DONumber from " + tableName + " where DONumber = ?", DONumber).Tables[0].Rows.Count == 0)
+                cCommon.execute("insert into " + tableName + " (DONumber) values (?)", DONumber);
+            cCommon.execute("update " + tableName + " set HasGvnPadyMotaB = ?, HasGvnPadyMotaW = ?, HasGvnPadyPatlaB = ?, HasGvnPadyPatlaW = ?, HasGvnPadySarnaB = ?, HasGvnPadySarnaW = ?, Completed = ? where DONumber = ?",
                 HasGvnPadyMotaB, HasGvnPadyMotaW, HasGvnPadyPatlaB, HasGvnPadyPatlaW, HasGvnPadySarnaB, HasGvnPadySarnaW, Completed, DONumber);
         }
     }

@@ -54,6 +54,18 @@ namespace SocietyModule.Tests
             Assert.False(Directory.Exists(Path.Combine(Path.GetDirectoryName(db), "export")));
         }
 
+        /// <summary>An open transporter order (the collection-centre screens' row) blocks under its own message.</summary>
+        [Fact]
+        public void OpenTransporterOrderBlocksWithTheTransporterMessage()
+        {
+            string shown = Finalize(TestSupport.NewDatabase(),
+                "insert into DeliveryOrderTransporter (DONumber, Completed) values ('TO452600001', '0')");
+
+            Assert.Contains("आपके सोसायटी में 1 ट्रांसपोर्टर डिलीवरी आर्डर उपयोगहीन हैं", shown);
+            Assert.DoesNotContain("आपके सोसायटी में 1 डिलीवरी आर्डर उपयोगहीन हैं", shown);
+            Assert.Equal("2627.1", TestSupport.Local("select VersionNo from Initial").Rows[0][0].ToString());
+        }
+
         [Fact]
         public void CleanDatabaseFinalizesWithExportFileAndBackup()
         {

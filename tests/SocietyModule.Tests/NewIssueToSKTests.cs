@@ -51,7 +51,8 @@ namespace SocietyModule.Tests
                 Assert.StartsWith("DM10012627", dm);
                 Assert.Contains("1001," + dm + ",,", TestSupport.Stored("IssueToSangrahanKendra"));
                 Assert.Contains("1001," + dm + ",TO452600001,SKGP452600002,21,", TestSupport.Stored("IssueToSangrahanKendraBags"));
-                Assert.Equal("0", TestSupport.Local("select Completed from DeliveryOrder where DONumber = 'TO452600001'").Rows[0][0]);
+                Assert.Equal("0", TestSupport.Local("select Completed from DeliveryOrderTransporter where DONumber = 'TO452600001'").Rows[0][0]);
+                Assert.Empty(TestSupport.Local("select * from DeliveryOrder").Rows);
                 Assert.Contains("SKGP452600002,1001,TO452600001,MP15HE2222,सुरेश पटेल,Y,Y", TestSupport.Stored("SKGatePass"));
             }
         }
