@@ -21,6 +21,15 @@ namespace SocietyServer
         static readonly string[] SKPaddyColumn = { "", "Paddy_Mota_Mota", "Paddy_Mota_Mahamaya", "Paddy_Patla_Patla", "Paddy_Patla_Hmt", "Paddy_Patla_IR36", "Paddy_Sarna_Sarna" };
         static readonly string[] SKPaddyTypeName = { "", "मोटा", "मोटा (महामाया)", "पतला", "पतला (एच.एम.टी)", "पतला (आई.आर.36)", "सरना" };
 
+        /// <summary>
+        /// The bag counts that an issue row sent without a bag table (NewIssueToSKCopy) carries, each
+        /// followed by the PCStock column that the screen checks that box against.
+        /// </summary>
+        static readonly string[] SKRowBagColumn = { "Jute1213", "Year_1213_USED", "Jute1314", "Year_1314_USED", "Jute1415", "Year_1415_USED",
+            "Jute1516", "Year_1516_USED", "Jute1617", "Year_1617_USED", "JutePrev2", "JUTELAST2YRUSED", "JutePrev3", "JUTELAST3YRUSED",
+            "JuteMillBags", "MillerBagsUSED", "JuteBagsOld", "JuteBagsOldUSED", "JuteBags", "GunnyBagsJUTEUSED", "PDSBags", "PDSBagsUSED",
+            "HDPEBags", "GunnyBagsHDPEUSED", "HDPENew", "HDPECurrentNewUSED" };
+
         static DataRow SKOrder(string TOID, string PC_ID)
         {
             DataRow[] found = Rows("TransportDO", "TO_ID={0} and PC_ID={1}", TOID, PC_ID);
@@ -195,7 +204,8 @@ namespace SocietyServer
         /// Stores one issue to a collection centre (the row of dt, its bags dtBg: QtyBags of the
         /// PCStock column stkcolumnName, NEW or OLD) under a new DM number "DM" + PC_ID + "2627" +
         /// "0001"... (the series the miller issues use too), lowers the centre's paddy and
-        /// filled-bag stock and answers the DM number. Refusals store nothing: "WSFAIL" (no row,
+        /// filled-bag stock (without dtBg: by the row's own bag counts, SKRowBagColumn) and answers
+        /// the DM number. Refusals store nothing: "WSFAIL" (no row,
         /// centre finalized), "DMISSUE-" + message (unknown order, more than the order or the stock
         /// holds), and for a gate pass (column TempGatePassID) "TRUCKWRONG" when it is not an unused
         /// pass of this order and truck, "NOGPS" when its truck has no GPS. A sub-variety issue
@@ -261,6 +271,10 @@ namespace SocietyServer
             string dmNumber = NextNumber("DM" + PC_ID + "2627");
             for (int i = 0; i < 3; i++)
                 stock[0][columns[i]] = Text(Num(stock[0][columns[i]]) - Num(SKValue(issue, "P_" + varieties[i] + "Weight")));
+            if (dtBg == null)
+                for (int i = 0; i < SKRowBagColumn.Length; i += 2)
+                    if (Num(SKValue(issue, SKRowBagColumn[i])) != 0)
+                        stock[0][SKRowBagColumn[i + 1]] = Text(Num(stock[0][SKRowBagColumn[i + 1]]) - Num(SKValue(issue, SKRowBagColumn[i])));
             DataTable issues = dt.Clone();
             issues.ImportRow(issue);
             issues.Columns.Add("PC_ID");
