@@ -62,12 +62,15 @@ namespace SocietyModule.Tests
             }
         }
 
-        /// <summary>The bag boxes must add up to the bags the paddy takes.</summary>
+        /// <summary>
+        /// The bag boxes must add up to the bags the paddy takes. The year box stays 0, so the
+        /// refusal does not hang on the stock that the other tests' issues leave.
+        /// </summary>
         [Fact]
         public void BagsNotAddingUpAreRefusedAndNothingIsStored()
         {
             using (var boxes = new MessageBoxes())
-            using (var form = OpenWithIssue("30", "10"))
+            using (var form = OpenWithIssue("0", "40"))
             {
                 string before = TestSupport.Stored("IssueToSangrahanKendra");
                 TestSupport.Call(form, "btnSave_Click", form, EventArgs.Empty);
