@@ -1591,7 +1591,7 @@ namespace SocietyModule
         /// </summary>
         private bool getUnRecycledIssueToSK()
         {
-            string strsql = "select count(*) as CountSK from IssueToSangrahanKendra where Locked = 'Y' OR Transferred = 'Y' and opration <> 'Deleted' ";
+            string strsql = "select count(*) as CountSK from IssueToSangrahanKendra where (Locked = 'Y' OR Transferred = 'Y') and opration <> 'Deleted' ";
             System.Data.DataSet ds = issSK.selectAny(strsql);
             DataRow row = ds.Tables[0].Rows[0];
 

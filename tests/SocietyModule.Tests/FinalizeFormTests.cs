@@ -66,6 +66,18 @@ namespace SocietyModule.Tests
             Assert.Equal("2627.1", TestSupport.Local("select VersionNo from Initial").Rows[0][0].ToString());
         }
 
+        /// <summary>A deleted, locked issue to a collection centre does not count as the match of an active one.</summary>
+        [Fact]
+        public void UnmatchedCollectionCentreIssueBlocksBesideADeletedOne()
+        {
+            string shown = Finalize(TestSupport.NewDatabase(),
+                "insert into IssueToSangrahanKendra (IssueNo, Locked, opration) values ('1', '1', 'Save')",
+                "insert into IssueToSangrahanKendra (IssueNo, Locked, opration) values ('2', 'Y', 'Deleted')");
+
+            Assert.Contains("संग्रहण केन्द्र को जारी धान का सभी जारी क्रमांक का मिलान नहीं हुआ है", shown);
+            Assert.Equal("2627.1", TestSupport.Local("select VersionNo from Initial").Rows[0][0].ToString());
+        }
+
         [Fact]
         public void CleanDatabaseFinalizesWithExportFileAndBackup()
         {
