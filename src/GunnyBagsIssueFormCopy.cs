@@ -190,7 +190,7 @@ namespace SocietyModule
             row["IssueNo"] = txtIssueNo.Text.ToString();
             // The picker's CustomFormat is dd/MM/yyyy, so this text is in that form when it goes
             // into the DateTime column.
-            row["DateOfIssue"] = DateOfIssue.Text.ToString();
+            row["DateOfIssue"] = DateOfIssue.Value.Date;
             row["BagNew"] = txtBagNew.Text.ToString();
             row["BagOld"] = txtBagOld.Text.ToString();
             row["NoOfBags"] = txtNoOfBags.Text.ToString();
@@ -474,7 +474,7 @@ namespace SocietyModule
             System.Data.DataRow row = dt.NewRow();
             row = dt.NewRow();
             row["IssueNo"] = txtIssueNo.Text.ToString();
-            row["DateOfIssue"] = DateOfIssue.Text.ToString();
+            row["DateOfIssue"] = DateOfIssue.Value.Date;
             row["BagNew"] = txtBagNew.Text.ToString();
             row["BagOld"] = txtBagOld.Text.ToString();
             row["NoOfBags"] = txtNoOfBags.Text.ToString();
@@ -490,9 +490,9 @@ namespace SocietyModule
             {
                 row["ToWhereType"] = "SOC";
             }
-            // The mill suffix depends on cmbMill holding a real item, not on cmbMill being
-            // visible. A mill list left bound from an earlier choice still adds "-mill".
-            if (cmbMill.Text != "--चुनिये--" && cmbMill.Text!="")
+            // The mill suffix depends on cmbMill being visible and holding a real item. A mill
+            // list left bound from an earlier choice but hidden adds nothing.
+            if (cmbMill.Visible && cmbMill.Text != "--चुनिये--" && cmbMill.Text!="")
             {
                 row["ToWhereToIssue"] = cmbCentreName.SelectedValue.ToString() + "-" + cmbMill.SelectedValue.ToString();
             }
@@ -1838,7 +1838,7 @@ namespace SocietyModule
                         }
                         // Row 0 of dtPCStatus carries the lock state. Both branches only show a
                         // message, and the fetched tables stay in place either way.
-                        if (dtPCStatus.Rows[0]["FStatus"].ToString().Equals("Finalize"))
+                        if (dtPCStatus.Rows.Count > 0 && dtPCStatus.Rows[0]["FStatus"].ToString().Equals("Finalize"))
                         {
                             MessageBox.Show("आपका उपार्जन केंद्र को फाइनलाईज किया जा चुका है, अत: डाटा प्राप्त नहीं किया जा सकता है | ");
                         }
