@@ -209,8 +209,8 @@ namespace SocietyModule
                             {
                                 // Substring(2, 2) takes the two digits after "0." as the percent
                                 // label, so "0.60" shows "60%". A ratio string shorter than four
-                                // characters throws here.
-                                groupBox5.Text = "खरीफ वर्ष - नये जूट बारदाने की संख्या " + Buyer_RNEW.Substring(2, 2) + "%";
+                                // characters is padded with zeros first.
+                                groupBox5.Text = "खरीफ वर्ष - नये जूट बारदाने की संख्या " + Buyer_RNEW.PadRight(4, '0').Substring(2, 2) + "%";
                             }
 
                             if (Buyer_ROLD.Equals("0.100"))
@@ -223,7 +223,7 @@ namespace SocietyModule
                             }
                             else
                             {
-                                groupBox1.Text = "पूर्व वर्ष बारदानों की संख्या " + Buyer_ROLD.Substring(2, 2) + "% ";
+                                groupBox1.Text = "पूर्व वर्ष बारदानों की संख्या " + Buyer_ROLD.PadRight(4, '0').Substring(2, 2) + "% ";
                             }
                             sixtyperbags = 0;
                             fourtyperbags = 0;
@@ -333,6 +333,10 @@ namespace SocietyModule
                         {
                             sixtyperbags = bgsNew;
                         }
+                        else if (Buyer_RNEW.Equals("OPEN"))
+                        {
+                            sixtyperbags = newbagstotal;
+                        }
                         else
                         {
                             sixtyperbags = Convert.ToInt16(Math.Round((Convert.ToDouble(txtNewBags.Text) * Convert.ToDouble(Buyer_RNEW))));
@@ -341,18 +345,26 @@ namespace SocietyModule
                         {
                             fourtyperbags = bgsNew;
                         }
+                        else if (Buyer_ROLD.Equals("OPEN"))
+                        {
+                            fourtyperbags = oldbagstotal;
+                        }
                         else
                         {
                             fourtyperbags = Convert.ToInt16(Math.Round((Convert.ToDouble(txtNewBags.Text) * Convert.ToDouble(Buyer_ROLD))));
                         }
 
-                        // In this branch only the plus-one shortfall correction is applied; the
-                        // equal-share decrement used above is not.
+                        // The plus-one shortfall correction and the equal-share decrement
+                        // used above apply in this branch too.
                         int sumOfNewAndOldBags = bgsNew - (sixtyperbags + fourtyperbags);
 
                         if (sumOfNewAndOldBags == 1)
                         {
                             fourtyperbags = fourtyperbags + 1;
+                        }
+                        else if (sumOfNewAndOldBags == -1 && sixtyperbags == fourtyperbags)
+                        {
+                            sixtyperbags--;
                         }
 
                         if (Convert.ToDouble(txtMotaWt.Text) > 0)
@@ -507,6 +519,7 @@ namespace SocietyModule
                                 {
                                     DataTable DMdt = getValuesForIssueToMillerOnline();
                                     DataTable GridData = getValuesOForIssueBag_Grid();
+                                    bool saved = false;
                                     if (DMdt != null && DMdt.Rows.Count > 0)
                                     {
                                         string _issueNumber = string.Empty;
@@ -538,13 +551,15 @@ namespace SocietyModule
                                         {
 
                                             MessageBox.Show(" क्रेता को जारी डी एम क्रमांक : " + _issueNumber + "  सफलतापूर्वक सुरक्षित हो चुका है ।  ", "सोसायटी सॉफ्टवेयर");
+                                            saved = true;
                                             doObj.update();
                                         }
                                     }
 
-                                    // The form is reset and saving disabled after every online
-                                    // attempt, including failed uploads, and also when DMdt has no
-                                    // rows and nothing was sent.
+                                    // The form is reset and saving disabled only after a saved
+                                    // issue; otherwise the entered issue stays for another try.
+                                    if (!saved)
+                                        return;
                                     RegistryAccess rb = new RegistryAccess();
                                     rb.setDTKey(System.DateTime.Now);
                                     btnSave.Enabled = false;
