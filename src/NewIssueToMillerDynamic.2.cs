@@ -127,10 +127,9 @@ namespace SocietyModule
             }
             else
             {
-                // The amount in txtJute1213 is taken off only when the result is strictly greater
+                // The amount in txtJute1213 is taken off when the result is strictly greater
                 // than it. For example, a result of 300 less 120 gives "180". A result of 100
-                // against 120 stays "100". Since the subtraction only runs when the result is
-                // larger, the check against zero below can never be true.
+                // against 120, or equal to it, gives "ZERO".
                 if (Convert.ToDecimal(txtJute1213.Text) > 0)
                 {
                     if (Convert.ToDecimal(result) > Convert.ToDecimal(txtJute1213.Text))
@@ -141,6 +140,10 @@ namespace SocietyModule
                         {
                             result = "ZERO";
                         }
+                    }
+                    else
+                    {
+                        result = "ZERO";
                     }
                 }
             }
@@ -357,10 +360,9 @@ namespace SocietyModule
         {
             if (txtOldBags.Text == "") txtOldBags.Text = "0";
             // The old bags are taken out of the new-bag count. Int16 limits each value to 32767,
-            // and a value outside that range makes the conversion throw. Leaving this field again
-            // subtracts the old bags a second time, because the mota, patla and sarna handlers are
-            // the only place the total is rebuilt.
-            txtNewBags.Text = Convert.ToString(Convert.ToInt16(txtNewBags.Text) - Convert.ToInt16(txtOldBags.Text));
+            // and a value outside that range makes the conversion throw. The total is rebuilt from
+            // the mota, patla and sarna bags each time, so leaving this field again is harmless.
+            txtNewBags.Text = Convert.ToString(Convert.ToUInt16(CommonTasks.replaceIfEmptyStringWithZero(txtMotaBags.Text)) + Convert.ToUInt16(CommonTasks.replaceIfEmptyStringWithZero(txtPatlaBags.Text)) + Convert.ToUInt16(CommonTasks.replaceIfEmptyStringWithZero(txtSarnaBags.Text)) - Convert.ToInt16(txtOldBags.Text));
         }
 
         private void txtBagOld_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
