@@ -83,7 +83,7 @@ namespace SocietyModule
 
             DataRow dr = dtIssueToMillerForInternet.NewRow();
             dr["IssueNo"] = txtIssueNo.Text.ToString();
-            dr["DateOfIssue"] = DateOfIssue.Text.ToString();
+            dr["DateOfIssue"] = DateOfIssue.Value.Date;
             dr["DONumber"] = cmbDONumber.SelectedValue.ToString();
             dr["P_MotaBags"] = txtMotaBags.Text.ToString();
             dr["P_MotaWeight"] = txtMotaWt.Text.ToString();
@@ -477,8 +477,8 @@ namespace SocietyModule
                                                                 {
                                                                     // Substring(2, 2) takes the two digits after "0.",
                                                                     // so "0.60" shows as 60%. A ratio string shorter
-                                                                    // than four characters throws here.
-                                                                    groupBox5.Text = "खरीफ वर्ष - नये जूट बारदाने की संख्या " + MILLRNEW.Substring(2, 2) + "%";
+                                                                    // than four characters is padded with zeros first.
+                                                                    groupBox5.Text = "खरीफ वर्ष - नये जूट बारदाने की संख्या " + MILLRNEW.PadRight(4, '0').Substring(2, 2) + "%";
                                                                 }
                                                             if (MILLROLD.Equals("0.100"))
                                                             {
@@ -491,7 +491,7 @@ namespace SocietyModule
                                                                 }
                                                                 else
                                                                 {
-                                                                    groupBox1.Text = "पूर्व वर्ष बारदानों की संख्या " + MILLROLD.Substring(2, 2) + "% ";
+                                                                    groupBox1.Text = "पूर्व वर्ष बारदानों की संख्या " + MILLROLD.PadRight(4, '0').Substring(2, 2) + "% ";
                                                                 }
                                                             // This repeats the split from
                                                             // calculatedoddevenbagsNew, except that "OPEN" is
@@ -606,9 +606,8 @@ namespace SocietyModule
                                                     else
                                                     {
                                                         // When ISSUETOMILLER is not "YES", the split is
-                                                        // always enforced, with only the one-short
-                                                        // correction. The equal-shares adjustment used above
-                                                        // is not applied in this branch.
+                                                        // always enforced, with the one-short correction
+                                                        // and the same equal-shares adjustment used above.
                                                         int newbags = Convert.ToInt16(txtNewBags.Text);
                                                         string MILLRNEW = CommonTasks.replaceIfEmptyStringWithZero(dtPCStatus.Rows[0]["MILLRNEW"].ToString());
                                                         string MILLROLD = CommonTasks.replaceIfEmptyStringWithZero(dtPCStatus.Rows[0]["MILLROLD"].ToString());
@@ -618,6 +617,10 @@ namespace SocietyModule
                                                         {
                                                             sixtyperbags = newbags;
                                                         }
+                                                        else if (MILLRNEW.Equals("OPEN"))
+                                                        {
+                                                            sixtyperbags = grdnewbag;
+                                                        }
                                                         else
                                                         {
                                                             sixtyperbags = Convert.ToInt16(Math.Round(Convert.ToDouble(txtNewBags.Text) * Convert.ToDouble(MILLRNEW)));
@@ -626,14 +629,24 @@ namespace SocietyModule
                                                         {
                                                             fourtyperbags = newbags;
                                                         }
+                                                        else if (MILLROLD.Equals("OPEN"))
+                                                        {
+                                                            fourtyperbags = grdoldbag;
+                                                        }
                                                         else
                                                         {
                                                             fourtyperbags = Convert.ToInt16(Math.Round(Convert.ToDouble(txtNewBags.Text) * Convert.ToDouble(MILLROLD)));
                                                         }
                                                         int checkdiff = newbags - (sixtyperbags + fourtyperbags);
+                                                        int sixtyminusfour = sixtyperbags - fourtyperbags;
                                                         if (checkdiff == 1)
                                                         {
                                                             fourtyperbags = fourtyperbags + 1;//if difference is one then add 1 in 40
+                                                        }
+                                                        else if (sixtyminusfour == 0)
+                                                        {
+                                                            if ((sixtyperbags + fourtyperbags) != newbags)
+                                                                sixtyperbags = sixtyperbags - 1;
                                                         }
                                                         if (Convert.ToDouble(txtMotaWt.Text) > 0)
                                                         {
@@ -822,19 +835,23 @@ namespace SocietyModule
                                                                     if (strFinalStatus.Equals("WSFAIL") || string.IsNullOrEmpty(strFinalStatus)) 
                                                                     {
                                                                         MessageBox.Show("मिल को जारी सफलतापूर्वक सुरक्षित नहीं हो पाया है । ", "सोसायटी सॉफ्टवेयर");
+                                                                        return;
                                                                     }
                                                                     else if (strFinalStatus.StartsWith("DMISSUE-"))
                                                                     {
                                                                         string strShowMessage = strFinalStatus.Substring(("DMISSUE-").Length).Trim();
                                                                         MessageBox.Show(strShowMessage , "सूचना", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                                                                        return;
                                                                     }
                                                                     else if (strFinalStatus.Equals("NOGPS"))
                                                                     {
                                                                          MessageBox.Show("प्रविष्ट ट्रक क्रमांक " + txtTruckNo.Text + " में जीपीएस नहीं लगा हुआ है ,अत : मिल/परिवहनकर्ता को धान परिवहन नहीं किया जा सकता |", "सोसायटी सॉफ्टवेयर");
+                                                                         return;
                                                                     }
                                                                     else if (strFinalStatus.Equals("TRUCKWRONG"))
                                                                     {
                                                                          MessageBox.Show("प्रविष्ट ट्रक क्रमांक " + txtTruckNo.Text + " चयनित डिलीवरी ऑर्डर के लिये मिलर/परिवहनकर्ता द्वारा गेटपास जारी नहीं किया गया है ,अत : मिल/परिवहनकर्ता को धान परिवहन नहीं किया जा सकता |", "सोसायटी सॉफ्टवेयर");
+                                                                         return;
                                                                     }
                                                                     else
                                                                     {
@@ -843,6 +860,10 @@ namespace SocietyModule
                                                                         MessageBox.Show(" मिल को जारी डी एम क्रमांक : " + strFinalStatus + "  सफलतापूर्वक सुरक्षित हो चुका है ।  " , "सोसायटी सॉफ्टवेयर");
                                                                         doObj.update();
                                                                     }
+                                                                }
+                                                                else
+                                                                {
+                                                                    return;
                                                                 }
                                                                 //register
                                                                 RegistryAccess regaccess = new RegistryAccess();
