@@ -149,7 +149,7 @@ namespace SocietyModule
                                         if (millrNew.Equals("OPEN"))
                                             groupBox5.Text = " ";
                                         else
-                                            groupBox5.Text = "खरीफ वर्ष - नये जूट बारदाने की संख्या " + millrNew.Substring(2, 2) + "%";
+                                            groupBox5.Text = "खरीफ वर्ष - नये जूट बारदाने की संख्या " + millrNew.PadRight(4, '0').Substring(2, 2) + "%";
 
 
                                     if (millrOld.Equals("0.100"))
@@ -158,7 +158,7 @@ namespace SocietyModule
                                         if (millrOld.Equals("OPEN"))
                                             groupBox1.Text = " ";
                                         else
-                                            groupBox1.Text = "पूर्व वर्ष बारदानों की संख्या " + millrOld.Substring(2, 2) + "% ";
+                                            groupBox1.Text = "पूर्व वर्ष बारदानों की संख्या " + millrOld.PadRight(4, '0').Substring(2, 2) + "% ";
 
 
 
@@ -277,8 +277,8 @@ namespace SocietyModule
 
                                 // This branch applies the split without the
                                 // calculatedoddevenbagsNew() gate and leaves the captions
-                                // unchanged. It corrects only a shortfall of one, by adding it to
-                                // old bags. It has no equal-split overshoot step.
+                                // unchanged. It corrects a shortfall of one, by adding it to old
+                                // bags, and an equal-split overshoot of one, by taking it off new.
                                 int intNewBags = Convert.ToInt16(txtNewBags.Text);
                                 string millrNew = CommonTasks.replaceIfEmptyStringWithZero(dtPCStatus.Rows[0]["MILLRNEW"].ToString());
                                 string millrOld = CommonTasks.replaceIfEmptyStringWithZero(dtPCStatus.Rows[0]["MILLROLD"].ToString());
@@ -288,11 +288,15 @@ namespace SocietyModule
 
                                 if (millrNew.Equals("0.100"))
                                     sixtyperbags = intNewBags;
+                                else if (millrNew.Equals("OPEN"))
+                                    sixtyperbags = totNewBagsUsed;
                                 else
                                     sixtyperbags = Convert.ToInt16(Math.Round(Convert.ToDouble(txtNewBags.Text) * Convert.ToDouble(millrNew)));
 
                                 if (millrOld.Equals("0.100"))
                                     fourtyperbags = intNewBags;
+                                else if (millrOld.Equals("OPEN"))
+                                    fourtyperbags = totOldBagsUsed;
                                 else
                                     fourtyperbags = Convert.ToInt16(Math.Round(Convert.ToDouble(txtNewBags.Text) * Convert.ToDouble(millrOld)));
 
@@ -302,6 +306,10 @@ namespace SocietyModule
                                 if (fractionNew == 1)
                                 {
                                     fourtyperbags = fourtyperbags + 1;
+                                }
+                                else if (fractionNew == -1 && sixtyperbags == fourtyperbags)
+                                {
+                                    sixtyperbags = sixtyperbags - 1;
                                 }
 
 
@@ -471,6 +479,7 @@ namespace SocietyModule
                                     {
                                         System.Data.DataTable dtVals = getValuesForIssueToMillerOnline();
                                         System.Data.DataTable dtBags =getValuesOForIssueBag_Grid();
+                                        bool saved = false;
 
                                         #region Calling_Stored_Procedure_IM_NEW
                                         if (dtVals != null)
@@ -509,15 +518,17 @@ namespace SocietyModule
                                                 else
                                                 {
                                                     System.Windows.Forms.MessageBox.Show(" मिल को जारी डी एम क्रमांक : " + mRemark + "  सफलतापूर्वक सुरक्षित हो चुका है ।  ", "सोसायटी सॉफ्टवेयर");
+                                                    saved = true;
                                                     doObj.update();
                                                 }
                                             }
                                         }
                                         #endregion
 
-                                        // The steps from here run after every online attempt,
-                                        // whatever the server replied. They stamp the registry
-                                        // time, lock the form and reset it.
+                                        // The steps from here run only after a saved issue. They
+                                        // stamp the registry time, lock the form and reset it.
+                                        if (!saved)
+                                            return;
                                         new RegistryAccess().setDTKey(DateTime.Now);
                                         btnSave.Enabled = false;
                                         btnNew.Enabled = true;

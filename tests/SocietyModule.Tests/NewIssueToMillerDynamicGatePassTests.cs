@@ -80,6 +80,8 @@ namespace SocietyModule.Tests
                 Assert.Equal("प्रविष्ट ट्रक क्रमांक MP15HC9012 में जीपीएस नहीं लगा हुआ है ,अत : मिल/परिवहनकर्ता को धान परिवहन नहीं किया जा सकता |", boxes.Texts[boxes.Texts.Count - 1]);
                 Assert.DoesNotContain("MP15HC9012", TestSupport.Stored("IssueToMiller"));
                 Assert.Contains("GP452600003,1001,DO452600001,MP15HC9012,राजू अहिरवार,N,N", TestSupport.Stored("MillerGatePass"));
+                Assert.Equal("MP15HC9012", TestSupport.Get<TextBox>(form, "txtTruckNo").Text);
+                Assert.True(TestSupport.Get<Button>(form, "btnSave").Enabled);
             }
         }
     }
