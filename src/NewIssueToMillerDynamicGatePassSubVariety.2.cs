@@ -163,7 +163,7 @@ namespace SocietyModule
                                     string oldbagspercentage = CommonTasks.replaceIfEmptyStringWithZero(dtPCStatus.Rows[0]["MILLROLD"].ToString());
                                     // "0.100" is handled on its own because Substring(2, 2) would
                                     // read "10" from it. Any other value such as "0.60" is shown
-                                    // as "60%", which assumes exactly two digits after "0.".
+                                    // as "60%", a shorter one padded with zeros first.
                                     // "OPEN" leaves the caption blank.
                                     if (newbagspercentage.Equals("0.100"))
                                     {
@@ -175,7 +175,7 @@ namespace SocietyModule
                                     }
                                     else
                                     {
-                                        this.groupBox5.Text = "खरीफ वर्ष - नये जूट बारदाने की संख्या " + newbagspercentage.Substring(2, 2) + "%";
+                                        this.groupBox5.Text = "खरीफ वर्ष - नये जूट बारदाने की संख्या " + newbagspercentage.PadRight(4, '0').Substring(2, 2) + "%";
                                     }
 
                                     if (oldbagspercentage.Equals("0.100"))
@@ -188,7 +188,7 @@ namespace SocietyModule
                                     }
                                     else
                                     {
-                                        this.groupBox1.Text = "पूर्व वर्ष बारदानों की संख्या " + oldbagspercentage.Substring(2, 2) + "% ";
+                                        this.groupBox1.Text = "पूर्व वर्ष बारदानों की संख्या " + oldbagspercentage.PadRight(4, '0').Substring(2, 2) + "% ";
                                     }
 
                                     this.sixtyperbags = 0;
@@ -313,8 +313,7 @@ namespace SocietyModule
                             {
                                 // If the society status does not say YES for ISSUETOMILLER, the
                                 // shares are still computed and enforced. Here the captions are
-                                // not set, and only the missing-one-bag correction is applied, not
-                                // the equal-shares correction.
+                                // not set; the missing-one-bag and equal-shares corrections apply.
                                 Int16 totalbagsnew = Convert.ToInt16(this.txtNewBags.Text);
                                 string newbagspercentage = CommonTasks.replaceIfEmptyStringWithZero(dtPCStatus.Rows[0]["MILLRNEW"].ToString());
                                 string oldbagspercentage = CommonTasks.replaceIfEmptyStringWithZero(dtPCStatus.Rows[0]["MILLROLD"].ToString());
@@ -325,6 +324,10 @@ namespace SocietyModule
                                 {
                                     this.sixtyperbags = totalbagsnew;
                                 }
+                                else if (newbagspercentage.Equals("OPEN"))
+                                {
+                                    this.sixtyperbags = Convert.ToInt16(q);
+                                }
                                 else
                                 {
                                     this.sixtyperbags = Convert.ToInt16(Math.Round(Convert.ToDouble(this.txtNewBags.Text) * Convert.ToDouble(newbagspercentage)));
@@ -332,6 +335,10 @@ namespace SocietyModule
                                 if (oldbagspercentage.Equals("0.100"))
                                 {
                                     this.fourtyperbags = totalbagsnew;
+                                }
+                                else if (oldbagspercentage.Equals("OPEN"))
+                                {
+                                    this.fourtyperbags = Convert.ToInt16(r);
                                 }
                                 else
                                 {
@@ -343,6 +350,10 @@ namespace SocietyModule
                                 if (designRem == 1)
                                 {
                                     this.fourtyperbags = this.fourtyperbags + 1;
+                                }
+                                else if (designRem == -1 && this.sixtyperbags == this.fourtyperbags)
+                                {
+                                    this.sixtyperbags = this.sixtyperbags - 1;
                                 }
 
                                 if (Convert.ToDouble(txtMotaWt.Text) > 0)
@@ -444,7 +455,7 @@ namespace SocietyModule
                                 decimal hashgvnPayddyMota = Convert.ToDecimal(txtHasGivenMotaWt.Text) + Convert.ToDecimal(txtMotaWt.Text);
                                 decimal hashgvnPayddyPatla = Convert.ToDecimal(txtHasGivenPatlaWt.Text) + Convert.ToDecimal(txtPatlaWt.Text);
                                 decimal hashgvnPayddySarna = Convert.ToDecimal(txtHasGivenSarnaWt.Text) + Convert.ToDecimal(txtSarnaWt.Text);
-                                if (hashgvnPayddyMota > accptedPaddyMota || hashgvnPayddyPatla > accptedPaddyPatla || hashgvnPayddySarna > accptedPaddySarna)
+                                if ((issuedMotaAgainstSarna ? (hashgvnPayddyMota + hashgvnPayddySarna > accptedPaddyMota + accptedPaddySarna) : (hashgvnPayddyMota > accptedPaddyMota || hashgvnPayddySarna > accptedPaddySarna)) || hashgvnPayddyPatla > accptedPaddyPatla)
                                 {
                                     MessageBox.Show(" दिए जाने वाले धान की मात्रा डिलिवरी ऑर्डर की मात्रा से ज्यादा है | कृपया धान की सही मात्रा टाइप करें । ", "सोसायटी सॉफ्टवेयर ");
                                     return;
@@ -464,7 +475,7 @@ namespace SocietyModule
 
                                     // In the normal case the running totals for weight and bags
                                     // are simply earlier issues plus this issue, per variety.
-                                    if (!issuedMotaAgainstSarna)
+                                    if (!issuedMotaAgainstSarna || hashgvnPayddyMota <= accptedPaddyMota)
                                     {
                                         doObj.HasGvnPadySarnaB = Convert.ToString(Convert.ToDecimal(txtHasGivenSarnaBags.Text) + Convert.ToDecimal(txtSarnaBags.Text));
                                         doObj.HasGvnPadyMotaB = Convert.ToString(Convert.ToDecimal(txtHasGivenMotaBags.Text) + Convert.ToDecimal(txtMotaBags.Text));
@@ -513,6 +524,7 @@ namespace SocietyModule
                                     {
                                         DataTable dtMS = getValuesForIssueToMillerOnline();
                                         DataTable dtGrid = getValuesOForIssueBag_Grid();
+                                        bool saved = false;
 
                                         if (dtMS != null && dtMS.Rows.Count > 0)
                                         {
@@ -545,13 +557,16 @@ namespace SocietyModule
                                             else
                                             {
                                                 MessageBox.Show(" मिल को जारी डी एम क्रमांक : " + strmsg + "  सफलतापूर्वक सुरक्षित हो चुका है ।  ", "सोसायटी सॉफ्टवेयर");
+                                                saved = true;
                                                 doObj.update();
                                             }
                                         }
-                                        // This reset runs whatever the server replied, including
-                                        // failure. It stamps the registry date, locks the form,
-                                        // reloads the token numbers for the selected receipt, and
-                                        // clears the Mota-against-Sarna flag for the next issue.
+                                        // This reset runs only after a saved issue. It stamps the
+                                        // registry date, locks the form, reloads the token numbers
+                                        // for the selected receipt, and clears the Mota-against-Sarna
+                                        // flag for the next issue.
+                                        if (!saved)
+                                            return;
                                         new RegistryAccess().setDTKey(DateTime.Now);
                                         btnSave.Enabled = false;
                                         btnNew.Enabled = true;
