@@ -160,7 +160,7 @@ namespace SocietyModule
                                     {
                                         groupBox5.Text = " ";
                                     }
-                                    else { groupBox5.Text = "खरीफ वर्ष - नये जूट बारदाने की संख्या " + millNewPercent.Substring(2, 2) + "%"; }
+                                    else { groupBox5.Text = "खरीफ वर्ष - नये जूट बारदाने की संख्या " + millNewPercent.PadRight(4, '0').Substring(2, 2) + "%"; }
 
                                     if (millOldPercent.Equals("0.100"))
                                     {
@@ -170,7 +170,7 @@ namespace SocietyModule
                                     {
                                         groupBox1.Text = " ";
                                     }
-                                    else { groupBox1.Text = "पूर्व वर्ष बारदानों की संख्या " + millOldPercent.Substring(2, 2) + "% "; }
+                                    else { groupBox1.Text = "पूर्व वर्ष बारदानों की संख्या " + millOldPercent.PadRight(4, '0').Substring(2, 2) + "% "; }
 
                                     // Both shares are reset before each calculation. They are
                                     // fields, so values from an earlier click would otherwise
@@ -308,6 +308,10 @@ namespace SocietyModule
                                 {
                                     sixtyperbags = totalBags;
                                 }
+                                else if (millNewPercent.Equals("OPEN"))
+                                {
+                                    sixtyperbags = bagsTotal;
+                                }
                                 else
                                 {
                                     sixtyperbags = Convert.ToInt16(Math.Round(Convert.ToDouble(txtNewBags.Text) * Convert.ToDouble(millNewPercent)));
@@ -317,18 +321,26 @@ namespace SocietyModule
                                 {
                                     fourtyperbags = totalBags;
                                 }
+                                else if (millOldPercent.Equals("OPEN"))
+                                {
+                                    fourtyperbags = bagsTotalold;
+                                }
                                 else
                                 {
                                     fourtyperbags = Convert.ToInt16(Math.Round(Convert.ToDouble(txtNewBags.Text) * Convert.ToDouble(millOldPercent)));
                                 }
-                                // Unlike the branch above, there is no correction here when both
-                                // shares round up, so an equal split of an odd count can leave the
-                                // shares one bag above the total.
+                                // As in the branch above, when both shares round up on an equal
+                                // split of an odd count, the new-bag share is reduced by one so the
+                                // shares add back up to the total.
                                 Int32 diff = totalBags - (sixtyperbags + fourtyperbags);
 
                                 if (diff == 1)
                                 {
                                     fourtyperbags++;
+                                }
+                                else if (diff == -1 && sixtyperbags == fourtyperbags)
+                                {
+                                    sixtyperbags--;
                                 }
 
 
@@ -444,11 +456,12 @@ namespace SocietyModule
                                 AcceptedPaddySarna = Convert.ToDecimal(txtAcceptedPaddySarna.Text);
                                 // The cumulative issue (already given plus this issue) is checked
                                 // against the accepted DO weight for each variety. Any one variety
-                                // over its limit blocks the save.
+                                // over its limit blocks the save; when mota is issued against
+                                // sarna, mota and sarna are checked together.
                                 JMGivenM = Convert.ToDecimal(txtHasGivenMotaWt.Text) + Convert.ToDecimal(txtMotaWt.Text);
                                 JMGivenP = Convert.ToDecimal(txtHasGivenPatlaWt.Text) + Convert.ToDecimal(txtPatlaWt.Text);
                                 JMGivenS = Convert.ToDecimal(txtHasGivenSarnaWt.Text) + Convert.ToDecimal(txtSarnaWt.Text);
-                                if (JMGivenM > AcceptedPaddyMota || JMGivenP > AcceptedPaddyPatla || JMGivenS > AcceptedPaddySarna)
+                                if ((issuedMotaAgainstSarna ? JMGivenM + JMGivenS > AcceptedPaddyMota + AcceptedPaddySarna : (JMGivenM > AcceptedPaddyMota || JMGivenS > AcceptedPaddySarna)) || JMGivenP > AcceptedPaddyPatla)
                                 {
                                     MessageBox.Show(" दिए जाने वाले धान की मात्रा डिलिवरी ऑर्डर की मात्रा से ज्यादा है | कृपया धान की सही मात्रा टाइप करें । ", "सोसायटी सॉफ्टवेयर ");
                                 }
@@ -473,7 +486,7 @@ namespace SocietyModule
 
                                         wm = Convert.ToDouble(txtMotaWt.Text);
                                         ws = Convert.ToDouble(txtSarnaWt.Text);
-                                        if (!issuedMotaAgainstSarna)
+                                        if (!issuedMotaAgainstSarna || JMGivenM <= AcceptedPaddyMota)
                                         {
                                             // In normal mode, each variety's bag and weight totals
                                             // are the previous totals plus this issue.
@@ -533,6 +546,7 @@ namespace SocietyModule
                                             DataTable dtissueToMillAllValues = getValuesForIssueToMillerOnline();
 
                                             DataTable dtIssueBagDetails = getValuesOForIssueBag_Grid();
+                                            bool saved = false;
                                             if (dtissueToMillAllValues != null && dtissueToMillAllValues.Rows.Count > 0)
                                             {
                                                 string dmnumber = string.Empty;
@@ -570,16 +584,18 @@ namespace SocietyModule
                                                 else
                                                 {
                                                     MessageBox.Show(" मिल को जारी डी एम क्रमांक : " + dmnumber + "  सफलतापूर्वक सुरक्षित हो चुका है ।  ", "सोसायटी सॉफ्टवेयर");
+                                                    saved = true;
                                                     doObj.update();
 
                                                 }
 
                                             }
 
-                                            // This reset runs whatever the server answered,
-                                            // including failure, as long as the connection check
-                                            // passed. The form is cleared and only New stays
-                                            // enabled, so a failed issue has to be keyed in again.
+                                            // This reset runs only after a saved issue. The form is
+                                            // cleared and only New stays enabled; a failed issue
+                                            // stays in place for another try.
+                                            if (!saved)
+                                                return;
                                             RegistryAccess clappCommon = new RegistryAccess();
                                             clappCommon.setDTKey(DateTime.Now);
                                             btnSave.Enabled = false;
