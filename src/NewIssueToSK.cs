@@ -318,7 +318,7 @@ namespace SocietyModule
                             int minnewpercentageBags = 0;
                             int minoldpercentageBags = 0;
 
-                            if (skrNew.Equals("0.100"))
+                            if (skrNew.Equals("0.100") || skrNew.Equals("OPEN"))
                             {
                                 minnewpercentageBags = accepttedBags;
                             }
@@ -326,7 +326,7 @@ namespace SocietyModule
                             {
                                 minnewpercentageBags = Convert.ToInt16(Math.Round(Convert.ToDouble(accepttedBags) * Convert.ToDouble(skrNew)));
                             }
-                            if (skrOld.Equals("0.100"))
+                            if (skrOld.Equals("0.100") || skrOld.Equals("OPEN"))
                             {
                                 minoldpercentageBags = accepttedBags;
                             }
@@ -350,14 +350,14 @@ namespace SocietyModule
                             if ((issuedBagslive1 + Convert.ToInt16(tomoreBags)) > minnewpercentageBags)
                             {
                                 MessageBox.Show("जारी किए जा रहे संग्रहण केंद्र को नये बारदाने,आपके द्वारा जारी नये बारदाने पुर्व में : " + issuedBagslive1.ToString() + " एवं  वर्तमान में : " + Convert.ToString(Convert.ToInt16(tomoreBags)) + " " +
-                                    "का कुल चयनित ट्रांसपोर्टर डिलिवरी आर्डर की मात्रा का  " + skrNew.Substring(2, 2) + " प्रतिशत नये बारदाने :  " + minnewpercentageBags.ToString() + "  से अधिक हैं ,अत : जारी किए जा रहे संग्रहण केंद्र को नये बारदाने की सही संख्या प्रविष्ट करे |",
+                                    "का कुल चयनित ट्रांसपोर्टर डिलिवरी आर्डर की मात्रा का  " + skrNew.PadRight(4, '0').Substring(2, 2) + " प्रतिशत नये बारदाने :  " + minnewpercentageBags.ToString() + "  से अधिक हैं ,अत : जारी किए जा रहे संग्रहण केंद्र को नये बारदाने की सही संख्या प्रविष्ट करे |",
                                     "सोसायटी सॉफ्टवेयर");
                                 return;
                             }
                             if ((issuedoldBagslive1 + Convert.ToInt16(moreBags)) > minoldpercentageBags)
                             {
                                 MessageBox.Show("जारी किए जा रहे संग्रहण केंद्र को पुराने बारदाने,आपके द्वारा जारी पुराने बारदाने पुर्व में : " + issuedoldBagslive1.ToString() + " एवं  वर्तमान में : " + Convert.ToString(Convert.ToInt16(moreBags)) + " " +
-                                    "का कुल चयनित ट्रांसपोर्टर डिलिवरी आर्डर की मात्रा का  " + skrOld.Substring(2, 2) + " प्रतिशत पुराने बारदाने :  " + minoldpercentageBags.ToString() + "  से अधिक हैं ,अत : जारी किए जा रहे संग्रहण केंद्र को पुराने बारदाने की सही संख्या प्रविष्ट करे |",
+                                    "का कुल चयनित ट्रांसपोर्टर डिलिवरी आर्डर की मात्रा का  " + skrOld.PadRight(4, '0').Substring(2, 2) + " प्रतिशत पुराने बारदाने :  " + minoldpercentageBags.ToString() + "  से अधिक हैं ,अत : जारी किए जा रहे संग्रहण केंद्र को पुराने बारदाने की सही संख्या प्रविष्ट करे |",
                                     "सोसायटी सॉफ्टवेयर");
                                 return;
                             }
@@ -616,19 +616,23 @@ namespace SocietyModule
                                                 if (DMIssueNo.Equals("WSFAIL") || string.IsNullOrEmpty(DMIssueNo))
                                                 {
                                                     MessageBox.Show("संग्रहण केन्द्र को जारी सफलतापूर्वक सुरक्षित नहीं हो पाया है । ", "सोसायटी सॉफ्टवेयर");
+                                                    return;
                                                 }
                                                 else if (DMIssueNo.StartsWith("DMISSUE-"))
                                                 {
                                                     string DMIssueNo1 = DMIssueNo.Substring("DMISSUE-".Length).Trim();
                                                     MessageBox.Show(DMIssueNo1, "सूचना", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                                                    return;
                                                 }
                                                 else if (DMIssueNo.Equals("NOGPS"))
                                                 {
                                                     MessageBox.Show("प्रविष्ट ट्रक क्रमांक " + txtTruckNo.Text + " में जीपीएस नहीं लगा हुआ है ,अत : ट्रांसपोर्टर/परिवहनकर्ता को धान परिवहन नहीं किया जा सकता |", "सोसायटी सॉफ्टवेयर");
+                                                    return;
                                                 }
                                                 else if (DMIssueNo.Equals("TRUCKWRONG"))
                                                 {
                                                     MessageBox.Show("प्रविष्ट ट्रक क्रमांक " + txtTruckNo.Text + " चयनित ट्रांसपोर्टर डिलीवरी ऑर्डर के लिये ट्रांसपोर्टर/परिवहनकर्ता द्वारा गेटपास जारी नहीं किया गया है ,अत : ट्रांसपोर्टर/परिवहनकर्ता को धान परिवहन नहीं किया जा सकता |", "सोसायटी सॉफ्टवेयर");
+                                                    return;
                                                 }
                                                 else
                                                 {
@@ -637,6 +641,11 @@ namespace SocietyModule
                                                     MessageBox.Show(" संग्रहण केन्द्र को जारी डी एम क्रमांक : " + DMIssueNo + "  सफलतापूर्वक सुरक्षित हो चुका है ।  ", "सोसायटी सॉफ्टवेयर");
                                                     doObj.update();
                                                 }
+                                            }
+                                            else
+                                            {
+                                                MessageBox.Show("संग्रहण केन्द्र को जारी सफलतापूर्वक सुरक्षित नहीं हो पाया है । ", "सोसायटी सॉफ्टवेयर");
+                                                return;
                                             }
 
 

@@ -80,6 +80,8 @@ namespace SocietyModule.Tests
 
                 Assert.Contains("MP15HG4444 में जीपीएस नहीं लगा हुआ है", boxes.Texts[boxes.Texts.Count - 1]);
                 Assert.DoesNotContain("SKGP452600004", TestSupport.Stored("IssueToSangrahanKendra"));
+                Assert.Equal("MP15HG4444", TestSupport.Get<TextBox>(form, "txtTruckNo").Text);
+                Assert.True(TestSupport.Get<Button>(form, "btnSave").Enabled);
             }
         }
     }
