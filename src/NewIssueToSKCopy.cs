@@ -328,19 +328,19 @@ namespace SocietyModule
                             int SKoldBags = 0;
 
                             // The new-bag limit is the base allowance scaled by the SKRNEW share.
-                            // The exact string "0.100" is the one value that bypasses the
-                            // multiplication and allows the full base count. Any other share is
+                            // The exact strings "0.100" and "OPEN" bypass the multiplication
+                            // and allow the full base count. Any other share is
                             // multiplied and rounded; for example, with a base of 100 bags and a
                             // share of "0.50", the limit is 50 bags. The comparison is on the
                             // text, so "0.1" or "0.10" take the multiplying path.
-                            if (SKRNEW.Equals("0.100"))
+                            if (SKRNEW.Equals("0.100") || SKRNEW.Equals("OPEN"))
                                 SKRBags = bagsBasic;
                             else
                                 SKRBags = Convert.ToInt16((Math.Round(Convert.ToDouble(bagsBasic) * Convert.ToDouble(SKRNEW))));
 
                             // The old-bag limit uses the same rule as the new-bag limit, with the
-                            // SKROLD share and the same "0.100" string bypass.
-                            if (SKROLD.Equals("0.100"))
+                            // SKROLD share and the same "0.100" and "OPEN" bypass.
+                            if (SKROLD.Equals("0.100") || SKROLD.Equals("OPEN"))
                                 SKoldBags = bagsBasic;
                             else
                                 SKoldBags = Convert.ToInt16((Math.Round(Convert.ToDouble(bagsBasic) * Convert.ToDouble(SKROLD))));
@@ -362,17 +362,17 @@ namespace SocietyModule
                             if ((newBags + (Convert.ToInt16(txtJute1516.Text) + Convert.ToInt16(txtJute1617.Text) + Convert.ToInt16(txtjutePrev3.Text) + Convert.ToInt16(txtJutePrev2.Text))) > SKRBags)
                             {
                                 // The percentage shown is characters 2 and 3 of the share text;
-                                // "0.50" shows as 50. The share text must be at least four
-                                // characters long, or Substring throws.
-                                System.Windows.Forms.MessageBox.Show("जारी किए जा रहे संग्रहण केंद्र को नये बारदाने,आपके द्वारा जारी नये बारदाने पुर्व में : " + newBags.ToString() + " एवं  वर्तमान में : " + Convert.ToString(Convert.ToInt16(txtJute1516.Text) + Convert.ToInt16(txtJute1617.Text) + Convert.ToInt16(txtjutePrev3.Text) + Convert.ToInt16(txtJutePrev2.Text)) + " का कुल चयनित ट्रांसपोर्टर डिलिवरी आर्डर की मात्रा का  " + SKRNEW.Substring(2, 2) + " प्रतिशत नये बारदाने :  " + SKRBags.ToString() + "  से अधिक हैं ,अत : जारी किए जा रहे संग्रहण केंद्र को नये बारदाने की सही संख्या प्रविष्ट करे |", "सोसायटी सॉफ्टवेयर");
+                                // "0.50" shows as 50. A share text shorter than four
+                                // characters is padded with zeros first.
+                                System.Windows.Forms.MessageBox.Show("जारी किए जा रहे संग्रहण केंद्र को नये बारदाने,आपके द्वारा जारी नये बारदाने पुर्व में : " + newBags.ToString() + " एवं  वर्तमान में : " + Convert.ToString(Convert.ToInt16(txtJute1516.Text) + Convert.ToInt16(txtJute1617.Text) + Convert.ToInt16(txtjutePrev3.Text) + Convert.ToInt16(txtJutePrev2.Text)) + " का कुल चयनित ट्रांसपोर्टर डिलिवरी आर्डर की मात्रा का  " + SKRNEW.PadRight(4, '0').Substring(2, 2) + " प्रतिशत नये बारदाने :  " + SKRBags.ToString() + "  से अधिक हैं ,अत : जारी किए जा रहे संग्रहण केंद्र को नये बारदाने की सही संख्या प्रविष्ट करे |", "सोसायटी सॉफ्टवेयर");
                                 return;
                             }
                             else if ((oldBags + (Convert.ToInt16(txtJuteMillBags.Text) + Convert.ToInt16(txtJUTEOLDBags.Text) + Convert.ToInt16(txtPDSBags.Text) + Convert.ToInt16(txtHDPENew.Text) + Convert.ToInt16(txtJute1415.Text) + Convert.ToInt16(txtJute1314.Text) + Convert.ToInt16(txtJute1213.Text) + Convert.ToInt16(txtHDPEBags.Text))) > SKoldBags)
                             {
                                 // The percentage here is read from SKROLD the same way as the
-                                // new-bag message reads SKRNEW, so the share text must have at
-                                // least four characters.
-                                System.Windows.Forms.MessageBox.Show("जारी किए जा रहे संग्रहण केंद्र को पुराने बारदाने,आपके द्वारा जारी पुराने बारदाने पुर्व में : " + oldBags.ToString() + " एवं  वर्तमान में : " + Convert.ToString(Convert.ToInt16(txtJuteMillBags.Text) + Convert.ToInt16(txtJUTEOLDBags.Text) + Convert.ToInt16(txtHDPEBags.Text) + Convert.ToInt16(txtPDSBags.Text) + Convert.ToInt16(txtHDPENew.Text) + Convert.ToInt16(txtJute1415.Text) + Convert.ToInt16(txtJute1314.Text) + Convert.ToInt16(txtJute1213.Text)) + " का कुल चयनित ट्रांसपोर्टर डिलिवरी आर्डर की मात्रा का  " + SKROLD.Substring(2, 2) + " प्रतिशत पुराने बारदाने :  " + SKoldBags.ToString() + "  से अधिक हैं ,अत : जारी किए जा रहे संग्रहण केंद्र को पुराने बारदाने की सही संख्या प्रविष्ट करे |", "सोसायटी सॉफ्टवेयर");
+                                // new-bag message reads SKRNEW, a shorter share text padded with
+                                // zeros first.
+                                System.Windows.Forms.MessageBox.Show("जारी किए जा रहे संग्रहण केंद्र को पुराने बारदाने,आपके द्वारा जारी पुराने बारदाने पुर्व में : " + oldBags.ToString() + " एवं  वर्तमान में : " + Convert.ToString(Convert.ToInt16(txtJuteMillBags.Text) + Convert.ToInt16(txtJUTEOLDBags.Text) + Convert.ToInt16(txtHDPEBags.Text) + Convert.ToInt16(txtPDSBags.Text) + Convert.ToInt16(txtHDPENew.Text) + Convert.ToInt16(txtJute1415.Text) + Convert.ToInt16(txtJute1314.Text) + Convert.ToInt16(txtJute1213.Text)) + " का कुल चयनित ट्रांसपोर्टर डिलिवरी आर्डर की मात्रा का  " + SKROLD.PadRight(4, '0').Substring(2, 2) + " प्रतिशत पुराने बारदाने :  " + SKoldBags.ToString() + "  से अधिक हैं ,अत : जारी किए जा रहे संग्रहण केंद्र को पुराने बारदाने की सही संख्या प्रविष्ट करे |", "सोसायटी सॉफ्टवेयर");
                                 return;
                             }
 
@@ -843,6 +843,7 @@ namespace SocietyModule
                                                 System.Data.DataTable dtSelected = getValuesForIssueToSKOnline();
 
                                                 System.Data.DataTable dtAll = null;
+                                                bool saved = false;
 
                                                 if (dtSelected != null && dtSelected.Rows.Count > 0)
                                                 {
@@ -954,13 +955,15 @@ namespace SocietyModule
                                                     else
                                                     {
                                                         System.Windows.Forms.MessageBox.Show(" संग्रहण केन्द्र को जारी डी एम क्रमांक : " + results + "  सफलतापूर्वक सुरक्षित हो चुका है ।  ", "सोसायटी सॉफ्टवेयर");
+                                                        saved = true;
                                                         doObj.update();
                                                     }
                                                 }
 
-                                                // This timestamp and the form reset run after every
-                                                // upload attempt, whether the reply was a success, a
-                                                // failure or NOGPS.
+                                                // This timestamp and the form reset run only after a
+                                                // saved issue, not after a failure or NOGPS.
+                                                if (!saved)
+                                                    return;
                                                 new RegistryAccess().setDTKey(System.DateTime.Now);
                                                 btnSave.Enabled = false;
                                                 ControlEnableFalse();
