@@ -310,7 +310,7 @@ namespace SocietyModule
                 SKRPERLess = CommonTasks.replaceIfEmptyStringWithZero(dtPCStatus.Rows[0]["SKROLD"].ToString());
                 int BagsLT = 0;
                 int BagsGT = 0;
-                if (SKRPERNew.Equals("0.100"))
+                if (SKRPERNew.Equals("0.100") || SKRPERNew.Equals("OPEN"))
                 {
                     BagsLT = ThresholERP;
                 }
@@ -319,7 +319,7 @@ namespace SocietyModule
                     BagsLT = Convert.ToInt16(Math.Round(Convert.ToDouble(ThresholERP) * Convert.ToDouble(SKRPERNew)));
                 }
 
-                if (SKRPERLess.Equals("0.100"))
+                if (SKRPERLess.Equals("0.100") || SKRPERLess.Equals("OPEN"))
                 {
                     BagsGT = ThresholERP;
                 }
@@ -346,14 +346,14 @@ namespace SocietyModule
                 {
 
                     // Substring(2, 2) turns a rate such as "0.600" into "60" for the percentage
-                    // shown in the message. It throws if the rate string has fewer than four
-                    // characters, for example "0" from an empty value.
-                    MessageBox.Show("जारी किए जा रहे संग्रहण केंद्र को नये बारदाने,आपके द्वारा जारी नये बारदाने पुर्व में : " + IssuedBagsLT.ToString() + " एवं  वर्तमान में : " + Convert.ToString(Convert.ToInt16(sumEntRdNewBags)) + " का कुल चयनित ट्रांसपोर्टर डिलिवरी आर्डर की मात्रा का  " + SKRPERNew.Substring(2, 2) + " प्रतिशत नये बारदाने :  " + BagsLT.ToString() + "  से अधिक हैं ,अत : जारी किए जा रहे संग्रहण केंद्र को नये बारदाने की सही संख्या प्रविष्ट करे |", "सोसायटी सॉफ्टवेयर");
+                    // shown in the message. A rate string with fewer than four characters, for
+                    // example "0" from an empty value, is padded with zeros first.
+                    MessageBox.Show("जारी किए जा रहे संग्रहण केंद्र को नये बारदाने,आपके द्वारा जारी नये बारदाने पुर्व में : " + IssuedBagsLT.ToString() + " एवं  वर्तमान में : " + Convert.ToString(Convert.ToInt16(sumEntRdNewBags)) + " का कुल चयनित ट्रांसपोर्टर डिलिवरी आर्डर की मात्रा का  " + SKRPERNew.PadRight(4, '0').Substring(2, 2) + " प्रतिशत नये बारदाने :  " + BagsLT.ToString() + "  से अधिक हैं ,अत : जारी किए जा रहे संग्रहण केंद्र को नये बारदाने की सही संख्या प्रविष्ट करे |", "सोसायटी सॉफ्टवेयर");
                     return;
                 }
                 if ((IssuedBagsGT + Convert.ToInt16(sumEntRdOldBags)) > BagsGT)
                 {
-                    MessageBox.Show("जारी किए जा रहे संग्रहण केंद्र को पुराने बारदाने,आपके द्वारा जारी पुराने बारदाने पुर्व में : " + IssuedBagsGT.ToString() + " एवं  वर्तमान में : " + Convert.ToString(Convert.ToInt16(sumEntRdOldBags)) + " का कुल चयनित ट्रांसपोर्टर डिलिवरी आर्डर की मात्रा का  " + SKRPERLess.Substring(2, 2) + " प्रतिशत पुराने बारदाने :  " + BagsGT.ToString() + "  से अधिक हैं ,अत : जारी किए जा रहे संग्रहण केंद्र को पुराने बारदाने की सही संख्या प्रविष्ट करे |", "सोसायटी सॉफ्टवेयर");
+                    MessageBox.Show("जारी किए जा रहे संग्रहण केंद्र को पुराने बारदाने,आपके द्वारा जारी पुराने बारदाने पुर्व में : " + IssuedBagsGT.ToString() + " एवं  वर्तमान में : " + Convert.ToString(Convert.ToInt16(sumEntRdOldBags)) + " का कुल चयनित ट्रांसपोर्टर डिलिवरी आर्डर की मात्रा का  " + SKRPERLess.PadRight(4, '0').Substring(2, 2) + " प्रतिशत पुराने बारदाने :  " + BagsGT.ToString() + "  से अधिक हैं ,अत : जारी किए जा रहे संग्रहण केंद्र को पुराने बारदाने की सही संख्या प्रविष्ट करे |", "सोसायटी सॉफ्टवेयर");
                     return;
                 }
 
@@ -562,6 +562,7 @@ namespace SocietyModule
                             {
                                 DataTable dt = getValuesForIssueToSKOnline();
                                 DataTable dt1 = getValuesOForIssueBag_Grid();
+                                bool saved = false;
 
                                 if (dt != null && dt.Rows.Count > 0)
                                 {
@@ -597,10 +598,13 @@ namespace SocietyModule
                                     else
                                     {
                                         MessageBox.Show(" संग्रहण केन्द्र को जारी डी एम क्रमांक : " + Result + "  सफलतापूर्वक सुरक्षित हो चुका है ।  ", "सोसायटी सॉफ्टवेयर");
+                                        saved = true;
                                         doObj.update();
                                     }
                                 }
 
+                                if (!saved)
+                                    return;
                                 // updating datetime
                                 new RegistryAccess().setDTKey(DateTime.Now);
                                 btnSave.Enabled = false;
