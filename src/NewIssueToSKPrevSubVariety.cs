@@ -322,9 +322,9 @@ namespace SocietyModule
                             skrNew = CommonTasks.replaceIfEmptyStringWithZero(dtPCStatus.Rows[0]["SKRNEW"].ToString());
                             skOld = CommonTasks.replaceIfEmptyStringWithZero(dtPCStatus.Rows[0]["SKROLD"].ToString());
                             int newbagWtPrc = 0; int oldbagWtPrc = 0;
-                            // "0.100" again means the full quota. Otherwise the ratio is a
+                            // "0.100" or "OPEN" again means the full quota. Otherwise the ratio is a
                             // fraction, for example 0.40 of 250 = 100 new bags.
-                            if (skrNew.Equals("0.100"))
+                            if (skrNew.Equals("0.100") || skrNew.Equals("OPEN"))
                             {
                                 newbagWtPrc = totalqunatity;
                             }
@@ -332,7 +332,7 @@ namespace SocietyModule
                             {
                                 newbagWtPrc = Convert.ToInt16(Math.Round(Convert.ToDouble(totalqunatity) * Convert.ToDouble(skrNew)));
                             }
-                            if (skOld.Equals("0.100"))
+                            if (skOld.Equals("0.100") || skOld.Equals("OPEN"))
                             {
                                 oldbagWtPrc = totalqunatity;
                             }
@@ -354,16 +354,16 @@ namespace SocietyModule
                             if (HasGvnNewbags + Convert.ToInt16(newbags) > newbagWtPrc)
                             {
                                 // Substring(2, 2) turns a ratio such as "0.40" into "40" for the
-                                // percentage in the message. It needs a ratio string of at least
-                                // four characters.
+                                // percentage in the message. Shorter ratio strings are padded
+                                // with zeros to four characters first.
                                 MessageBox.Show("जारी किए जा रहे संग्रहण केंद्र को नये बारदाने,"
-                                    + "आपके द्वारा जारी नये बारदाने पुर्व में : " + HasGvnNewbags.ToString() + " एवं  वर्तमान में : " + Convert.ToString(Convert.ToInt16(newbags)) + " का कुल चयनित ट्रांसपोर्टर डिलिवरी आर्डर की मात्रा का  " + skrNew.Substring(2, 2) + " प्रतिशत नये बारदाने :  " + newbagWtPrc.ToString() + "  से अधिक हैं ,अत : जारी किए जा रहे संग्रहण केंद्र को नये बारदाने की सही संख्या प्रविष्ट करे |", "सोसायटी सॉफ्टवेयर");
+                                    + "आपके द्वारा जारी नये बारदाने पुर्व में : " + HasGvnNewbags.ToString() + " एवं  वर्तमान में : " + Convert.ToString(Convert.ToInt16(newbags)) + " का कुल चयनित ट्रांसपोर्टर डिलिवरी आर्डर की मात्रा का  " + skrNew.PadRight(4, '0').Substring(2, 2) + " प्रतिशत नये बारदाने :  " + newbagWtPrc.ToString() + "  से अधिक हैं ,अत : जारी किए जा रहे संग्रहण केंद्र को नये बारदाने की सही संख्या प्रविष्ट करे |", "सोसायटी सॉफ्टवेयर");
                                 return;
                             }
                             if (HasGvnoldbags + Convert.ToInt16(oldbags) > oldbagWtPrc)
                             {
                                 MessageBox.Show("जारी किए जा रहे संग्रहण केंद्र को पुराने बारदाने,"
-                                    + "आपके द्वारा जारी पुराने बारदाने पुर्व में : " + HasGvnoldbags.ToString() + " एवं  वर्तमान में : " + Convert.ToString(Convert.ToInt16(oldbags)) + " का कुल चयनित ट्रांसपोर्टर डिलिवरी आर्डर की मात्रा का  " + skOld.Substring(2, 2) + " प्रतिशत पुराने बारदाने :  " + oldbagWtPrc.ToString() + "  से अधिक हैं ,अत : जारी किए जा रहे संग्रहण केंद्र को पुराने बारदाने की सही संख्या प्रविष्ट करे |", "सोसायटी सॉफ्टवेयर");
+                                    + "आपके द्वारा जारी पुराने बारदाने पुर्व में : " + HasGvnoldbags.ToString() + " एवं  वर्तमान में : " + Convert.ToString(Convert.ToInt16(oldbags)) + " का कुल चयनित ट्रांसपोर्टर डिलिवरी आर्डर की मात्रा का  " + skOld.PadRight(4, '0').Substring(2, 2) + " प्रतिशत पुराने बारदाने :  " + oldbagWtPrc.ToString() + "  से अधिक हैं ,अत : जारी किए जा रहे संग्रहण केंद्र को पुराने बारदाने की सही संख्या प्रविष्ट करे |", "सोसायटी सॉफ्टवेयर");
                                 return;
                             }
                         }
@@ -598,6 +598,7 @@ namespace SocietyModule
                                     {
                                         DataTable isk_prewSubvariety = getValuesForIssueToSKOnline();
                                         DataTable isk_prewSubvariety_GunnyDetail = getValuesOForIssueBag_Grid();
+                                        bool saved = false;
                                         if (isk_prewSubvariety != null && isk_prewSubvariety.Rows.Count > 0)
                                         {
                                             string online_dmissueno = string.Empty;
@@ -637,12 +638,15 @@ namespace SocietyModule
                                             {
                                                 MessageBox.Show(" संग्रहण केन्द्र को जारी डी एम क्रमांक : " + online_dmissueno
                                                     + "  सफलतापूर्वक सुरक्षित हो चुका है ।  ", "सोसायटी सॉफ्टवेयर");
+                                                saved = true;
                                                 doObj.update();
                                             }
                                         }
-                                        // The timestamp is stored and the form is reset whether or
-                                        // not the server reported success. The user then has to
-                                        // re-enter everything to retry.
+                                        // The timestamp is stored and the form is reset only when
+                                        // the server reported success; otherwise the entered issue
+                                        // stays for another try.
+                                        if (!saved)
+                                            return;
                                         RegistryAccess regKeyDT = new RegistryAccess();
                                         regKeyDT.setDTKey(DateTime.Now);
                                         btnSave.Enabled = false;
