@@ -350,7 +350,7 @@ namespace SocietyModule
 
                     int numofnewbags = 0;
                     int numofoldbags = 0;
-                    if (paddynewbagpercentage.Equals("0.100"))
+                    if (paddynewbagpercentage.Equals("0.100") || paddynewbagpercentage.Equals("OPEN"))
                     {
                         numofnewbags = numofbagscheck;
                     }
@@ -358,7 +358,7 @@ namespace SocietyModule
                     {
                         numofnewbags = System.Convert.ToInt16(Math.Round(System.Convert.ToDouble(numofbagscheck) * System.Convert.ToDouble(paddynewbagpercentage)));
                     }
-                    if (paddyoldbagpercentage.Equals("0.100"))
+                    if (paddyoldbagpercentage.Equals("0.100") || paddyoldbagpercentage.Equals("OPEN"))
                     {
                         numofoldbags = numofbagscheck;
                     }
@@ -378,14 +378,14 @@ namespace SocietyModule
                     // The new-bag check runs first. Only one cap failure is reported per save.
                     if ((issuedBagsNewHis + System.Convert.ToInt16(calnoofnewBags)) > numofnewbags) 
                     {
-                        // Substring(2, 2) takes the two digits after "0." as the percentage, so
-                        // the ratio string must be at least four characters long.
-                        MessageBox.Show("जारी किए जा रहे संग्रहण केंद्र को नये बारदाने,आपके द्वारा जारी नये बारदाने पुर्व में : " + issuedBagsNewHis.ToString() + " एवं  वर्तमान में : " + System.Convert.ToString(System.Convert.ToInt16(calnoofnewBags)) + " का कुल चयनित ट्रांसपोर्टर डिलिवरी आर्डर की मात्रा का  " + paddynewbagpercentage.Substring(2, 2) + " प्रतिशत नये बारदाने :  " + numofnewbags.ToString() + "  से अधिक हैं ,अत : जारी किए जा रहे संग्रहण केंद्र को नये बारदाने की सही संख्या प्रविष्ट करे |", "सोसायटी सॉफ्टवेयर");
+                        // Substring(2, 2) takes the two digits after "0." as the percentage, a
+                        // shorter ratio string padded with zeros first.
+                        MessageBox.Show("जारी किए जा रहे संग्रहण केंद्र को नये बारदाने,आपके द्वारा जारी नये बारदाने पुर्व में : " + issuedBagsNewHis.ToString() + " एवं  वर्तमान में : " + System.Convert.ToString(System.Convert.ToInt16(calnoofnewBags)) + " का कुल चयनित ट्रांसपोर्टर डिलिवरी आर्डर की मात्रा का  " + paddynewbagpercentage.PadRight(4, '0').Substring(2, 2) + " प्रतिशत नये बारदाने :  " + numofnewbags.ToString() + "  से अधिक हैं ,अत : जारी किए जा रहे संग्रहण केंद्र को नये बारदाने की सही संख्या प्रविष्ट करे |", "सोसायटी सॉफ्टवेयर");
                         return;
                     }
                     else if ((issuedBagsOldHis + System.Convert.ToInt16(calnoofoldBags)) > numofoldbags)
                     {
-                        MessageBox.Show("जारी किए जा रहे संग्रहण केंद्र को पुराने बारदाने,आपके द्वारा जारी पुराने बारदाने पुर्व में : " + issuedBagsOldHis.ToString() + " एवं  वर्तमान में : " + System.Convert.ToString(System.Convert.ToInt16(calnoofoldBags)) + " का कुल चयनित ट्रांसपोर्टर डिलिवरी आर्डर की मात्रा का  " + paddyoldbagpercentage.Substring(2, 2) + " प्रतिशत पुराने बारदाने :  " + numofoldbags.ToString() + "  से अधिक हैं ,अत : जारी किए जा रहे संग्रहण केंद्र को पुराने बारदाने की सही संख्या प्रविष्ट करे |", "सोसायटी सॉफ्टवेयर");
+                        MessageBox.Show("जारी किए जा रहे संग्रहण केंद्र को पुराने बारदाने,आपके द्वारा जारी पुराने बारदाने पुर्व में : " + issuedBagsOldHis.ToString() + " एवं  वर्तमान में : " + System.Convert.ToString(System.Convert.ToInt16(calnoofoldBags)) + " का कुल चयनित ट्रांसपोर्टर डिलिवरी आर्डर की मात्रा का  " + paddyoldbagpercentage.PadRight(4, '0').Substring(2, 2) + " प्रतिशत पुराने बारदाने :  " + numofoldbags.ToString() + "  से अधिक हैं ,अत : जारी किए जा रहे संग्रहण केंद्र को पुराने बारदाने की सही संख्या प्रविष्ट करे |", "सोसायटी सॉफ्टवेयर");
                         return;
                     }
                 }
@@ -608,6 +608,7 @@ namespace SocietyModule
                         {
                             DataTable dtIssueBankDetails = getValuesForIssueToSKOnline();
                             DataTable dtIssuedBags_Grid = getValuesOForIssueBag_Grid();
+                            bool saved = false;
                             if (dtIssueBankDetails != null && dtIssueBankDetails.Rows.Count > 0)                   
                             {
                                 string dmNumber = string.Empty;
@@ -643,12 +644,14 @@ namespace SocietyModule
                                 else
                                 {
                                     MessageBox.Show(" संग्रहण केन्द्र को जारी डी एम क्रमांक : " + dmNumber + "  सफलतापूर्वक सुरक्षित हो चुका है ।  ", "सोसायटी सॉफ्टवेयर");
+                                    saved = true;
                                     doObj.update();
                                 }
                             }
-                            // The form is reset after every online attempt, including WSFAIL,
-                            // NOGPS or TRUCKWRONG replies and exceptions. The issue has to be
-                            // entered again from the start.
+                            // The form is reset only after a saved issue; after WSFAIL, NOGPS
+                            // or TRUCKWRONG replies and exceptions the entered issue stays.
+                            if (!saved)
+                                return;
                             RegistryAccess regObj = new RegistryAccess();
                             regObj.setDTKey(DateTime.Now);
                             btnSave.Enabled = false;
