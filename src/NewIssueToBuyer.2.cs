@@ -182,7 +182,7 @@ namespace SocietyModule
                         catch (Exception)
                         {
                         }
-                        if (dtPCStatus.Rows[0]["FStatus"].ToString().Equals("Finalize"))
+                        if (dtPCStatus.Rows.Count > 0 && dtPCStatus.Rows[0]["FStatus"].ToString().Equals("Finalize"))
                         {
                             MessageBox.Show("आपका उपार्जन केंद्र को फाइनलाईज किया जा चुका है, अत: डाटा प्राप्त नहीं किया जा सकता है | ");
                         }
