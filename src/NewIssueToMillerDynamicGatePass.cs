@@ -94,7 +94,7 @@ namespace SocietyModule
             dRow = dtDO.NewRow();
             dRow = dtDO.NewRow();
             dRow["IssueNo"] = txtIssueNo.Text.ToString();
-            dRow["DateOfIssue"] = DateOfIssue.Text.ToString();
+            dRow["DateOfIssue"] = DateOfIssue.Value.Date;
             dRow["DONumber"] = cmbDONumber.SelectedValue.ToString();
             dRow["P_MotaBags"] = txtMotaBags.Text.ToString();
             dRow["P_MotaWeight"] = txtMotaWt.Text.ToString();
