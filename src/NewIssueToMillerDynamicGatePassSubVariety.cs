@@ -86,7 +86,7 @@ namespace SocietyModule
         row["IssueNo"] = txtIssueNo.Text.ToString();
         // DateOfIssue and datetimestamp are DateTime columns filled from strings, so the text is
         // parsed with the current culture when assigned.
-        row["DateOfIssue"] = DateOfIssue.Text.ToString();
+        row["DateOfIssue"] = DateOfIssue.Value.Date;
         // SelectedValue is null when nothing is chosen, and ToString on it then throws. The same
         // applies to the receipt combo below.
         row["DONumber"] = cmbDONumber.SelectedValue.ToString();
