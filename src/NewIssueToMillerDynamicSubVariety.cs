@@ -128,7 +128,7 @@ namespace SocietyModule
             dr = dtIssueToMillerForInternet.NewRow();
             dr["IssueNo"] = txtIssueNo.Text.ToString();
             //2.DateOfIssue
-            dr["DateOfIssue"] = DateOfIssue.Text.ToString();
+            dr["DateOfIssue"] = DateOfIssue.Value.Date;
             //3.DONumber
             dr["DONumber"] = cmbDONumber.SelectedValue.ToString();
             //4.P_MotaBags
