@@ -50,7 +50,7 @@ namespace SocietyServer
         /// order is valid from its date; FAILED with MSG when there is none.
         /// </summary>
         [WebMethod]
-        [SoapDocumentMethod(NsSlice6 + "/getSelecteBuyerdDeliveryOrderInsert", RequestNamespace = NsSlice6, ResponseNamespace = NsSlice6, Use = SoapBindingUse.Literal, ParameterStyle = SoapParameterStyle.Wrapped)]
+        [SoapDocumentMethod(NsMaizeAndBuyer + "/getSelecteBuyerdDeliveryOrderInsert", RequestNamespace = NsMaizeAndBuyer, ResponseNamespace = NsMaizeAndBuyer, Use = SoapBindingUse.Literal, ParameterStyle = SoapParameterStyle.Wrapped)]
         public DataTable getSelecteBuyerdDeliveryOrderInsert(string DOID, string PC_ID)
         {
             DataTable answer = NewTable("BuyerDeliveryOrderInsert", "DONumber", "DODate", "DOValidityDate", "ValidityDays", "Buyer_ID", "BuyerName", "PaddyType",
@@ -82,7 +82,7 @@ namespace SocietyServer
         /// issued in full: a buyer's orders are lifted one after the other.
         /// </summary>
         [WebMethod]
-        [SoapDocumentMethod(NsSlice6 + "/ChkBuyerPrevDOCompletedStatus", RequestNamespace = NsSlice6, ResponseNamespace = NsSlice6, Use = SoapBindingUse.Literal, ParameterStyle = SoapParameterStyle.Wrapped)]
+        [SoapDocumentMethod(NsMaizeAndBuyer + "/ChkBuyerPrevDOCompletedStatus", RequestNamespace = NsMaizeAndBuyer, ResponseNamespace = NsMaizeAndBuyer, Use = SoapBindingUse.Literal, ParameterStyle = SoapParameterStyle.Wrapped)]
         public DataTable ChkBuyerPrevDOCompletedStatus(string DOID, string PC_ID)
         {
             DataTable answer = NewTable("BuyerPrevDOCompletedStatus", "DONumber");
@@ -99,7 +99,7 @@ namespace SocietyServer
 
         /// <summary>Bags and weight issued so far against the buyer's order, by variety (HasGvnPady*B/W).</summary>
         [WebMethod]
-        [SoapDocumentMethod(NsSlice6 + "/getSelectedBuyerDOSummary", RequestNamespace = NsSlice6, ResponseNamespace = NsSlice6, Use = SoapBindingUse.Literal, ParameterStyle = SoapParameterStyle.Wrapped)]
+        [SoapDocumentMethod(NsMaizeAndBuyer + "/getSelectedBuyerDOSummary", RequestNamespace = NsMaizeAndBuyer, ResponseNamespace = NsMaizeAndBuyer, Use = SoapBindingUse.Literal, ParameterStyle = SoapParameterStyle.Wrapped)]
         public DataTable getSelectedBuyerDOSummary(string PC_ID, string DONumber)
         {
             DataTable answer = NewTable("BuyerDOSummary", "DONumber", "HasGvnPadyMotaB", "HasGvnPadyMotaW", "HasGvnPadyPatlaB", "HasGvnPadyPatlaW", "HasGvnPadySarnaB", "HasGvnPadySarnaW");

@@ -51,12 +51,12 @@ namespace SocietyServer
     {
         /// <summary>Namespace of src/SocietyWebReference/SocietyService.cs.</summary>
         public const string NsPortal = "https://procurement-portal.example/societyws2627";
-        /// <summary>Namespace of SocietyService.2.cs, .4.cs and .5.cs.</summary>
+        /// <summary>Namespace of SocietyService.TokensAndGatePasses.cs, .MillerAndBuyerIssues.cs and .CollectionCentreIssues.cs.</summary>
         public const string NsProcurement = "https://procurement.example/societyws2627";
-        /// <summary>Namespace of SocietyService.3.cs.</summary>
+        /// <summary>Namespace of SocietyService.ReceiptsAndDeliveryOrders.cs.</summary>
         public const string NsPaddy = "https://paddyprocurement.example/societyws2627";
-        /// <summary>Namespace of SocietyService.6.cs (the buyer and maize methods), as that file writes it.</summary>
-        public const string NsSlice6 = "https://galvaza.co.in/societyws2627";
+        /// <summary>Namespace of SocietyService.MaizeAndBuyerOrders.cs, as that file writes it.</summary>
+        public const string NsMaizeAndBuyer = "https://galvaza.co.in/societyws2627";
 
         static DataSet store;
         static string storeDir;
