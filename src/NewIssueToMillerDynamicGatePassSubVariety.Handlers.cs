@@ -122,30 +122,30 @@ namespace SocietyModule
                         // The second column of each bag grid holds a bag count. The new-bag and
                         // old-bag totals together must equal the total in txtNewBags before any
                         // split rule is checked.
-                        int q = 0;
-                        q = 0;
+                        int totNewBagsUsed = 0;
+                        totNewBagsUsed = 0;
                         for (int a = 0, len = this.dataGridViewNewBags.Rows.Count; a < len; ++a)
                         {
-                            q = q + Convert.ToInt32(dataGridViewNewBags.Rows[a].Cells[1].Value);
+                            totNewBagsUsed = totNewBagsUsed + Convert.ToInt32(dataGridViewNewBags.Rows[a].Cells[1].Value);
                         }
-                        int r = 0;
-                        r = 0;
+                        int totOldBagsUsed = 0;
+                        totOldBagsUsed = 0;
                         for (int a = 0, len = this.dataGridViewoldBags.Rows.Count; a < len; ++a)
                         {
-                            r = r + Convert.ToInt32(dataGridViewoldBags.Rows[a].Cells[1].Value);
+                            totOldBagsUsed = totOldBagsUsed + Convert.ToInt32(dataGridViewoldBags.Rows[a].Cells[1].Value);
                         }
 
                         // A mismatch in either direction gets its own message. The amounts are not
-                        // saved until q + r equals the bag total exactly.
-                        if ((q + r) > Convert.ToInt16(this.txtNewBags.Text))
+                        // saved until totNewBagsUsed + totOldBagsUsed equals the bag total exactly.
+                        if ((totNewBagsUsed + totOldBagsUsed) > Convert.ToInt16(this.txtNewBags.Text))
                         {
                             MessageBox.Show("दिये जा रहे बारदानों का विवरण उपयोग हुए कुल बारदानों की संख्या से अधिक है । कृपया बारदानों का विवरण की सही मात्रा टाईप करें । ", "सोसायटी सॉफ्टवेयर");
                         }
-                        else if ((q + r) < Convert.ToInt16(this.txtNewBags.Text))
+                        else if ((totNewBagsUsed + totOldBagsUsed) < Convert.ToInt16(this.txtNewBags.Text))
                         {
                             MessageBox.Show("दिये जा रहे बारदानों का विवरण उपयोग हुए कुल बारदानों की संख्या से कम हैं । कृपया बारदानों का विवरण की सही मात्रा टाईप करें । ", "सोसायटी सॉफ्टवेयर");
                         }
-                        else if ((q + r) != Convert.ToInt16(this.txtNewBags.Text))
+                        else if ((totNewBagsUsed + totOldBagsUsed) != Convert.ToInt16(this.txtNewBags.Text))
                         {
                             MessageBox.Show("दिये जा रहे बारदानों का विवरण सही नहीं हैं । कृपया बारदानों का विवरण की सही मात्रा टाईप करें । ", "सोसायटी सॉफ्टवेयर");
                         }
@@ -242,8 +242,8 @@ namespace SocietyModule
 
                                         // When the weight issued equals the entire available stock
                                         // of that variety, the new/old split is not enforced; only
-                                        // a partial issue has to match the computed shares. q is
-                                        // the new-bag grid total and r the old-bag grid total.
+                                        // a partial issue has to match the computed shares. totNewBagsUsed is
+                                        // the new-bag grid total and totOldBagsUsed the old-bag grid total.
                                         if (Convert.ToDouble(txtMotaWt.Text) > 0)
                                         {
                                             if (Convert.ToDouble(dtStockAvbl.Rows[0]["Paddy_Mota_Mota"].ToString()) == Convert.ToDouble(txtMotaWt.Text))
@@ -251,12 +251,12 @@ namespace SocietyModule
                                             }
                                             else
                                             {
-                                                if (Convert.ToInt16(q) != sixtyperbags)
+                                                if (Convert.ToInt16(totNewBagsUsed) != sixtyperbags)
                                                 {
                                                     MessageBox.Show("दिये जा रहे बारदानों का विवरण मे नये बोरे मे : " + sixtyperbags + " एव पुराने बोरे  मे : " + fourtyperbags + " की प्रवष्टि करे । कृपया बारदानों का विवरण की सही मात्रा टाईप करें । ", "सोसायटी सॉफ्टवेयर");
                                                     return;
                                                 }
-                                                if (Convert.ToInt16(fourtyperbags) != Convert.ToInt16(r))
+                                                if (Convert.ToInt16(fourtyperbags) != Convert.ToInt16(totOldBagsUsed))
                                                 {
                                                     MessageBox.Show("दिये जा रहे बारदानों का विवरण मे नये बोरे मे : " + sixtyperbags + " एव पुराने बोरे  मे : " + fourtyperbags + " की प्रवष्टि करे । कृपया बारदानों का विवरण की सही मात्रा टाईप करें । ", "सोसायटी सॉफ्टवेयर");
                                                     return;
@@ -271,12 +271,12 @@ namespace SocietyModule
                                             }
                                             else
                                             {
-                                                if (Convert.ToInt16(q) != sixtyperbags)
+                                                if (Convert.ToInt16(totNewBagsUsed) != sixtyperbags)
                                                 {
                                                     MessageBox.Show("दिये जा रहे बारदानों का विवरण मे नये बोरे मे : " + sixtyperbags + " एव पुराने बोरे  मे : " + fourtyperbags + " की प्रवष्टि करे । कृपया बारदानों का विवरण की सही मात्रा टाईप करें । ", "सोसायटी सॉफ्टवेयर");
                                                     return;
                                                 }
-                                                if (Convert.ToInt16(fourtyperbags) != Convert.ToInt16(r))
+                                                if (Convert.ToInt16(fourtyperbags) != Convert.ToInt16(totOldBagsUsed))
                                                 {
                                                     MessageBox.Show("दिये जा रहे बारदानों का विवरण मे नये बोरे मे : " + sixtyperbags + " एव पुराने बोरे  मे : " + fourtyperbags + " की प्रवष्टि करे । कृपया बारदानों का विवरण की सही मात्रा टाईप करें । ", "सोसायटी सॉफ्टवेयर");
                                                     return;
@@ -290,12 +290,12 @@ namespace SocietyModule
                                             }
                                             else
                                             {
-                                                if (Convert.ToInt16(q) != sixtyperbags)
+                                                if (Convert.ToInt16(totNewBagsUsed) != sixtyperbags)
                                                 {
                                                     MessageBox.Show("दिये जा रहे बारदानों का विवरण मे नये बोरे मे : " + sixtyperbags + " एव पुराने बोरे  मे : " + fourtyperbags + " की प्रवष्टि करे । कृपया बारदानों का विवरण की सही मात्रा टाईप करें । ", "सोसायटी सॉफ्टवेयर");
                                                     return;
                                                 }
-                                                if (Convert.ToInt16(fourtyperbags) != Convert.ToInt16(r))
+                                                if (Convert.ToInt16(fourtyperbags) != Convert.ToInt16(totOldBagsUsed))
                                                 {
                                                     MessageBox.Show("दिये जा रहे बारदानों का विवरण मे नये बोरे मे : " + sixtyperbags + " एव पुराने बोरे  मे : " + fourtyperbags + " की प्रवष्टि करे । कृपया बारदानों का विवरण की सही मात्रा टाईप करें । ", "सोसायटी सॉफ्टवेयर");
                                                     return;
@@ -326,7 +326,7 @@ namespace SocietyModule
                                 }
                                 else if (newbagspercentage.Equals("OPEN"))
                                 {
-                                    this.sixtyperbags = Convert.ToInt16(q);
+                                    this.sixtyperbags = totNewBagsUsed;
                                 }
                                 else
                                 {
@@ -338,7 +338,7 @@ namespace SocietyModule
                                 }
                                 else if (oldbagspercentage.Equals("OPEN"))
                                 {
-                                    this.fourtyperbags = Convert.ToInt16(r);
+                                    this.fourtyperbags = totOldBagsUsed;
                                 }
                                 else
                                 {
@@ -363,12 +363,12 @@ namespace SocietyModule
                                     }
                                     else
                                     {
-                                        if (Convert.ToInt16(q) != sixtyperbags)
+                                        if (Convert.ToInt16(totNewBagsUsed) != sixtyperbags)
                                         {
                                             MessageBox.Show("दिये जा रहे बारदानों का विवरण मे नये बोरे मे : " + sixtyperbags + " एव पुराने बोरे  मे : " + fourtyperbags + " की प्रवष्टि करे । कृपया बारदानों का विवरण की सही मात्रा टाईप करें । ", "सोसायटी सॉफ्टवेयर");
                                             return;
                                         }
-                                        if (Convert.ToInt16(fourtyperbags) != Convert.ToInt16(r))
+                                        if (Convert.ToInt16(fourtyperbags) != Convert.ToInt16(totOldBagsUsed))
                                         {
                                             MessageBox.Show("दिये जा रहे बारदानों का विवरण मे नये बोरे मे : " + sixtyperbags + " एव पुराने बोरे  मे : " + fourtyperbags + " की प्रवष्टि करे । कृपया बारदानों का विवरण की सही मात्रा टाईप करें । ", "सोसायटी सॉफ्टवेयर");
                                             return;
@@ -383,12 +383,12 @@ namespace SocietyModule
                                     }
                                     else
                                     {
-                                        if (Convert.ToInt16(q) != sixtyperbags)
+                                        if (Convert.ToInt16(totNewBagsUsed) != sixtyperbags)
                                         {
                                             MessageBox.Show("दिये जा रहे बारदानों का विवरण मे नये बोरे मे : " + sixtyperbags + " एव पुराने बोरे  मे : " + fourtyperbags + " की प्रवष्टि करे । कृपया बारदानों का विवरण की सही मात्रा टाईप करें । ", "सोसायटी सॉफ्टवेयर");
                                             return;
                                         }
-                                        if (Convert.ToInt16(fourtyperbags) != Convert.ToInt16(r))
+                                        if (Convert.ToInt16(fourtyperbags) != Convert.ToInt16(totOldBagsUsed))
                                         {
                                             MessageBox.Show("दिये जा रहे बारदानों का विवरण मे नये बोरे मे : " + sixtyperbags + " एव पुराने बोरे  मे : " + fourtyperbags + " की प्रवष्टि करे । कृपया बारदानों का विवरण की सही मात्रा टाईप करें । ", "सोसायटी सॉफ्टवेयर");
                                             return;
@@ -402,12 +402,12 @@ namespace SocietyModule
                                     }
                                     else
                                     {
-                                        if (Convert.ToInt16(q) != sixtyperbags)
+                                        if (Convert.ToInt16(totNewBagsUsed) != sixtyperbags)
                                         {
                                             MessageBox.Show("दिये जा रहे बारदानों का विवरण मे नये बोरे मे : " + sixtyperbags + " एव पुराने बोरे  मे : " + fourtyperbags + " की प्रवष्टि करे । कृपया बारदानों का विवरण की सही मात्रा टाईप करें । ", "सोसायटी सॉफ्टवेयर");
                                             return;
                                         }
-                                        if (Convert.ToInt16(fourtyperbags) != Convert.ToInt16(r))
+                                        if (Convert.ToInt16(fourtyperbags) != Convert.ToInt16(totOldBagsUsed))
                                         {
                                             MessageBox.Show("दिये जा रहे बारदानों का विवरण मे नये बोरे मे : " + sixtyperbags + " एव पुराने बोरे  मे : " + fourtyperbags + " की प्रवष्टि करे । कृपया बारदानों का विवरण की सही मात्रा टाईप करें । ", "सोसायटी सॉफ्टवेयर");
                                             return;
@@ -604,7 +604,7 @@ namespace SocietyModule
         /// </summary>
         public string chkBagsStockVarietyWiseHDPE(string paddyvariety, string bagstype, decimal bagsVal)
         {
-            string while_checking_Condition = string.Empty;
+            string result = string.Empty;
             string stockBagsType = "";
             decimal Stockbagsavl = 0;
             DataSet dsStockBagesAvbl = new DataSet();
@@ -682,20 +682,20 @@ namespace SocietyModule
             // stock gives "30", and 20 requested gives "20".
             if (Stockbagsavl > 0 && Stockbagsavl >= bagsVal)
             {
-                while_checking_Condition = Convert.ToString(bagsVal);
+                result = Convert.ToString(bagsVal);
             }
             else if (Stockbagsavl > 0 && Stockbagsavl < bagsVal)
             {
-                while_checking_Condition = Convert.ToString(Stockbagsavl);
+                result = Convert.ToString(Stockbagsavl);
                 // When the stock is smaller than the request and equals the value in txtJute1415,
                 // the result is "ZERO".
-                if (Stockbagsavl == Convert.ToDecimal(txtJute1415.Text)) while_checking_Condition = "ZERO";
+                if (Stockbagsavl == Convert.ToDecimal(txtJute1415.Text)) result = "ZERO";
             }
             else
             {
-                while_checking_Condition = "ZERO";
+                result = "ZERO";
             }
-            if (while_checking_Condition.Equals("ZERO"))
+            if (result.Equals("ZERO"))
             {
             }
             else
@@ -705,17 +705,17 @@ namespace SocietyModule
                 // "18". A count equal to or below that amount is returned unchanged.
                 if (Convert.ToDecimal(txtJute1213.Text) > 0)
                 {
-                    if (Convert.ToDecimal(while_checking_Condition) > Convert.ToDecimal(txtJute1213.Text))
+                    if (Convert.ToDecimal(result) > Convert.ToDecimal(txtJute1213.Text))
                     {
-                        while_checking_Condition = Convert.ToString(Convert.ToDecimal(while_checking_Condition) - Convert.ToDecimal(txtJute1213.Text));
-                        if (Convert.ToDecimal(while_checking_Condition) <= 0)
+                        result = Convert.ToString(Convert.ToDecimal(result) - Convert.ToDecimal(txtJute1213.Text));
+                        if (Convert.ToDecimal(result) <= 0)
                         {
-                            while_checking_Condition = "ZERO";
+                            result = "ZERO";
                         }
                     }
                 }
             }
-            return while_checking_Condition;
+            return result;
         }
 
         #endregion
