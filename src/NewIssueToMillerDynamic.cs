@@ -307,7 +307,7 @@ namespace SocietyModule
                     sixtyperbags = sixtyperbags - 1;
             }
 
-            string threeHundredBags = Convert.ToString(sixtyperbags);
+            string strsixtyperbags = Convert.ToString(sixtyperbags);
             string oldBags = Convert.ToString(fourtyperbags);
             int grdnewbags = 0;
             // The grids are summed by column index, so any change in column order silently changes
@@ -326,7 +326,7 @@ namespace SocietyModule
             if (Convert.ToDecimal(grdoldbags) >= Convert.ToDecimal(oldBags))
             {
                 retval = true ;
-                if (Convert.ToDecimal(grdnewbags) >= Convert.ToDecimal(threeHundredBags))
+                if (Convert.ToDecimal(grdnewbags) >= Convert.ToDecimal(strsixtyperbags))
                 {
                     retval = true;
                 }

@@ -303,13 +303,13 @@ namespace SocietyModule
             }
 
             // Leftover after rounding both shares. Example: 5 bags at 0.5/0.5 gives
-            // Math.Round(2.5) = 2 twice (round-half-to-even), so injam is 1.
-            int injam = inttotalbags - (sixtyperbags + fourtyperbags);
+            // Math.Round(2.5) = 2 twice (round-half-to-even), so checkdiff is 1.
+            int checkdiff = inttotalbags - (sixtyperbags + fourtyperbags);
             int indiff = sixtyperbags - fourtyperbags;
 
             // A single missing bag goes to the old-bag share. In the 5-bag example this gives 2
             // new and 3 old.
-            if (injam == 1)
+            if (checkdiff == 1)
             {
                 fourtyperbags++;
             }

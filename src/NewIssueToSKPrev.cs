@@ -151,10 +151,10 @@ namespace SocietyModule
             // shares are equal but do not add up to the total, one bag is taken from the new
             // share.
             int id = newBags - (bagsSKRNew + bagsSKROld);
-            int tmnagsdiff = bagsSKRNew - bagsSKROld;
+            int sixtyminusfour = bagsSKRNew - bagsSKROld;
             if (id == 1)
                 bagsSKROld = bagsSKROld + 1;
-            else if (tmnagsdiff == 0)
+            else if (sixtyminusfour == 0)
             {
                 if (!(bagsSKRNew + bagsSKROld == newBags))
                     bagsSKRNew = bagsSKRNew - 1;

@@ -149,26 +149,26 @@ namespace SocietyModule
             string txtnewbag = System.Convert.ToString(numofNewbagsmul);
             string txtoldbag = System.Convert.ToString(numofOldbagsmul);
             
-            int doctorbags = 0;
+            int maxnewbags = 0;
             int x;
             for (x = 0; x < dataGridViewNewBags.Rows.Count; x++)
             {
                 // Column 3 of each bag grid holds the per-row count that is summed against the
                 // split. Blank or null cells count as zero.
-                doctorbags += System.Convert.ToInt32(dataGridViewNewBags.Rows[x].Cells[3].Value);
+                maxnewbags += System.Convert.ToInt32(dataGridViewNewBags.Rows[x].Cells[3].Value);
             }
 
-            int seepagebags = 0;
+            int maxoldbags = 0;
             for (x = 0; x < dataGridViewoldBags.Rows.Count; x++)
             {
-                seepagebags += System.Convert.ToInt32(dataGridViewoldBags.Rows[x].Cells[3].Value);
+                maxoldbags += System.Convert.ToInt32(dataGridViewoldBags.Rows[x].Cells[3].Value);
             }
             // The status only becomes true when the old grid covers the old share and the new grid
             // covers the new share. Otherwise it stays false.
-            if (System.Convert.ToDecimal(seepagebags) >= System.Convert.ToDecimal(txtoldbag))
+            if (System.Convert.ToDecimal(maxoldbags) >= System.Convert.ToDecimal(txtoldbag))
             {
                 status = true;
-                if (System.Convert.ToDecimal(doctorbags) >= System.Convert.ToDecimal(txtnewbag))
+                if (System.Convert.ToDecimal(maxnewbags) >= System.Convert.ToDecimal(txtnewbag))
                 {
                     status = true;
                 }
