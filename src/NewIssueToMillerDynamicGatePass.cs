@@ -107,7 +107,7 @@ namespace SocietyModule
             dRow["P_SarnaWeight"] = txtSarnaWt.Text.ToString();
             dRow["U_SarnaWeight"] = txtSarnaWt.Text.ToString();
             dRow["NewBags"] = txtNewBags.Text.ToString();
-            // Old bags are always sent as "0" here, even though txtOldBags is editable.
+            // Old bags are always sent as "0" here; txtOldBags is hidden and read-only.
             dRow["OldBags"] = "0";
             dRow["TransporterName"] = txtTransporterName.Text.ToString();
             dRow["TruckNumber"] = txtTruckNo.Text.ToString();
