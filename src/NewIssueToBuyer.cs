@@ -476,7 +476,7 @@ namespace SocietyModule
                                 double _sarnaWt = Convert.ToDouble(txtSarnaWt.Text);
                                 // Normally each variety's issued bags and weights are updated
                                 // cumulatively.
-                                if (!issuedMotaAgainstSarna)
+                                if (!issuedMotaAgainstSarna || decHasGivenPaddyMota <= decAcceptedPaddyMota)
                                 {
                                     doObj.HasGvnPadySarnaB = System.Convert.ToString(System.Convert.ToDecimal(txtHasGivenSarnaBags.Text) + (System.Convert.ToDecimal(txtSarnaBags.Text)));
                                     doObj.HasGvnPadyMotaB = System.Convert.ToString(System.Convert.ToDecimal(txtHasGivenMotaBags.Text) + (System.Convert.ToDecimal(txtMotaBags.Text)));

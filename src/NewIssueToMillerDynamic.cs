@@ -772,7 +772,7 @@ namespace SocietyModule
                                                             double txtSarnaWt1 = Convert.ToDouble(txtSarnaWt.Text);
                                                             // Normally each variety's running totals simply grow
                                                             // by this issue.
-                                                            if (!issuedMotaAgainstSarna)
+                                                            if (!issuedMotaAgainstSarna || HasGivenMotaWt <= AcceptedPaddyMota)
                                                             {                                                            
                                                             doObj.HasGvnPadySarnaB = Convert.ToString(Convert.ToDecimal(txtHasGivenSarnaBags.Text) + Convert.ToDecimal(txtSarnaBags.Text));
                                                             doObj.HasGvnPadyMotaB = Convert.ToString(Convert.ToDecimal(txtHasGivenMotaBags.Text) + Convert.ToDecimal(txtMotaBags.Text));

@@ -435,7 +435,7 @@ namespace SocietyModule
                                     // The cumulative totals written back to the DO are computed in
                                     // one of two ways. Normally each variety simply adds its own
                                     // weight and bags.
-                                    if (!issuedMotaAgainstSarna)
+                                    if (!issuedMotaAgainstSarna || totalMotaIssuedForDO <= doPaddyMota)
                                     {
                                         doObj.HasGvnPadySarnaB = Convert.ToString(Convert.ToDecimal(txtHasGivenSarnaBags.Text) + Convert.ToDecimal(txtSarnaBags.Text));
                                         doObj.HasGvnPadyMotaB = Convert.ToString(Convert.ToDecimal(txtHasGivenMotaBags.Text) + Convert.ToDecimal(txtMotaBags.Text));

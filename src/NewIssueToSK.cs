@@ -544,7 +544,7 @@ namespace SocietyModule
                                         // In the normal path, each variety's running bag and
                                         // weight totals are simply the previous totals plus this
                                         // issue.
-                                        if (issuedMotaAgainstSarna == false)
+                                        if (issuedMotaAgainstSarna == false || hgmw <= amp)
                                         {
                                             doObj.HasGvnPadySarnaB = Convert.ToString(Convert.ToDecimal(txtHasGivenSarnaBags.Text) + Convert.ToDecimal(txtSarnaBags.Text));
                                             doObj.HasGvnPadyMotaB = Convert.ToString(Convert.ToDecimal(txtHasGivenMotaBags.Text) + Convert.ToDecimal(txtMotaBags.Text));

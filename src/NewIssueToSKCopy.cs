@@ -774,7 +774,7 @@ namespace SocietyModule
                                             double hasGivenSarnaWeight = Convert.ToDouble(txtHasGivenSarnaWt.Text);
                                             double currentMotaWeight = Convert.ToDouble(txtMotaWt.Text);
                                             double currentSarnaWeight = Convert.ToDouble(txtSarnaWt.Text);
-                                            if (!issuedMotaAgainstSarna)
+                                            if (!issuedMotaAgainstSarna || GivenPaddyQuantityMota <= AcceptedPaddyMota)
                                             {
                                                 // In the normal case each variety's cumulative bags
                                                 // and weights are simply the earlier totals plus

@@ -524,7 +524,7 @@ namespace SocietyModule
                             // sarna given 10 and sarna now 5, the result is sarna 10+5+30-100+80 =
                             // 25 and mota 100. The bags are moved the same way, by the bag count
                             // that numOfGunnyBagsUsed gives for the accepted mota weight.
-                            if (issuedMotaAgainstSarna == false)
+                            if (issuedMotaAgainstSarna == false || CMB <= cmb1)
                             {
                                 doObj.HasGvnPadySarnaB = Convert.ToString(Convert.ToDecimal(txtHasGivenSarnaBags.Text) + Convert.ToDecimal(txtSarnaBags.Text));
                                 doObj.HasGvnPadyMotaB = Convert.ToString(Convert.ToDecimal(txtHasGivenMotaBags.Text) + Convert.ToDecimal(txtMotaBags.Text));

@@ -548,7 +548,7 @@ namespace SocietyModule
                                     double gvnSarnaTodayQtl = Convert.ToDouble(txtSarnaWt.Text);
                                     // Normally the cumulative bags and weights are earlier plus
                                     // today per variety.
-                                    if (!issuedMotaAgainstSarna)
+                                    if (!issuedMotaAgainstSarna || gvnMota <= adMota)
                                     {
                                     doObj.HasGvnPadySarnaB = Convert.ToString((Convert.ToDecimal(txtHasGivenSarnaBags.Text) + Convert.ToDecimal(txtSarnaBags.Text)));
                                     doObj.HasGvnPadyMotaB = Convert.ToString((Convert.ToDecimal(txtHasGivenMotaBags.Text) + Convert.ToDecimal(txtMotaBags.Text)));

@@ -564,7 +564,7 @@ namespace SocietyModule
 
                         // Normally the cumulative bags and weights are recorded per variety as
                         // earlier plus current.
-                        if (!issuedMotaAgainstSarna)
+                        if (!issuedMotaAgainstSarna || uptonowmota <= checkaccpEdMota)
                         {
                             doObj.HasGvnPadySarnaB = System.Convert.ToString(Convert.ToDecimal(txtHasGivenSarnaBags.Text) + Convert.ToDecimal(txtSarnaBags.Text));
                             doObj.HasGvnPadyMotaB = System.Convert.ToString(Convert.ToDecimal(txtHasGivenMotaBags.Text) + Convert.ToDecimal(txtMotaBags.Text));
